@@ -1,0 +1,40 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+using UnityScript.Lang;
+/// <summary>
+/// Stores the chosen feature index on mainScript and switches to menu state 61.
+/// </summary>
+[Serializable]
+public class spezialFeatureButton : MonoBehaviour
+{
+	private mainScript mS_;
+
+	private Button button;
+
+	public int feature;
+
+	public virtual void Start()
+	{
+		FindScripts();
+		button = (Button)GetComponent(typeof(Button));
+		button.onClick.AddListener((UnityAction)Action);
+	}
+
+	public virtual void FindScripts()
+	{
+		GameObject gameObject = GameObject.Find("Main");
+		if ((bool)gameObject)
+		{
+			mS_ = (mainScript)gameObject.GetComponent(typeof(mainScript));
+		}
+	}
+
+	public virtual void Action()
+	{
+		mS_.charSkill_spezialfeature = feature;
+		mS_.menuState = 61;
+	}
+}
