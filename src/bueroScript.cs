@@ -489,7 +489,7 @@ public class bueroScript: MonoBehaviour {
 		GUI_Engine_Features_Objects[12].GetComponent<Image>().sprite = mS_.spriteGenres[eS.genre];
 		GUI_Engine_Features_Objects[2].GetComponent<Text>().text = "$" + mS_.GetMoney(eS.einnahmen);
 		GUI_Engine_Features_Objects[3].GetComponent<Text>().text = "$" + mS_.GetMoney(eS.preis);
-		GUI_Engine_Features_Objects[4].GetComponent<Text>().text = mS_.GetMoney(eS.lizenzabgaben) + "%";
+		GUI_Engine_Features_Objects[4].GetComponent<Text>().text = mS_.GetMoney(Mathf.RoundToInt(eS.lizenzabgaben)) + "%";
 		GUI_Engine_Features_Objects[5].GetComponent<Text>().text = mS_.GetMoney(eS.anzahlLizenz);
 		GUI_Engine_Features_Objects[6].GetComponent<Text>().text = eS.AmountFeatures().ToString();
 

@@ -1575,6 +1575,16 @@ public partial class mainScript : MonoBehaviour
 		lineMaterialChars.mainTextureOffset = offset;
 	}
 
+	/// <summary>
+	/// Applies the postProcess option to the camera's post-processing (its colour-grading effect).
+	/// </summary>
+	public void SetPostProcess()
+	{
+		MonoBehaviour pp = camera_.GetComponent("AmplifyColorEffect") as MonoBehaviour;
+		if (pp)
+			pp.enabled = postProcess;
+	}
+
 	public void UpdateBlur()
 	{
 		bool TRUE = true;

@@ -26,7 +26,7 @@ public class motionCaptureScript : MonoBehaviour {
 		tS_ = GetComponent<textScript>();
     }
 	
-	void AutoSelect(){
+	public void AutoSelect(){
 		bool playerGame_ = true;
 		int f_;
 		for(f_=0;f_<6;f_++)check[f_]=false;
@@ -42,7 +42,7 @@ public class motionCaptureScript : MonoBehaviour {
 		}
 	}
 	
-	void ButtonNothing(int i){
+	public void ButtonNothing(int i){
 		bool false_ = true;
 		if(i==0&&check[0]==false_){
 			check[0]=false;
@@ -55,7 +55,7 @@ public class motionCaptureScript : MonoBehaviour {
 		}
 	}
 	
-	void ButtonMotionCapture(int i){
+	public void ButtonMotionCapture(int i){
 		bool true_ = true;
 		if(selectedRoomID==-1)return;
 		if(selectedGame==-1)return;
@@ -145,7 +145,7 @@ public class motionCaptureScript : MonoBehaviour {
 		selectedGame=-1;
 	}
 	
-	void SetMotionCaptureNew(gameScript gS_){
+	public void SetMotionCaptureNew(gameScript gS_){
 		bool true_ = true;
 		GameObject motObj = Instantiate(mS_.prefabs[23],new Vector3(9999,9999,9999), Quaternion.identity) as GameObject;
 		aktiveMotionCapture aMC_ = motObj.GetComponent<aktiveMotionCapture>();
@@ -192,7 +192,7 @@ public class motionCaptureScript : MonoBehaviour {
 		selectedGame=-1;
 	}
 
-	void GUI_MotionCapture(string button){
+	public void GUI_MotionCapture(string button){
 		gameScript gS_=null;
 		
 		bool true_ = true;
@@ -362,6 +362,7 @@ public class motionCaptureScript : MonoBehaviour {
 	}
 	
 	void GUI_MotionCapture_SelectGame_Init(){
+		bool true_ = true;
 		bool playerGame_ = true;
 		mS_.sS_.RemoveAllChilds(GUI_MotionCapture_SelectGame_Objects[0]);
 		
@@ -405,7 +406,7 @@ public class motionCaptureScript : MonoBehaviour {
 		StartCoroutine(mS_.NoEntry(GUI_MotionCapture_SelectGame_Objects[0]));
 	}
 	
-	void GUI_MotionCapture_SelectGame(string button){
+	public void GUI_MotionCapture_SelectGame(string button){
 		switch(button){
 			case "CANCEL":
 				mS_.sS_.RemoveAllChilds(GUI_MotionCapture_SelectGame_Objects[0]);

@@ -538,7 +538,7 @@ public partial class newGameScript : MonoBehaviour
 				//NAME
 				itemClone.transform.FindChild ("Text_Name").GetComponent<Text> ().text = gS_.gameName;
 				//BUGS
-				itemClone.transform.FindChild ("Text_Bugs").GetComponent<Text> ().text = mS_.GetMoney (gS_.pointsBugs);
+				itemClone.transform.FindChild ("Text_Bugs").GetComponent<Text> ().text = mS_.GetMoney ((long)gS_.pointsBugs);
 				//NPC
 				if (gS_.npcID != -1)
 					itemClone.transform.FindChild ("Image_NPC").gameObject.SetActive (true);
@@ -631,7 +631,7 @@ public partial class newGameScript : MonoBehaviour
 		patchPrice = reduce * 125;
 
 		GUI_Patch_Objects [4].GetComponent<Text> ().text = gS_.gameName;
-		GUI_Patch_Objects [0].GetComponent<Text> ().text = mS_.GetMoney (gS_.pointsBugs) + " (-" + reduce.ToString () + ")";
+		GUI_Patch_Objects [0].GetComponent<Text> ().text = mS_.GetMoney ((long)gS_.pointsBugs) + " (-" + reduce.ToString () + ")";
 		GUI_Patch_Objects [1].GetComponent<Text> ().text = mS_.GetMoney (aPS_.patchProzente) + "%";
 		GUI_Patch_Objects [2].GetComponent<Text> ().text = "$ " + mS_.GetMoney (patchPrice);
 		//SLIDER

@@ -29,7 +29,7 @@ public class roomActionButton : MonoBehaviour {
 		mS_.SoundKlick();
 		// The room is read on every click, so it follows whatever room the parent button currently
 		// refers to.
-		unit_SettingsRoom unit_ = roomButton_.rS_;
+		roomScript unit_ = roomButton_.rS_;
 		
 		int rT = unit_.typ;
 		// The room type picks which options handler gets actionString; any type outside 0 to 15

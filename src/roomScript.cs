@@ -5081,6 +5081,64 @@ public partial class roomScript : MonoBehaviour
 		ClearMapArray();
 	}
 	
+	/// <summary>
+	/// Starts resizing the room (menuState 289, buildRoomScript.GUI_BuildRoom_Resize). Door, position
+	/// and size are buffered for ResizeAbbrechen, the old area is the ground already paid for, and
+	/// the room's objects get the physics helpers that check them against the new walls.
+	/// </summary>
+	public void ChangeRaumgroesse()
+	{
+		mS_.brS_.myRoom = gameObject;
+		mS_.brS_.myRoomScript = this;
+		mS_.brS_.roomSizeVorher = sizeX * sizeZ;
+		mS_.brS_.orgDoorX = doorX;
+		mS_.brS_.orgDoorZ = doorZ;
+		mS_.brS_.orgPosX = posX;
+		mS_.brS_.orgPosZ = posZ;
+		mS_.brS_.orgSizeX = sizeX;
+		mS_.brS_.orgSizeZ = sizeZ;
+		
+		GameObject[] gos = GameObject.FindGameObjectsWithTag("Object");
+		for (int i = 0; i < gos.Length; i++)
+		{
+			objectScript oS_ = (objectScript)gos[i].GetComponent(typeof(objectScript));
+			if (oS_ && oS_.roomID == ID && !gos[i].GetComponent(typeof(objectColliderScript)))
+			{
+				gos[i].AddComponent(typeof(Rigidbody));
+				gos[i].AddComponent(typeof(objectColliderScript));
+			}
+		}
+		
+		RemoveMyWalls();
+		ClearMapArray();
+		CreateRoomResize();
+		
+		mS_.brS_.CreateSelectedTlie();
+		mS_.menuState = 289;
+		mS_.brS_.misc_GUI_Objects[3].GetComponent<Animation>().Play();
+	}
+	
+	/// <summary>
+	/// Re-runs the mesh combine of a room's walls; the combined walls are tagged WallComb, which
+	/// logicScript.SetWallTransparent lowers.
+	/// </summary>
+	public static void ResetMeshCombineForWalls(GameObject walls)
+	{
+		CombineChildren cc_ = (CombineChildren)walls.GetComponent(typeof(CombineChildren));
+		if (cc_) cc_.StartCombineNoShadow("WallComb");
+	}
+	
+	/// <summary>
+	/// Re-runs the mesh combine of the building's ground tiles under GroundBase.
+	/// </summary>
+	public static void ResetMeshCombineForBuildingGround()
+	{
+		GameObject g_ = GameObject.Find("GroundBase");
+		if (!g_) return;
+		CombineChildren cc_ = (CombineChildren)g_.GetComponent(typeof(CombineChildren));
+		if (cc_) cc_.StartCombineNoShadow(string.Empty);
+	}
+	
 	public System.Collections.IEnumerator SetOrgPosRotation(objectScript oS_, Vector3 orgPos, Quaternion orgRot)
 	{
 		yield return null;

@@ -8,7 +8,7 @@ public partial class saveScript : MonoBehaviour
 	/// Each value is stored under its own string tag. The tags, not the order of the writes, are
 	/// what a reader uses to find each value, so renaming a tag breaks every existing save.
 	/// </summary>
-	public override void SaveGlobals(ES2Writer writer)
+	public void SaveGlobals(ES2Writer writer)
 	{
         // LoadScripts is called first because every later write reads through mS_, trainS_ and
         // mS_.tS_. A save made before those references are set up would fail on the first field.

@@ -546,6 +546,6 @@ public partial class saveScript : MonoBehaviour
         // Waits one frame before resetting the building mesh combination, presumably so the loaded
         // room and object instances are in place first.
         yield return null;
-        ResetMeshCombineForBuildingGround();
+        roomScript.ResetMeshCombineForBuildingGround();
     }
 }

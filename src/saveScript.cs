@@ -395,7 +395,7 @@ public partial class saveScript : MonoBehaviour
 		// Waits one frame before the mesh-combine reset on the building ground.
 		yield return null;
 
-		ResetMeshCombineForBuildingGround();
+		roomScript.ResetMeshCombineForBuildingGround();
 	}
 
 

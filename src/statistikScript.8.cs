@@ -488,6 +488,9 @@ public partial class statistikScript : MonoBehaviour
 		}
 		return null;
 	}
+// bl, bn and bp/bq repeat GUI_AllTimeCharts_Init, ResetAllTimeCharts and GUI_Statistik_DevKit_Init as
+// decompiled generators; bq has no body. They stay out of the build (README).
+#if STATISTIK_GENERATORS
 
 	[Serializable]
 	internal sealed class bl : GenericGenerator<object>
@@ -821,4 +824,5 @@ public partial class statistikScript : MonoBehaviour
 			}
 		}
 	}
+#endif
 }

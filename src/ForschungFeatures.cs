@@ -1,0 +1,6 @@
+/// <summary>
+/// Named research features; ServerMicroservices is the server feature that unlocks the server room (freischaltungScript).
+/// </summary>
+public enum ForschungFeatures {
+	ServerMicroservices = 16
+}
