@@ -208,10 +208,20 @@ namespace UnityEngine
 			string at = "";
 			try
 			{
+				// The innermost frame in the game's own code (scripts, stand-ins, host), else the innermost.
 				System.Diagnostics.StackTrace trace = new System.Diagnostics.StackTrace(e, true);
 				if (trace.FrameCount > 0)
 				{
 					System.Diagnostics.StackFrame frame = trace.GetFrame(0);
+					for (int i = 0; i < trace.FrameCount; i++)
+					{
+						MethodBase mi = trace.GetFrame(i).GetMethod();
+						if (mi != null && mi.DeclaringType != null && mi.DeclaringType.Assembly == typeof(Engine).Assembly)
+						{
+							frame = trace.GetFrame(i);
+							break;
+						}
+					}
 					MethodBase m = frame.GetMethod();
 					if (m != null) at = " (at " + (m.DeclaringType == null ? "" : m.DeclaringType.Name + ".") + m.Name;
 					string file = frame.GetFileName();
