@@ -9,7 +9,7 @@
 // value is the item count, then each item, all separated by tabs (null: a null array). Tags and
 // strings escape \ as \\, tab, line feed and carriage return as \t \n \r, and other control
 // characters, surrogates and line/paragraph separators as \uXXXX, so every string comes back
-// exactly and a line never breaks.
+// exactly and a line never breaks. A file that does not start with "ES2 1" holds no tags.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -68,7 +68,7 @@ internal static class ES2File
 	}
 
 	// The tags of the file at path, read whole (no handle stays open). Throws when the file is
-	// missing or not in this format.
+	// missing or a line of it is broken.
 	public static Dictionary<string, ES2Entry> Load(string path)
 	{
 		FileInfo info = new FileInfo(path);
@@ -114,9 +114,10 @@ internal static class ES2File
 	private static Dictionary<string, ES2Entry> Parse(string text, string path)
 	{
 		string[] lines = text.Split('\n');
-		if (lines.Length == 0 || lines[0] != Header)
-			throw new InvalidDataException("ES2: not a save file of this format: " + path);
 		Dictionary<string, ES2Entry> entries = new Dictionary<string, ES2Entry>();
+		// A file of another format (or an empty one) holds no tags: the slot list shows it as
+		// outdated, as it does a save without the version tag.
+		if (lines[0] != Header) return entries;
 		for (int i = 1; i < lines.Length; i++)
 		{
 			string line = lines[i];
