@@ -128,7 +128,7 @@ public class errorScript : MonoBehaviour
 		case 204:
 		case 255:
 		case 256:
-		case 257:
+		case 341:
 		case 268:
 		case 272:
 		case 284:

@@ -119,7 +119,7 @@ public class loadgameButton : MonoBehaviour
 
 		else if( test == "Corrupted" ) {
 			mS_.startmenuScript_.menuStateOld = mS_.menuState;
-			mS_.menuState = 257; // Spielstand corrupt hinweis
+			mS_.menuState = 341; // Spielstand corrupt hinweis
 		}
 
 		else if( test != "---" ) {

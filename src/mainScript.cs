@@ -2145,6 +2145,7 @@ public partial class mainScript : MonoBehaviour
 			case 338: StartCoroutine(sS_.ResetAllTimeCharts()); break;
 			case 339: alphaTestS_.GUI_SelectSpielberichtAlt(""); break;
 			case 340: alphaTestS_.GUI_ShowSpielbericht(""); break;
+			case 341: startmenuScript_.GUI_Error(""); break;
 			
 		}
 	}

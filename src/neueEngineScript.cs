@@ -461,7 +461,7 @@ public class neueEngineScript : MonoBehaviour
 		switch (button) 
 		{
 			case "NEW_ENGINE":
-				mS_.menuState=149;
+				mS_.menuState=219;
 				CreateNewEngine();
 				GUI_Seite1_Init();
 			break;

@@ -1623,7 +1623,7 @@ public class startmenuScript : MonoBehaviour
 				((Text)GUI_Error_Objects[0].GetComponent(typeof(Text))).text = tS_.text[552];
 				break;
 			}
-			case 257:
+			case 341:
 			{
 				((Text)GUI_Error_Objects[0].GetComponent(typeof(Text))).text = tS_.text[553];
 				break;
@@ -1766,13 +1766,13 @@ public class startmenuScript : MonoBehaviour
 				{
 					mS_.menuState = 253;
 				}
-				// States 256 and 257 go back to whatever menuStateOld was set to before the dialog
+				// States 256 and 341 go back to whatever menuStateOld was set to before the dialog
 				// opened.
 				if (mS_.menuState == 256)
 				{
 					mS_.menuState = menuStateOld;
 				}
-				if (mS_.menuState == 257)
+				if (mS_.menuState == 341)
 				{
 					mS_.menuState = menuStateOld;
 				}
