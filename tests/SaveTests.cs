@@ -5,32 +5,9 @@ using Xunit;
 
 public class SaveTests
 {
-	// Main with the components SaveGlobals / LoadGlobals / LoadSlotStrings read through, plus those
-	// mainScript.Awake needs to load the English texts (loadTextFiles, forschungScript, logicScript).
-	// Inside Engine.Build, Awake runs once all are added. The arrays are inspector fields in the game
-	// (the scene sets them); Awake and LoadGlobals read their lengths.
 	static GameObject BuildMain()
 	{
-		GameObject main = null;
-		Engine.Build(() =>
-		{
-			main = new GameObject("Main");
-			main.AddComponent<mainScript>();
-			main.AddComponent<textScript>();
-			main.AddComponent<loadTextFiles>();
-			main.AddComponent<trainingScript>();
-			main.AddComponent<forschungScript>();
-			main.AddComponent<saveScript>();
-			main.AddComponent<statistikScript>();
-			main.AddComponent<logicScript>().konkurrenz_Themen = new int[0];
-			mainScript m = main.GetComponent<mainScript>();
-			m.forschung_Features = new int[m.anzFeatures];
-			m.forschung_FeaturesExist = new bool[m.anzFeatures];
-			m.forschung_Konsolen = new int[m.anzKonsolenforschung];
-			m.forschung_KonsolenExist = new bool[m.anzKonsolenforschung];
-			m.forschung_themen = new int[m.anzThemen];
-			m.stars_Themen = new int[m.anzThemen];
-		});
+		GameObject main = TestMain.Build();
 		mainScript mS_ = main.GetComponent<mainScript>();
 		mS_.playerName = "Ann";
 		mS_.companyName = "Test Studio";
@@ -50,25 +27,10 @@ public class SaveTests
 		writer.Dispose();
 	}
 
-	static void InTempFolder(Action test)
-	{
-		Engine.Reset();
-		string dir = Path.Combine(Path.GetTempPath(), "SaveTests-" + Guid.NewGuid().ToString("N"));
-		Application.persistentDataPath = dir;
-		try
-		{
-			test();
-		}
-		finally
-		{
-			if (Directory.Exists(dir)) Directory.Delete(dir, true);
-		}
-	}
-
 	[Fact]
 	public void SaveGlobalsThenLoadGlobalsBringsTheGlobalsBack()
 	{
-		InTempFolder(() =>
+		TestMain.InTempFolder(() =>
 		{
 			GameObject main = BuildMain();
 			mainScript mS_ = main.GetComponent<mainScript>();
@@ -98,7 +60,7 @@ public class SaveTests
 	[Fact]
 	public void SlotListShowsDashesForAMissingSlotAndTheSavedInfoForSlot3()
 	{
-		InTempFolder(() =>
+		TestMain.InTempFolder(() =>
 		{
 			GameObject main = BuildMain();
 			SaveSlot3(main);
