@@ -768,7 +768,23 @@ public partial class statistikScript : MonoBehaviour
 		return returnValue_temp;
 	}
 
+	/// <summary>
+	/// The company screen: NAME opens the company-name screen (118) with the current name, LOGO the
+	/// logo choice (16); both return here.
+	/// </summary>
 	public virtual void GUI_Statistik_Company(string button)
 	{
+		switch(button)
+		{
+			case "NAME":
+				((InputField)GUI_Statistik_CompanyName_Objects[0].GetComponent(typeof(InputField))).text = mS_.companyName;
+				mS_.menuState = 118;
+				break;
+
+			case "LOGO":
+				mS_.startmenuScript_.GUI_Logo_Init();
+				mS_.menuState = 16;
+				break;
+		}
 	}
 }
