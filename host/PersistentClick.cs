@@ -1,0 +1,21 @@
+// Scene part, not engine: the persistent onClick listener a prefab's button carries in the engine's
+// asset file (e.g. the resolution button calls its own resolutionButton.Click). Being a component
+// with plain fields, it is copied by Instantiate and wires the copy's button when the copy starts.
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Host
+{
+	public class PersistentClick : MonoBehaviour
+	{
+		public string component;
+		public string method;
+
+		public void Start()
+		{
+			Button button = GetComponent<Button>();
+			Component target = GetComponent(component);
+			if (button && target) button.onClick.AddListener(() => Commands.Call(target, method, null));
+		}
+	}
+}
