@@ -1,36 +1,18 @@
 using System;
 using System.IO;
 using UnityEngine;
+using Xunit;
 
-// What the tests share: a temporary persistentDataPath, and a Main with the components that load the
-// English texts (mainScript.Awake), save a slot and list the slots.
+// What the tests share: a temporary persistentDataPath, the host run on a list of commands, and the
+// title scene's Main.
 static class TestMain
 {
-	// Inside Engine.Build, Awake runs once all components are added. The arrays are inspector fields
-	// in the game (the scene sets them); Awake and LoadGlobals read their lengths.
+	// The title scene's Main, as the program starts it (its Awake has loaded the English texts and the
+	// platforms from data/).
 	public static GameObject Build()
 	{
-		GameObject main = null;
-		Engine.Build(() =>
-		{
-			main = new GameObject("Main");
-			main.AddComponent<mainScript>();
-			main.AddComponent<textScript>();
-			main.AddComponent<loadTextFiles>();
-			main.AddComponent<trainingScript>();
-			main.AddComponent<forschungScript>();
-			main.AddComponent<saveScript>();
-			main.AddComponent<statistikScript>();
-			main.AddComponent<logicScript>().konkurrenz_Themen = new int[0];
-			mainScript m = main.GetComponent<mainScript>();
-			m.forschung_Features = new int[m.anzFeatures];
-			m.forschung_FeaturesExist = new bool[m.anzFeatures];
-			m.forschung_Konsolen = new int[m.anzKonsolenforschung];
-			m.forschung_KonsolenExist = new bool[m.anzKonsolenforschung];
-			m.forschung_themen = new int[m.anzThemen];
-			m.stars_Themen = new int[m.anzThemen];
-		});
-		return main;
+		Play("wait 30");
+		return GameObject.Find("Main");
 	}
 
 	public static void InTempFolder(Action test)
@@ -46,5 +28,14 @@ static class TestMain
 		{
 			if (Directory.Exists(dir)) Directory.Delete(dir, true);
 		}
+	}
+
+	// Runs the host on the commands (one a line) with the test's temporary folder for PlayerPrefs and
+	// saves; no script may have failed on the way (the engine logs those and goes on).
+	public static string Play(string commands)
+	{
+		string shown = Host.Program.Run(commands.Split('\n'), Application.persistentDataPath).Replace("\r", "");
+		Assert.Equal(0, Engine.ErrorCount);
+		return shown;
 	}
 }

@@ -6,21 +6,12 @@ using Xunit;
 // The title scene as a user plays it through the host: start, options, quit, the new-company screens.
 public class TitleTests
 {
-	// Runs the host on the commands (one a line) with the test's temporary folder for PlayerPrefs;
-	// no script may have failed on the way (the engine logs those and goes on).
-	static string Play(string commands)
-	{
-		string shown = Host.Program.Run(commands.Split('\n'), Application.persistentDataPath).Replace("\r", "");
-		Assert.Equal(0, Engine.ErrorCount);
-		return shown;
-	}
-
 	[Fact]
 	public void AfterAboutThreeSecondsTheTitleShowsItsButtonsWithTheTextsOfData()
 	{
 		TestMain.InTempFolder(() =>
 		{
-			string shown = Play("wait 20\nshow GUI_Startscreen\nwait 10\nget mainScript.menuState\nshow GUI_Startscreen");
+			string shown = TestMain.Play("wait 20\nshow GUI_Startscreen\nwait 10\nget mainScript.menuState\nshow GUI_Startscreen");
 			Assert.Equal("37\nGUI_Startscreen(NEW_GAME): New game\nGUI_Startscreen(LOAD_GAME): Load game\n"
 				+ "GUI_Startscreen(OPTIONS): Options\nGUI_Startscreen(QUIT): Quit\n", shown);
 		});
@@ -31,7 +22,7 @@ public class TitleTests
 	{
 		TestMain.InTempFolder(() =>
 		{
-			string first = Play(@"wait 30
+			string first = TestMain.Play(@"wait 30
 press Options
 press Gameplay
 set GUI_Options_Gameplay_Objects[0] true
@@ -61,7 +52,7 @@ show CreditsText");
 			Assert.Equal("CreditsText: " + credits + "\n", first);
 			Assert.Equal(0, PlayerPrefs.GetInt("sprache", -1));
 
-			string second = Play(@"wait 30
+			string second = TestMain.Play(@"wait 30
 press Options
 press Gameplay
 get GUI_Options_Gameplay_Objects[0]/Toggle.isOn
@@ -81,7 +72,7 @@ get GUI_Options_Sound_Objects[3]/Slider.value");
 	{
 		TestMain.InTempFolder(() =>
 		{
-			Assert.Equal("37\n", Play("wait 30\nget mainScript.menuState\npress Quit\nget mainScript.menuState"));
+			Assert.Equal("37\n", TestMain.Play("wait 30\nget mainScript.menuState\npress Quit\nget mainScript.menuState"));
 		});
 	}
 
@@ -90,7 +81,7 @@ get GUI_Options_Sound_Objects[3]/Slider.value");
 	{
 		TestMain.InTempFolder(() =>
 		{
-			string shown = Play(@"wait 30
+			string shown = TestMain.Play(@"wait 30
 press New game
 type inputField_CompanyName Tiny Studio
 type inputField_PlayerName Ann
@@ -132,7 +123,7 @@ get mainScript.jahr");
 	{
 		TestMain.InTempFolder(() =>
 		{
-			string shown = Play("wait 30\npress New game\npress OK\nget mainScript.menuState\nget mainScript.companyName\nget mainScript.playerName");
+			string shown = TestMain.Play("wait 30\npress New game\npress OK\nget mainScript.menuState\nget mainScript.companyName\nget mainScript.playerName");
 			Assert.Equal("61\nMy Studio\nPlayer\n", shown);
 		});
 	}
@@ -142,7 +133,7 @@ get mainScript.jahr");
 	{
 		TestMain.InTempFolder(() =>
 		{
-			string shown = Play(@"wait 30
+			string shown = TestMain.Play(@"wait 30
 press New game
 press OK
 set GUI_Characterwerte_Objects[1] 9
@@ -160,7 +151,7 @@ get mainScript.charSkill_gamedesign");
 	{
 		TestMain.InTempFolder(() =>
 		{
-			string shown = Play(@"wait 30
+			string shown = TestMain.Play(@"wait 30
 press Options
 press Back
 get mainScript.menuState
