@@ -111,7 +111,7 @@ namespace Host
 			SceneButtons();
 
 			foreach (MonoBehaviour c in Main.GetComponents<MonoBehaviour>()) Fill(c);
-			if (game) OfficePrefabs.Fill(Main);
+			OfficePrefabs.Fill(Main, game);
 			foreach (string line in SceneData.Lines(SceneValues.Groups))
 			{
 				string[] p = SceneData.Split(line, ' ');

@@ -34,6 +34,14 @@ namespace Host
 8 8 0.2 25 70
 ";
 
+		// The layer masks the office's Main holds: "component.field layers" (OfficePrefabs names the
+		// layers: 8 free floor, 9 walls, 10 room floors, 11 doors, 12 objects).
+		private const string Masks = @"
+buildRoomScript.layerMaskGround 8
+buildRoomScript.layerMaskSetDoor 9
+mainScript.layerMaskDropCharacters 8,10
+";
+
 		public static void Register()
 		{
 			for (int k = 0; k < Names.Length; k++)
@@ -93,7 +101,36 @@ namespace Host
 				pub.mindestSpielspass = int.Parse(p[4]);
 			}
 
-			MainBuilder.Build(true);
+			GameObject main = MainBuilder.Build(true);
+			PropertyButtons();
+			foreach (string line in SceneData.Lines(Masks))
+			{
+				string[] p = SceneData.Split(line, ' ');
+				string[] owner = p[0].Split('.');
+				Component c = main.GetComponent(SceneData.FindType(owner[0]));
+				int mask = 0;
+				foreach (int layer in SceneData.Indices(p[1])) mask |= 1 << layer;
+				c.GetType().GetField(owner[1]).SetValue(c, (LayerMask)mask);
+			}
+		}
+
+		// The property list (menu 55): one immobilienButton a building, with its picture, name, price
+		// and rent (immobilienButton.objects[0..3]).
+		private static void PropertyButtons()
+		{
+			GameObject window = GameObject.Find("WINDOW_GUI_SelectImmobilie");
+			if (!window) return;
+			for (int i = 0; i < Names.Length; i++)
+			{
+				GameObject b = MainBuilder.Ui("Property_" + i, window.transform, "Button", "Image");
+				var button = (immobilienButton)SceneData.Add(b, "immobilienButton");
+				button.immobilie = i;
+				button.objects = new[]
+				{
+					b, MainBuilder.Ui("Text_Name", b.transform, "Text"), MainBuilder.Ui("Text_Preis", b.transform, "Text"),
+					MainBuilder.Ui("Text_Miete", b.transform, "Text"),
+				};
+			}
 		}
 
 		private static void Wall(int x, int z)

@@ -22,9 +22,6 @@ mainScript.prefabsGUI 77
 1 | Button, Image, logoButton | Image:Image
 2 | Button, Image, spezialFeatureButton | Image:Image, Image_Typ:Image, Text:Text
 3 | Button, Image, spezialGenreButton | Image:Image, Text:Text
-mainScript.prefabsPlayer 2
-0 | characterScript, pathfindScript #Character | GFX:Animator
-1 | characterScript, pathfindScript #Character | GFX:Animator
 ";
 
 		private static Dictionary<string, (int size, Dictionary<int, string[]> entries)> table;
