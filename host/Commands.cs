@@ -124,6 +124,9 @@ namespace Host
 			string cls = slash < 0 ? spec : spec.Substring(slash + 1);
 			Type t = SceneData.FindType(cls);
 			Component c = t != null ? go.GetComponent(t) : go.GetComponent(cls);
+			// A room's own button panel (on the room-button canvas) stands for the room too.
+			GameObject panel = PanelOf(go);
+			if (!c && panel) c = t != null ? panel.GetComponent(t) : panel.GetComponent(cls);
 			if (!c) throw new HostError(go.name + " has no " + cls);
 			return c;
 		}
@@ -131,16 +134,37 @@ namespace Host
 		private static GameObject FindObject(string path)
 		{
 			string[] parts = path.Split('/');
-			GameObject go = GameObject.Find(parts[0]);
+			GameObject go = parts[0].StartsWith("@") ? RoomAt(parts[0].Substring(1)) : GameObject.Find(parts[0]);
 			if (!go) throw new HostError("no active object " + parts[0]);
 			Transform t = go.transform;
 			for (int i = 1; i < parts.Length; i++)
 			{
 				Transform next = int.TryParse(parts[i], out int n) ? (n < t.childCount ? t.GetChild(n) : null) : t.Find(parts[i]);
+				if (!next && i == 1 && PanelOf(go)) next = PanelOf(go).transform.Find(parts[i]);
 				if (!next) throw new HostError("no child " + parts[i] + " in " + t.name);
 				t = next;
 			}
 			return t.gameObject;
+		}
+
+		// @X,Z: the room whose floor covers cell X,Z (where the user sees it).
+		private static GameObject RoomAt(string cell)
+		{
+			string[] xz = cell.Split(',');
+			int x = int.Parse(xz[0]), z = int.Parse(xz[1]);
+			foreach (roomScript r in UnityEngine.Object.FindObjectsOfType(typeof(roomScript)).Cast<roomScript>())
+				if (x >= Math.Min(r.posX, r.posX + r.sizeX) && x <= Math.Max(r.posX, r.posX + r.sizeX)
+					&& z >= Math.Min(r.posZ, r.posZ + r.sizeZ) && z <= Math.Max(r.posZ, r.posZ + r.sizeZ)) return r.gameObject;
+			throw new HostError("no room at " + cell);
+		}
+
+		private static GameObject PanelOf(GameObject room)
+		{
+			roomScript r = room.GetComponent<roomScript>();
+			if (!r) return null;
+			foreach (roomButton rb in UnityEngine.Object.FindObjectsOfType(typeof(roomButton)).Cast<roomButton>())
+				if (rb.rS_ == r) return rb.gameObject;
+			return null;
 		}
 
 		// press TEXT: the active button whose label (a text on it or its children) is TEXT, else

@@ -117,6 +117,7 @@ namespace Host
 				string[] p = SceneData.Split(line, ' ');
 				Named(p[0]).transform.SetParent(Named(p[1]).transform, false);
 			}
+			StaffScene.Wire(Main);
 			Hud.gameObject.SetActive(game);
 		}
 

@@ -37,7 +37,7 @@ mainScript.prefabs 25
 4 | flyingMoneyScript
 5 | auftragScript #Auftrag
 6 | fanaktionScript #Fanaktion
-7 | engineScript #Engine | | features=20*false true 9*false true 22*false; imBesitz=true; fertig=true
+7 | engineScript #Engine | | features=20*false true 9*false true 22*false; imBesitz=true; fertig=true; genre=0
 8 | aktivTrainingScript #Training
 9 | aktivMarketingScript #Marketing
 10 | AudioSource
@@ -69,17 +69,17 @@ forschungScript.prefabAktiveForschung 1
 mainScript.prefabMapGround 1
 0 | BoxCollider #Ground | | layer=8
 buildRoomScript.prefabRooms 16
-0-15 | roomScript #Room | RoomTiles:CombineChildren, RoomWalls:- | typ=i; prefabGround=$Ground; prefabWallNormal=$WallNormal; prefabWallEcke=$WallEcke; prefabDoor_End=$Door; prefabGround_Vorschau=$Ground_Vorschau; prefabWallNormal_Vorschau=$WallNormal_Vorschau; prefabWallEcke_Vorschau=$WallEcke_Vorschau; prefabGround_Fail=$Ground_Fail; prefabWallNormal_Fail=$WallNormal_Fail; prefabWallEcke_Fail=$WallEcke_Fail
+0-15 | roomScript #Room | RoomTiles:CombineChildren, RoomWalls:CombineChildren | typ=i; prefabGround=$Ground; prefabWallNormal=$WallNormal; prefabWallEcke=$WallEcke; prefabDoor_End=$Door; prefabGround_Vorschau=$Ground_Vorschau; prefabWallNormal_Vorschau=$WallNormal_Vorschau; prefabWallEcke_Vorschau=$WallEcke_Vorschau; prefabGround_Fail=$Ground_Fail; prefabWallNormal_Fail=$WallNormal_Fail; prefabWallEcke_Fail=$WallEcke_Fail
 $Ground | BoxCollider #Ground | | layer=10
 $WallNormal | BoxCollider #Wall | | layer=9
 $WallEcke | BoxCollider #Wall | | layer=9
 $Door | BoxCollider, Animation, doorScript, doorAnimScript #Door | GFX:-, CubeDoor:MeshRenderer | layer=11
 $Ground_Vorschau | BoxCollider #WallShow
 $WallNormal_Vorschau | BoxCollider #WallShow | | layer=9
-$WallEcke_Vorschau | BoxCollider #WallShow | | layer=9
+$WallEcke_Vorschau | BoxCollider #WallShow
 $Ground_Fail | BoxCollider #WallShow
 $WallNormal_Fail | BoxCollider #WallShow | | layer=9
-$WallEcke_Fail | BoxCollider #WallShow | | layer=9
+$WallEcke_Fail | BoxCollider #WallShow
 buildRoomScript.prefabGround_Baustelle 1
 0 | BoxCollider #WallBaustelle
 buildRoomScript.prefabWallNormal_Baustelle 1
@@ -97,7 +97,7 @@ buildRoomScript.prefabDoor_Vorschau 1
 buildObjectScript.prefabObject 121
 0-120 | objectScript, objectColliderScript, Rigidbody, BoxCollider #Object | GFX:-, Waypoint:-, Position:-, faceArrow:- | typ=i+1; quality=1; onFloor=true; layerMask=1280; layer=12
 0-1,47-53,58,54-56,99-101,104-106,108-110,113-115 | | | isDesk=true
-10,67-68,107 | | | isProduktion=true
+10,67-68,107 | | | isProduktion=true; myAnimation=@GFX
 66,69,73,98,102 | | GFX/Paket{1-10}:- | isLagerplatz=true
 70-72,74,103,116 | | | isServer=true
 7-8,120 | | | isWC=true
@@ -119,7 +119,7 @@ buildObjectScript.prefabObject_Fail 121
 0-120 | BoxCollider | GFX:-
 mainScript.prefabsGUI 77
 4 | gameItem, Button, Image, LayoutElement, tooltipScript | | gui_objects=@gui_objects[0-27]; balken=@balken[0-15]; colors=#2
-5 | roomButton, Image | Tutorial_Target:-, gui_objects[1]:Button+tooltipScript, gui_objects[5]:Button, gui_objects[17-22]:Button, gui_objects[18]:tooltipScript, gui_objects[20]:tooltipScript, gui_objects[3]/Text, roomOptions[0-6]:Button+roomActionButton, roomOptions[0-6]/Text, roomOptions[0-6]/Image_Schloss | gui_objects=@gui_objects[0-22]; arbeitsplaetze=@arbeitsplaetze[0-9]; roomOptions=@roomOptions[0-6]; workGame=@workGame[0-17]; workStandard=@workStandard[0-4]; workLager=@workLager[0-1]; workContract=@workContract[0-5]; workProduction=@workProduction[0-6]; workServer=@workServer[0-3]; workMMOAddon=@workMMOAddon[0-11]; workKonsole=@workKonsole[0-9]; sprites=#2
+5 | roomButton, Image | Tutorial_Target:-, gui_objects[1]:Button+tooltipScript, gui_objects[5]:Button, gui_objects[17-22]:Button, gui_objects[18]:tooltipScript, gui_objects[20]:tooltipScript, gui_objects[3]/Text, roomOptions[0-7]:Button+roomActionButton, roomOptions[0-7]/Text, roomOptions[0-7]/Image_Schloss | gui_objects=@gui_objects[0-22]; arbeitsplaetze=@arbeitsplaetze[0-9]; roomOptions=@roomOptions[0-7]; workGame=@workGame[0-17]; workStandard=@workStandard[0-4]; workLager=@workLager[0-1]; workContract=@workContract[0-5]; workProduction=@workProduction[0-6]; workServer=@workServer[0-3]; workMMOAddon=@workMMOAddon[0-11]; workKonsole=@workKonsole[0-9]; sprites=#2
 6 | allTimeButton, Button, Image | | objects=@objects[0-8]
 7 | Image | Text
 8 | Image | Text_Genre, Text_Games, Image_Icon

@@ -103,6 +103,7 @@ mainScript.layerMaskDropCharacters 8,10
 
 			GameObject main = MainBuilder.Build(true);
 			PropertyButtons();
+			PrefabsRooms.Build(main);
 			foreach (string line in SceneData.Lines(Masks))
 			{
 				string[] p = SceneData.Split(line, ' ');

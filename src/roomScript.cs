@@ -5084,7 +5084,9 @@ public partial class roomScript : MonoBehaviour
 	/// <summary>
 	/// Starts resizing the room (menuState 289, buildRoomScript.GUI_BuildRoom_Resize). Door, position
 	/// and size are buffered for ResizeAbbrechen, the old area is the ground already paid for, and
-	/// the room's objects get the physics helpers that check them against the new walls.
+	/// the room's objects get the physics helpers that check them against the new walls. The room's
+	/// floor goes back to map ground, so the new size can be dragged over it; CreateRoom lays the
+	/// room floor again.
 	/// </summary>
 	public void ChangeRaumgroesse()
 	{
@@ -5110,7 +5112,9 @@ public partial class roomScript : MonoBehaviour
 		}
 		
 		RemoveMyWalls();
-		ClearMapArray();
+		foreach (Transform t_ in transform)
+			if (t_.name == "GROUND_" + ID) Destroy(t_.gameObject);
+		CreateGroundTiles();
 		CreateRoomResize();
 		
 		mS_.brS_.CreateSelectedTlie();
