@@ -118,6 +118,7 @@ namespace Host
 				Named(p[0]).transform.SetParent(Named(p[1]).transform, false);
 			}
 			StaffScene.Wire(Main);
+			WorldScene.Wire(Main);
 			Hud.gameObject.SetActive(game);
 		}
 

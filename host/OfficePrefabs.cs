@@ -55,15 +55,16 @@ mainScript.prefabs 25
 23 | aktiveMotionCapture #MotionCapture
 24 | auftragsspielScript #Auftragsspiel
 mainScript.prefabsPlayer 2 all
-0-1 | characterScript, pathfindScript, Seeker #Character | GFX:Animator+SkinnedMeshRenderer | ID=1
+0-1 | characterScript, pathfindScript, Seeker, BoxCollider #Character | GFX:Animator+SkinnedMeshRenderer | ID=1; layer=13
 neuesPersonalScript.prefabs 8
-0-7 | characterScript, pathfindScript, Seeker #Character | GFX:Animator+SkinnedMeshRenderer
+0-7 | characterScript, pathfindScript, Seeker, BoxCollider #Character | GFX:Animator+SkinnedMeshRenderer | layer=13
 mainScript.prefabsEngines 31
 0-15,19,21-23,25,27-30 | engineScript #Engine | | ID=i+1; genre=i%16; fertig=true; preis=25000; lizenzabgaben=10; features=F*false
 mainScript.prefabsPlatforms 1
 0 | platformScript #Platform
 mainScript.prefabNPCs 10
 0-9 | npcScript #NPC | | ID=i+1; bmpLogoID=i+1; firmenwert=5000000; stars=2
+0-1 | | | firmenwert=1000000; stars=1
 forschungScript.prefabAktiveForschung 1
 0 | aktiveForschungScript #Forschung
 mainScript.prefabMapGround 1

@@ -1,7 +1,8 @@
 // Scene part for the staff windows (not engine): in the engine's scene the hire and fire buttons are
 // themselves elements of their window's UI array, so the code's Button.interactable on that element
-// (an applicant asking for more than the office quality, the founder who cannot be fired) is what
-// the user meets. Here the element takes over the click and label of the handler's button, which goes.
+// (an applicant asking for more than the office quality, the founder who cannot be fired; also the
+// bankrupt company's shares and the fair's second and third game and console slots) is what the
+// user meets. Here the element takes over the click and label of the handler's button, which goes.
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -13,6 +14,10 @@ namespace Host
 		private const string ElementButtons = @"
 GUI_Personal_Information_Einstellen(EINSTELLEN) GUI_Personal_Information_Einstellen_Objects[21]
 GUI_Personal_Information(ENTLASSEN) GUI_Personal_Information_Objects[22]
+GUI_Bankkrott(AKTIEN) GUI_Bankkrott_Objects[0]
+GUI_GameAwards_Games(G2) GUI_GameAwards_Games_Objects[4]
+GUI_GameAwards_Games(G3) GUI_GameAwards_Games_Objects[5]
+GUI_GameAwards_Games(K1) GUI_GameAwards_Games_Objects[7]
 ";
 
 		public static void Wire(GameObject main)
