@@ -15,7 +15,6 @@ namespace Host
 		public static void Wire(GameObject main)
 		{
 			var tutorial = main.GetComponent<tutorialScript>();
-			Debug.Log("WIRE " + (tutorial ? "t" : "-") + " " + (tutorial && tutorial.steps != null ? tutorial.steps.Length : -1));
 			if (!tutorial || tutorial.steps == null) return;
 			for (int i = 0; i < tutorial.steps.Length; i++)
 			{
