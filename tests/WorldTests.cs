@@ -32,7 +32,9 @@ wait 50
 
 	// A furnished development office from cell (2, 2) to (7, 6), its door at (4, 2), the founder
 	// (who stands at (2, 2)) carried into it.
-	const string DevRoom = @"press RAUM
+	const string DevRoom = Room + Carry;
+
+	const string Room = @"press RAUM
 set GUI_SelectRoom_Objects[64] true
 press Development office
 mouse 2 2 down
@@ -42,7 +44,9 @@ press GUI_BuildRoom_Size(JA)
 mouse 4 2 down
 mouse 4 2 up
 wait 2
-mouse 2 2 down
+";
+
+	const string Carry = @"mouse 2 2 down
 mouse 2 2 up
 mouse 4 4
 wait 1
@@ -87,8 +91,9 @@ press GUI_NewGame_Seite5(JA)
 
 	// Runs the commands through the host; lines of the test itself, between the host's commands:
 	//   @notices         answer the notices that stop time until none is open (Yes; No to the fair)
-	//   @until WHAT N    at the fastest speed until menu state N opens (WHAT = state) or the month
-	//                    or year is N (WHAT = monat / jahr), answering the other notices
+	//   @until WHAT N    at the fastest speed until menu state N opens (WHAT = state), the month
+	//                    or year is N (WHAT = monat / jahr) or no room researches (WHAT = research, N
+	//                    unused), answering the other notices
 	//   @money N         the company's cash is N (as after spending it)
 	static string Play(string script)
 	{
@@ -110,7 +115,9 @@ press GUI_NewGame_Seite5(JA)
 			{
 				int n = int.Parse(p[2]);
 				Func<mainScript, bool> done = p[1] == "state" ? m => m.menuState == n
-					: p[1] == "monat" ? m => m.monat == n && m.menuState == 0 : m => m.jahr == n && m.menuState == 0;
+					: p[1] == "monat" ? m => m.monat == n && m.menuState == 0
+					: p[1] == "jahr" ? m => m.jahr == n && m.menuState == 0
+					: m => m.menuState == 0 && GameObject.FindGameObjectsWithTag("Room").All(r => !r.GetComponent<roomScript>().afS_);
 				yield return "press speed3";
 				for (int i = 0; i < 1000 && !done(Main()); i++)
 				{
@@ -181,6 +188,7 @@ get mainScript.menuState
 wait 1
 get mainScript.menuState
 wait 1
+press AKTIEN
 press KREDIT
 press Borrow 1 million
 press Cancel
@@ -195,7 +203,7 @@ press BEENDEN
 press Yes
 wait 5
 get mainScript.menuState");
-			Assert.Equal("0\n134\n0\n134\n37\n", shown);
+			Assert.Equal("0\n134\nerror: press AKTIEN: no active button labelled AKTIEN\n0\n134\n37\n", shown);
 		});
 	}
 
@@ -204,7 +212,11 @@ get mainScript.menuState");
 	{
 		TestMain.InTempFolder(() =>
 		{
-			string[] shown = Play(NewCompany + @"@until state 291
+			string[] shown = Play(NewCompany.Replace("@notices\n", "") + @"get mainScript.menuState
+show GUI_Event_Objects[0]
+press Yes
+@notices
+@until state 291
 show GUI_Zufall_Objects
 show interface_Objects[7]
 wait 50
@@ -220,12 +232,13 @@ show interface_Objects[7]").Split('\n');
 				{ "Games boom", m => m.gameBoom }, { "Power prices up", m => m.strom },
 				{ "Few contracts", m => m.auftragsflaute }, { "Parts get dearer", m => m.konsoleProdCosts },
 			};
-			string title = shown[0].Substring("GUI_Zufall_Objects[0]: ".Length);
+			Assert.Equal(new[] { "14", "GUI_Event_Objects[0]: Welcome! Your studio opens its doors today." }, shown.Take(2));
+			string title = shown[2].Substring("GUI_Zufall_Objects[0]: ".Length);
 			Assert.Contains(title, events.Keys);
-			Assert.StartsWith("GUI_Zufall_Objects[1]: ", shown[1]);
-			Assert.Equal(shown[2], shown[3]);
-			Assert.Equal("0", shown[4]);
-			Assert.NotEqual(shown[3], shown[5]);
+			Assert.StartsWith("GUI_Zufall_Objects[1]: ", shown[3]);
+			Assert.Equal(shown[4], shown[5]);
+			Assert.Equal("0", shown[6]);
+			Assert.NotEqual(shown[5], shown[7]);
 			Assert.InRange(events[title](Main()), 1, 14);
 		});
 	}
@@ -376,7 +389,7 @@ get mainScript.fans").Split('\n');
 	{
 		TestMain.InTempFolder(() =>
 		{
-			string shown = Play(NewCompany + DevRoom + "@until monat 5\n" + NewGame + @"@until state 119
+			string[] shown = Play(NewCompany + DevRoom + "@until monat 5\n" + NewGame + @"@until state 119
 wait 1
 show GUI_GameAwards_Objects[0]
 show GUI_GameAwards_Objects[2]
@@ -398,13 +411,170 @@ get mainScript.money
 press Yes
 press Yes
 get mainScript.menuState
-get mainScript.money
+show GUI_GameAwards_Ergebnis_Objects
 press Yes
 get mainScript.menuState
+get mainScript.money
 get mainScript.fans
-get GAME_" + "{id}" + @"/gameScript.messe
-get GAME_{id}/gameScript.marketing");
-			Assert.Equal(0, 1);
+get messeScript.selectedGame1").Split('\n');
+			Assert.Equal(new[] { "GUI_GameAwards_Objects[0]: $100,000", "GUI_GameAwards_Objects[2]: $3.5 million", "119", "true",
+				"GUI_Error_Objects[0]: Select at least one game or console.", "error: press G2: no active button labelled G2",
+				"GUI_GameAwards_Games_Objects[0]: Game 1" }, shown.Take(7));
+			// 1990 is year 11: 11 x 2000 visitors and up to 999 more; a fifth of them become fans.
+			Assert.Equal("122", shown[8]);
+			int visitors = int.Parse(shown[9].Substring("GUI_GameAwards_Ergebnis_Objects[0]: ".Length));
+			Assert.InRange(visitors, 22000, 22999);
+			Assert.Equal("GUI_GameAwards_Ergebnis_Objects[1]: +" + (int)(visitors * 0.2f) + " Fans", shown[10]);
+			Assert.Equal(("0", long.Parse(shown[7]) - 100000, (int)(visitors * 0.2f)), (shown[11], long.Parse(shown[12]), int.Parse(shown[13])));
+			gameScript game = GameObject.Find("GAME_" + shown[14]).GetComponent<gameScript>();
+			Assert.Equal((0.1f, false), (game.messe, game.veroeffentlicht));
+			Assert.True(game.marketing >= 2500);
+		});
+	}
+
+	[Fact]
+	public void TheTutorialLeadsANewCompanyFromTheFirstRoomToTheFirstReviewAndEnds()
+	{
+		TestMain.InTempFolder(() =>
+		{
+			string tutorialCompany = NewCompany.Replace("Objects[3] true", "Objects[3] false").Replace("press 1990", "press 1980")
+				.Replace("@notices\n", "");
+			const string step = "get tutorialScript.step\n";
+			string[] shown = Play(tutorialCompany + "show steps\nget mainScript.kredit\n" + step + "press RAUM\n" + step
+				+ "press Toilets\n" + step + Room
+					.Replace("set GUI_SelectRoom_Objects[64] true\n", "").Replace("press GUI_BuildRoom_Size(JA)\n", "press GUI_BuildRoom_Size(JA)\n" + step)
+				+ step + @"press OBJEKTE
+press Desks
+wait 1
+press Basic desk
+" + step + @"mouse 5 4 down
+mouse 5 4 up
+wait 1
+" + step + @"press GUI_PlaceObject(CANCEL)
+press GUI_BuildObjects_Items(CANCEL)
+press GUI_BuildObjects(CANCEL)
+" + step + Carry.Replace("mouse 2 2 up\n", "mouse 2 2 up\n" + step) + step + NewGame + step + @"@until state 236
+press Yes
+press PUBLISHER
+wait 1
+press itemPublisherSuche
+" + step + @"press Yes
+press Yes
+" + step + @"wait 1
+press Cancel
+press Cancel
+" + step + @"show steps
+press End the tutorial
+get mainScript.tutorialDeaktivieren").Split('\n');
+			Assert.Equal("steps[0]: Welcome to your studio! Open the room menu (RAUM) to build your first room.", shown[0]);
+			Assert.Equal("1000000", shown[1]);
+			Assert.Equal(new[] { "0", "1", "1", "3", "4", "7", "8", "11", "12", "13", "20", "24", "26", "27" },
+				shown.Skip(2).Take(14));
+			Assert.Equal(new[] { "steps[27]: You know the basics now. Good luck with your studio!", "true" }, shown.Skip(16).Take(2));
+		});
+	}
+
+	[Fact]
+	public void AConsoleBuiltFromResearchedPartsSellsAndLeavesTheMarket()
+	{
+		TestMain.InTempFolder(() =>
+		{
+			string research = string.Concat(new[] { "8-bit CPU", "Joystick", "Cartridge", "Plain case", "8 KB RAM" }.Select(part =>
+				"click CanvasRoomButtons/0/roomButton.Action\nwait 1\npress Research console parts\nwait 1\npress " + part
+				+ "\n@until research 0\n"));
+			string hire = "press itemPersonal\npress EINSTELLEN\nmouse {0} 4 down\nmouse {0} 4 up\nwait 4\n";
+			string[] shown = Play(NewCompany.Replace("press OK\npress OK", "set GUI_Spielstart_Bedingungen_Objects[2] true\npress OK\npress OK")
+				+ Room.Replace("Development office", "Research room") + Carry + research
+				+ Room.Replace("Development office", "Console lab").Replace("mouse 2 2", "mouse 8 2").Replace("mouse 7 6", "mouse 12 6")
+					.Replace("mouse 4 2", "mouse 10 2")
+				+ "click interfaceScript.GUI_MainButtons PERSONAL\nclick neuesPersonalScript.GUI_MainPersonal EINSTELLEN\nwait 1\n"
+				+ string.Format(hire, 10) + string.Format(hire, 11)
+				+ "click neuesPersonalScript.GUI_NeuesPersonal CANCEL\nclick startmenuScript.SetMenuState 0\n@notices\n" + @"click CanvasRoomButtons/1/roomButton.Action
+wait 1
+press Take console off market
+wait 1
+show GUI_Error_Objects
+press OK
+click CanvasRoomButtons/1/roomButton.Action
+wait 1
+press New console
+press KONSOLE
+wait 1
+show GUI_NeueKonsole_Objects
+type GUI_NeueKonsole_Objects[0] Nova Box
+get mainScript.money
+press GUI_NeueKonsole(JA)
+get mainScript.money
+@until state 271
+wait 1
+show GUI_Konsole_Fertig_Objects[0]
+press Yes
+type GUI_Konsole_Preis_Objects[0] 199
+press Yes
+get mainScript.jbUmsatzKonsolen
+@until state 119
+press No
+get mainScript.jbUmsatzKonsolen
+click CanvasRoomButtons/1/roomButton.Action
+wait 1
+press Price
+press KONSOLE
+get GUI_Konsole_Preis_Objects[0]/InputField.text
+press Yes
+get mainScript.myPlatform
+click CanvasRoomButtons/1/roomButton.Action
+wait 1
+press Take console off market
+press KONSOLE
+press Yes
+get mainScript.myPlatform").Split('\n');
+			Assert.Equal(new[] { "GUI_Error_Objects[0]: You have no console on the market.", "GUI_NeueKonsole_Objects[0]: My Console",
+				"GUI_NeueKonsole_Objects[3]: 8-bit CPU", "GUI_NeueKonsole_Objects[5]: Joystick", "GUI_NeueKonsole_Objects[7]: Cartridge",
+				"GUI_NeueKonsole_Objects[9]: Plain case", "GUI_NeueKonsole_Objects[10]: 400,000$", "GUI_NeueKonsole_Objects[12]: 8 KB RAM" },
+				shown.Take(8));
+			Assert.Equal(400000, long.Parse(shown[8]) - long.Parse(shown[9]));
+			Assert.Equal(new[] { "GUI_Konsole_Fertig_Objects[0]: Nova Box", "0" }, shown.Skip(10).Take(2));
+			Assert.True(long.Parse(shown[12]) > 0);
+			Assert.Equal("199", shown[13]);
+			Assert.NotEqual("-1", shown[14]);
+			Assert.Equal("-1", shown[15]);
+		});
+	}
+
+	[Fact]
+	public void AReleasedGameShowsInMyGamesWithItsReviewAndSales()
+	{
+		TestMain.InTempFolder(() =>
+		{
+			string[] shown = Play(NewCompany.Replace("press 1990", "press 1980") + DevRoom + NewGame + @"@until state 236
+press Yes
+press PUBLISHER
+wait 1
+press itemPublisherSuche
+press Yes
+press Yes
+wait 1
+press Cancel
+press Cancel
+@until monat 5
+press STATISTIK
+press My games
+press REVIEW
+wait 1
+show objects
+press Cancel
+press UMSATZ
+wait 1
+show objects
+press Cancel
+press Finances
+press JAHR
+show GUI_Jahresbilanz_Objects[0]").Split('\n');
+			Assert.Equal(new[] { "objects[0]: 1.", "objects[1]: Game 1" }, shown.Take(2));
+			Assert.Matches(@"^objects\[2\]: [1-9][0-9]?%$", shown[2]);
+			Assert.Equal(new[] { "objects[0]: 1.", "objects[1]: Game 1" }, shown.Skip(3).Take(2));
+			Assert.Matches(@"^objects\[2\]: \$[1-9][0-9,]*$", shown[5]);
+			Assert.Matches(@"^GUI_Jahresbilanz_Objects\[0\]: \$ [1-9][0-9,]*$", shown[6]);
 		});
 	}
 }
