@@ -119,6 +119,7 @@ namespace Host
 			}
 			StaffScene.Wire(Main);
 			WorldScene.Wire(Main);
+			LiveGameScene.Wire(Main);
 			Hud.gameObject.SetActive(game);
 		}
 

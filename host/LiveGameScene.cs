@@ -1,0 +1,20 @@
+// Scene part for work on released games (not engine): what the engine's scene held in the windows
+// of issue 11 (jobs J23-J32) beyond blank UI objects. The budget release's name field
+// (gameMenuScripts.GUI_VeroeffentlichungsDatumBudget_objects[3]) starts with "---", the mark the
+// code replaces with the game's name when the window opens and puts back on confirm.
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Host
+{
+	internal static class LiveGameScene
+	{
+		public static void Wire(GameObject main)
+		{
+			var gmS = main.GetComponent<gameMenuScripts>();
+			if (!gmS || gmS.GUI_VeroeffentlichungsDatumBudget_objects == null || gmS.GUI_VeroeffentlichungsDatumBudget_objects.Length < 4) return;
+			InputField name = gmS.GUI_VeroeffentlichungsDatumBudget_objects[3].GetComponent<InputField>();
+			if (name) name.text = "---";
+		}
+	}
+}
