@@ -20,13 +20,14 @@ public gameScript gS_;
 	}	
 	public void Action (){
 	if(gS_){
-		// Writes the platform into the given slot, then recalculates dev costs so they reflect the
-		// new choice.
+		// Writes the platform into the given slot. The new-game wizard (9) then recalculates dev
+		// costs; the change screen (300) leaves them, as GUI_Change_Platform adds the new costs.
 		gS_.platform[slot] = pS_.ID;
-		gS_.CalculateDevCosts();
 		// Each menu state steps back or forward to its paired state; other states stay unchanged.
-		if(mS_.menuState == 9)
+		if(mS_.menuState == 9){
+			gS_.CalculateDevCosts();
 			mS_.menuState = 8;
+		}
 		if(mS_.menuState == 300)
 			mS_.menuState = 299;
 	}else

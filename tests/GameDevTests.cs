@@ -83,13 +83,7 @@ wait 1
 
 	// The shortest draft the wizard accepts: topic, genre, target group, the owned platform, the
 	// weighting at 100 %, the company's language; then development starts.
-	const string QuickGame = @"click newGameScript.GUI_NewGame_Seite1 THEMA
-wait 1
-press Hospital
-click newGameScript.GUI_NewGame_Seite1 MAINGENRE
-wait 1
-press Arcade
-click newGameScript.GUI_NewGame_Seite1 ZIELGRUPPE
+	static readonly string QuickGame = Pick("THEMA", "Hospital") + Pick("MAINGENRE", "Arcade") + @"click newGameScript.GUI_NewGame_Seite1 ZIELGRUPPE
 click newGameScript.GUI_NewGame_Zielgruppe TEEN
 click newGameScript.GUI_NewGame_Seite1 JA
 click newGameScript.GUI_NewGame_Seite2 P1
@@ -105,8 +99,14 @@ click newGameScript.GUI_NewGame_Seite4 JA
 click newGameScript.GUI_NewGame_Seite5 JA
 ";
 
+	// A list page of the wizard's first page and the row picked on it.
+	static string Pick(string button, string row) => $"click newGameScript.GUI_NewGame_Seite1 {button}\nwait 1\npress {row}\n";
+
+	// The state a check of the wizard sent the draft to, then OK on its message.
+	const string Refused = "wait 1\nget mainScript.menuState\nclick startmenuScript.GUI_Error OK\n";
+
 	// Fastest speed until the tiny game is done (about 120 frames): the completion window (236).
-	const string Develop = "click interfaceScript.GUI_RenderBars speed3\nwait 130\n";
+	const string Develop = "click interfaceScript.GUI_RenderBars speed3\nwait 150\n";
 
 	// Experience, competitors and both clicks on the review, from the experience window (239).
 	const string Reviews = @"click gameMenuScripts.GUI_XP JA
@@ -139,7 +139,7 @@ click produktionScript.GUI_Wieviel_Produzieren OK
 	// Runs the commands; no command may have failed. The lines printed.
 	static string[] Play(string commands)
 	{
-		string shown = TestMain.Play(commands); System.IO.File.WriteAllText("/tmp/gd10/last_" + commands.Length + ".txt", shown);
+		string shown = TestMain.Play(commands);
 		Assert.DoesNotContain("error:", shown);
 		return shown.Substring(0, shown.Length - 1).Split('\n');
 	}
@@ -160,24 +160,9 @@ click newGameScript.GUI_NewGame_Seite1 SIZE
 click newGameScript.GUI_NewGame_Size B
 click newGameScript.GUI_NewGame_Seite1 TYP
 click newGameScript.GUI_NewGame_Typ RETAIL
-click newGameScript.GUI_NewGame_Seite1 THEMA
-wait 1
-press Hospital
-click newGameScript.GUI_NewGame_Seite1 SUBTHEMA
-wait 1
-press Vampires
-click newGameScript.GUI_NewGame_Seite1 MAINGENRE
-wait 1
-press Arcade
-click newGameScript.GUI_NewGame_Seite1 SUBGENRE
-wait 1
-press Puzzle
-click newGameScript.GUI_NewGame_Seite1 ZIELGRUPPE
+" + Pick("THEMA", "Hospital") + Pick("SUBTHEMA", "Vampires") + Pick("MAINGENRE", "Arcade") + Pick("SUBGENRE", "Puzzle") + @"click newGameScript.GUI_NewGame_Seite1 ZIELGRUPPE
 click newGameScript.GUI_NewGame_Zielgruppe TEEN
-click newGameScript.GUI_NewGame_Seite1 ENGINE
-wait 1
-press Kettle Engine
-click newGameScript.GUI_NewGame_Seite1 LIZENZ
+" + Pick("ENGINE", "Kettle Engine") + @"click newGameScript.GUI_NewGame_Seite1 LIZENZ
 click newGameScript.GUI_NewGame_Lizenz BUY
 wait 1
 press The Quiet Orchard 2
@@ -266,58 +251,29 @@ get logicScript.scriptGames[0].ID
 			string[] l = Play(Company("1980", "SCHWER") + DevRoom + Staff + NewGame + @"click newGameScript.GUI_NewGame_Seite1 TYP
 click newGameScript.GUI_NewGame_Typ MMO
 click newGameScript.GUI_NewGame_Seite1 JA
-wait 1
-get mainScript.menuState
-click startmenuScript.GUI_Error OK
-click newGameScript.GUI_NewGame_Seite1 TYP
+" + Refused + @"click newGameScript.GUI_NewGame_Seite1 TYP
 click newGameScript.GUI_NewGame_Typ RETAIL
 click newGameScript.GUI_NewGame_Seite1 JA
-wait 1
-get mainScript.menuState
-click startmenuScript.GUI_Error OK
-click newGameScript.GUI_NewGame_Seite1 MAINGENRE
-wait 1
-press Arcade
-click newGameScript.GUI_NewGame_Seite1 JA
-wait 1
-get mainScript.menuState
-click startmenuScript.GUI_Error OK
-click newGameScript.GUI_NewGame_Seite1 THEMA
-wait 1
-press Hospital
-click newGameScript.GUI_NewGame_Seite1 JA
-wait 1
-get mainScript.menuState
-click startmenuScript.GUI_Error OK
-click newGameScript.GUI_NewGame_Seite1 ZIELGRUPPE
+" + Refused + Pick("MAINGENRE", "Arcade") + @"click newGameScript.GUI_NewGame_Seite1 JA
+" + Refused + Pick("THEMA", "Hospital") + @"click newGameScript.GUI_NewGame_Seite1 JA
+" + Refused + @"click newGameScript.GUI_NewGame_Seite1 ZIELGRUPPE
 click newGameScript.GUI_NewGame_Zielgruppe ALL
 click newGameScript.GUI_NewGame_Seite1 LIZENZ
 click newGameScript.GUI_NewGame_Lizenz BUY
-get mainScript.menuState
-click startmenuScript.GUI_Error OK
-click newGameScript.GUI_NewGame_Lizenz CANCEL
+" + Refused + @"click newGameScript.GUI_NewGame_Lizenz CANCEL
 click newGameScript.GUI_NewGame_Seite1 JA
 click newGameScript.GUI_NewGame_Seite2 JA
-wait 1
-get mainScript.menuState
-click startmenuScript.GUI_Error OK
-click newGameScript.GUI_NewGame_Seite2 P1
+" + Refused + @"click newGameScript.GUI_NewGame_Seite2 P1
 wait 1
 press Home Computer
 click newGameScript.GUI_NewGame_Seite2 JA
 click newGameScript.GUI_NewGame_Seite3 JA
 set GUI_NewGame_Seite4_Objects[4] 10
 click newGameScript.GUI_NewGame_Seite4 JA
-wait 1
-get mainScript.menuState
-click startmenuScript.GUI_Error OK
-set GUI_NewGame_Seite4_Objects[1] 10
+" + Refused + @"set GUI_NewGame_Seite4_Objects[1] 10
 click newGameScript.GUI_NewGame_Seite4 SPRACHE
 click newGameScript.GUI_NewGame_Seite4 JA
-wait 1
-get mainScript.menuState
-click startmenuScript.GUI_Error OK
-click newGameScript.GUI_NewGame_Seite4 SPRACHE
+" + Refused + @"click newGameScript.GUI_NewGame_Seite4 SPRACHE
 click newGameScript.GUI_NewGame_Seite4 JA
 get newGameScript.gS_.devKosten
 get mainScript.money
@@ -365,7 +321,7 @@ press Project info
 get mainScript.menuState
 show GUI_Entwicklungsbericht_Objects
 click gameMenuScripts.GUI_Entwicklungsbericht JA
-wait 90
+wait 110
 get mainScript.menuState
 show GUI_Fertig_Objects
 click gameMenuScripts.GUI_Fertig NEIN
@@ -456,6 +412,196 @@ get mainScript.menuState
 			Assert.Equal("232", l[j + 6]);                     // sales ran out: taken off the market
 			Assert.Contains("GUI_VerkaufEnde_Objects[2]: Game 1", shown);
 			Assert.Equal("0", l[l.Length - 1]);
+		});
+	}
+
+	[Fact]
+	public void SelfPublishedGameSellsFromStockUntilTakenOffTheMarket()
+	{
+		TestMain.InTempFolder(() =>
+		{
+			string[] l = Play(Company() + DevRoom + Office + Factory + Warehouse + Staff + NewGame + QuickGame + Develop
+				+ SelfPublish + @"get mainScript.menuState
+get logicScript.scriptGames[0].preis
+wait 100
+get logicScript.scriptGames[0].warteliste
+get logicScript.scriptGames[0].verkauftInsgesamt
+click @3,9/roomButton.Action
+wait 1
+press Price
+wait 1
+press itemPreis
+set GUI_Packung_Objects[7] 35
+wait 1
+click gameMenuScripts.GUI_Packung JA
+get mainScript.menuState
+show GUI_Stornieren_Objects
+click gameMenuScripts.GUI_Stornieren JA
+get mainScript.menuState
+get logicScript.scriptGames[0].warteliste
+get logicScript.scriptGames[0].preis
+click produktionScript.GUI_SelectPreis CANCEL
+" + Produce(10000) + @"get mainScript.money
+wait 60
+get mainScript.money
+get logicScript.scriptGames[0].lagerbestand
+get logicScript.scriptGames[0].verkauftInsgesamt
+get logicScript.scriptGames[0].warteliste
+show gui_objects[10]
+press gameItem
+wait 1
+show gui_objects[10]
+click statistikScript.GUI_Statistik_MyGamesOverview UMSATZ
+wait 1
+press MG_Umsatz
+get mainScript.menuState
+show GUI_ShowUmsatz_Objects[11]
+click gameMenuScripts.GUI_ShowUmsatz CANCEL
+get mainScript.menuState
+click startmenuScript.SetMenuState 0
+click @11,3/roomButton.Action
+wait 1
+press Take game off market
+wait 1
+press itemVomMarkt
+click lagerraumScript.GUI_Wirklich_Spiel_vom_Markt_nehmen JA
+get mainScript.menuState
+show GUI_VerkaufEnde_Objects[2]
+click gameMenuScripts.GUI_VerkaufEnde JA
+get logicScript.scriptGames[0].lagerbestand
+get mainScript.money
+click @10,9/roomButton.Action
+wait 1
+press Sell remaining stock
+wait 1
+show Text_GameName
+click lagerraumScript.GUI_Lagerraum_SelectGame SELLALL
+show GUI_Wirklich_Lagerbestand_verkaufen_Objects[1]
+click lagerraumScript.GUI_Wirklich_Lagerbestand_verkaufen JA
+get mainScript.money
+get logicScript.scriptGames[0].lagerbestand
+");
+			Assert.Equal(new[] { "0", "25" }, l.Take(2));      // released at $25
+			Assert.True(Num(l[2]) > 0);                          // no stock yet: pre-orders wait
+			Assert.Equal("0", l[3]);
+			Assert.Equal("242", l[4]);                           // raising the price to $35 cancels some
+			Assert.Matches(@"GUI_Stornieren_Objects\[1\]: -[\d,]+ pre-orders cancelled", l[6]);
+			Assert.Equal("52", l[7]);
+			Assert.True(Num(l[8]) < Num(l[2]));
+			Assert.Equal("35", l[9]);
+			long stock = Num(l[12]), sold = Num(l[13]);
+			Assert.True(stock > 0 && sold > 0);                  // produced into the warehouse, sold from it
+			Assert.Equal(Num(l[10]) + sold * 35 - (stock + sold) * 2, Num(l[11]));   // $35 a copy in, $2 a copy out
+			Assert.Equal("gui_objects[10]: " + stock.ToString("N0", System.Globalization.CultureInfo.InvariantCulture), l[15]);
+			Assert.Equal(new[] { "251", "GUI_ShowUmsatz_Objects[11]: Game 1", "50" }, l.Skip(16).Take(3));   // the row folded, the sales chart
+			Assert.Equal(new[] { "232", "GUI_VerkaufEnde_Objects[2]: Game 1" }, l.Skip(19).Take(2));
+			long left = Num(l[21]), money = Num(l[22]);
+			Assert.Equal("Text_GameName: Game 1", l[23]);
+			Assert.Equal(money + (long)(left * 1.5f), Num(l[25]));   // the rest sold at $1.50 a copy
+			Assert.Equal("0", l[26]);
+		});
+	}
+
+	[Fact]
+	public void ProductionNeedsWarehouseSpaceAndBooksEachBatch()
+	{
+		TestMain.InTempFolder(() =>
+		{
+			string[] l = Play(Company() + DevRoom + Factory + Staff + NewGame + QuickGame + Develop + SelfPublish
+				+ "click interfaceScript.GUI_RenderBars speed1\n" + Produce(3000) + @"get mainScript.money
+wait 20
+get interfaceScript.interface_Objects[19].activeSelf
+get logicScript.scriptGames[0].lagerbestand
+get mainScript.money
+" + Warehouse + @"get mainScript.money
+get @10,9/roomScript.lagerplatz
+wait 40
+get interfaceScript.interface_Objects[19].activeSelf
+get logicScript.scriptGames[0].lagerbestand
+get mainScript.money
+get logicScript.scriptGames[0].ausgaben_produktion
+wait 100
+get logicScript.scriptGames[0].lagerbestand
+get logicScript.scriptGames[0].verkauftInsgesamt
+get logicScript.scriptGames[0].ausgaben_produktion
+get @3,9/roomScript.produktionID
+");
+			long money = Num(l[0]);
+			Assert.Equal(new[] { "true", "0", money.ToString() }, l.Skip(1).Take(3));   // no warehouse: the warning, nothing made or paid
+			Assert.True(Num(l[5]) > 0);                          // the new warehouse's space
+			Assert.Equal("false", l[6]);
+			long made = Num(l[7]);
+			Assert.True(made > 0 && made % 1000 == 0 && made < 3000);   // whole batches of 1000
+			Assert.Equal(Num(l[4]) - made * 2, Num(l[8]));       // each batch booked at $2 a copy
+			Assert.Equal(made * 2, Num(l[9]));
+			Assert.Equal(new[] { "3000", "0", "6000", "-1" }, l.Skip(10));   // the order done, the room free again
+		});
+	}
+
+	[Fact]
+	public void ChangePlatformsDuringDevelopmentThenCancelWithRefund()
+	{
+		TestMain.InTempFolder(() =>
+		{
+			string[] l = Play(Company("1990") + DevRoom + Office + Staff + NewGame + QuickGame + @"click interfaceScript.GUI_RenderBars speed3
+wait 20
+click interfaceScript.GUI_RenderBars pause
+click @3,3/roomButton.Action
+wait 1
+press Target platforms
+get mainScript.menuState
+click newGameScript.GUI_Change_Platform P1
+click newGameScript.GUI_NewGame_Platform REMOVE
+click newGameScript.GUI_Change_Platform JA
+" + Refused + @"click newGameScript.GUI_Change_Platform P1
+wait 1
+press Home Computer
+get mainScript.money
+click newGameScript.GUI_Change_Platform BUY
+wait 1
+press Pixel Crate
+click bueroScript.GUI_Wirklich_DevKit_erwerben JA
+click bueroScript.GUI_DevKit_erwerben CANCEL
+get mainScript.menuState
+get mainScript.money
+click newGameScript.GUI_Change_Platform P2
+wait 1
+press Pixel Crate
+show GUI_Change_Platform_Objects
+click newGameScript.GUI_Change_Platform JA
+get mainScript.menuState
+get mainScript.money
+get logicScript.scriptGames[0].platform
+click @3,3/roomButton.Action
+wait 1
+press Cancel project
+click bueroScript.GUI_Wirklich_Gameprojekt_abbrechen NEIN
+get logicScript.scriptGames[0].gameName
+click @3,3/roomButton.Action
+wait 1
+press Cancel project
+get mainScript.menuState
+show GUI_Wirklich_Gameprojekt_abbrechen_Objects
+get mainScript.money
+click bueroScript.GUI_Wirklich_Gameprojekt_abbrechen JA
+wait 1
+get mainScript.money
+get logicScript.scriptGames
+get @3,3/roomScript.workID
+");
+			Assert.Equal(new[] { "299", "301", "299" }, new[] { l[0], l[1], l[3] });   // slot 1 may not stay empty
+			long money = Num(l[2]);
+			Assert.True(Num(l[4]) < money);                      // the Pixel Crate dev kit bought
+			Assert.Contains("GUI_Change_Platform_Objects[6]: Pixel Crate", l);
+			Assert.Contains("GUI_Change_Platform_Objects[17]: $ 20,000", l);
+			Assert.Equal("0", l[10]);
+			Assert.Equal(Num(l[4]) - 20000, Num(l[11]));         // its development costs paid on "yes"
+			Assert.Equal("17 1 -1 -1", l[12]);
+			Assert.Equal(new[] { "Game 1", "101" }, l.Skip(13).Take(2));   // "no" keeps the project
+			long refund = Num(l[16].Substring(l[16].IndexOf('$') + 1).Replace(",", ""));
+			Assert.True(refund > 0 && refund <= 8000 + 20000);   // at most what was paid in
+			Assert.Equal(Num(l[17]) + refund, Num(l[18]));
+			Assert.Equal(new[] { "", "-1" }, l.Skip(19));        // the game gone, the room free
 		});
 	}
 }
