@@ -12,27 +12,8 @@ public class BusinessTests
 	// A new company in the first office of the accelerated start ("scene001", 16 x 12 cells, room
 	// for a management office): all unlocked, no tutorial, no random events; 1990 at Easy has
 	// 1.5 million. The slowest speed gives the most work a week.
-	static string Company(string year = "1990", string level = "LEICHT", string speed = "LANGSAM") => @"wait 30
-click startmenuScript.GUI_Startscreen NEW_GAME
-type inputField_CompanyName Tiny Studio
-click startmenuScript.GUI_Spielstart BEDINGUNGEN
-set GUI_Spielstart_Bedingungen_Objects[0] true
-set GUI_Spielstart_Bedingungen_Objects[2] true
-set GUI_Spielstart_Bedingungen_Objects[3] true
-set GUI_Spielstart_Bedingungen_Objects[4] true
-click startmenuScript.GUI_Spielstart_Bedingungen OK
-click startmenuScript.GUI_Spielstart OK
-set GUI_Characterwerte_Objects[1] 3
-set GUI_Characterwerte_Objects[2] 3
-set GUI_Characterwerte_Objects[3] 2
-click startmenuScript.GUI_Characterwerte OK
-click startmenuScript.GUI_Speed " + speed + @"
-click startmenuScript.GUI_Startjahr " + year + @"
-click startmenuScript.GUI_Schwierigkeit " + level + @"
-wait 5
-click eventScript.GUI_Event JA
-wait 1
-";
+	static string Company(string year = "1990", string level = "LEICHT", string speed = "LANGSAM")
+		=> TestMain.NewCompany(year, level, speed, accelerated: true, unlockAll: true) + "wait 1\n";
 
 	// A room (furnished by the game, unless not asked) of the type labelled `type` from cell (x1, z1) to (x2, z2), its door on the
 	// wall cell (dx, dz).

@@ -10,27 +10,8 @@ public class GameDevTests
 	// A new company in the first office of the accelerated start ("scene001", 16 x 12 cells, where a
 	// management office can be built): all unlocked, no tutorial, no random events. 1980 at Normal
 	// has 100,000; 1990 has a million and dev kits on sale.
-	static string Company(string year = "1980", string level = "NORMAL") => @"wait 30
-click startmenuScript.GUI_Startscreen NEW_GAME
-type inputField_CompanyName Tiny Studio
-type inputField_PlayerName Ann
-click startmenuScript.GUI_Spielstart BEDINGUNGEN
-set GUI_Spielstart_Bedingungen_Objects[0] true
-set GUI_Spielstart_Bedingungen_Objects[2] true
-set GUI_Spielstart_Bedingungen_Objects[3] true
-set GUI_Spielstart_Bedingungen_Objects[4] true
-click startmenuScript.GUI_Spielstart_Bedingungen OK
-click startmenuScript.GUI_Spielstart OK
-set GUI_Characterwerte_Objects[1] 3
-set GUI_Characterwerte_Objects[2] 3
-set GUI_Characterwerte_Objects[3] 2
-click startmenuScript.GUI_Characterwerte OK
-click startmenuScript.GUI_Speed NORMAL
-click startmenuScript.GUI_Startjahr " + year + @"
-click startmenuScript.GUI_Schwierigkeit " + level + @"
-wait 5
-click eventScript.GUI_Event JA
-";
+	static string Company(string year = "1980", string level = "NORMAL")
+		=> TestMain.NewCompany(year, level, accelerated: true, unlockAll: true, player: "Ann");
 
 	// A room of the type labelled `type` from cell (x1, z1) to (x2, z2), furnished by the game
 	// (auto-furnish ticked), its door on the wall cell (dx, dz).

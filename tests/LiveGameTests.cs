@@ -13,26 +13,8 @@ public class LiveGameTests
 	// A new company with every room and option unlocked (start condition 2), no tutorial, no random
 	// events; `big` starts in the 16 x 12 office "scene001" instead of the 12 x 10 garage. 1980 on
 	// normal: 100,000; 1990 on easy: 1.5 million; 2000 on easy: 3 million and online servers.
-	static string Company(string year, string level, bool big = false) => @"wait 30
-click startmenuScript.GUI_Startscreen NEW_GAME
-type inputField_CompanyName Tiny Studio
-click startmenuScript.GUI_Spielstart BEDINGUNGEN
-set GUI_Spielstart_Bedingungen_Objects[0] " + (big ? "true" : "false") + @"
-set GUI_Spielstart_Bedingungen_Objects[2] true
-set GUI_Spielstart_Bedingungen_Objects[3] true
-set GUI_Spielstart_Bedingungen_Objects[4] true
-click startmenuScript.GUI_Spielstart_Bedingungen OK
-click startmenuScript.GUI_Spielstart OK
-set GUI_Characterwerte_Objects[1] 3
-set GUI_Characterwerte_Objects[2] 3
-set GUI_Characterwerte_Objects[3] 2
-click startmenuScript.GUI_Characterwerte OK
-click startmenuScript.GUI_Speed NORMAL
-click startmenuScript.GUI_Startjahr " + year + @"
-click startmenuScript.GUI_Schwierigkeit " + level + @"
-wait 5
-click eventScript.GUI_Event JA
-";
+	static string Company(string year, string level, bool big = false)
+		=> TestMain.NewCompany(year, level, accelerated: big, unlockAll: true);
 
 	// A room of the type on the button labelled `label` from cell (x1, z1) to (x2, z2), furnished by
 	// the game, its door on the wall cell (dx, dz).

@@ -10,25 +10,7 @@ public class OfficeTests
 {
 	// The title to the garage with clicks (no tutorial, no random events), "very fast" and 1980 at
 	// Normal; the welcome event answered. A game week is then 100 frames at speed1, 25 at speed3.
-	const string Garage = @"wait 30
-click startmenuScript.GUI_Startscreen NEW_GAME
-type inputField_CompanyName Tiny Studio
-type inputField_PlayerName Ann
-click startmenuScript.GUI_Spielstart BEDINGUNGEN
-set GUI_Spielstart_Bedingungen_Objects[3] true
-set GUI_Spielstart_Bedingungen_Objects[4] true
-click startmenuScript.GUI_Spielstart_Bedingungen OK
-click startmenuScript.GUI_Spielstart OK
-set GUI_Characterwerte_Objects[1] 3
-set GUI_Characterwerte_Objects[2] 3
-set GUI_Characterwerte_Objects[3] 2
-click startmenuScript.GUI_Characterwerte OK
-click startmenuScript.GUI_Speed SEHR_SCHNELL
-click startmenuScript.GUI_Startjahr 1980
-click startmenuScript.GUI_Schwierigkeit NORMAL
-wait 5
-click eventScript.GUI_Event JA
-";
+	static readonly string Garage = TestMain.NewCompany(speed: "SEHR_SCHNELL", player: "Ann");
 	const string Date = "get interface_Objects[7]/Text.text\n";
 
 	static int Tagged(string tag) => GameObject.FindGameObjectsWithTag(tag).Length;

@@ -9,24 +9,7 @@ public class RoomsTests
 {
 	// A new company in the garage (no tutorial, no random events, slowest speed), the welcome and the
 	// unlock notices answered.
-	static string Company(string year, string level) => @"wait 30
-click startmenuScript.GUI_Startscreen NEW_GAME
-type inputField_CompanyName Tiny Studio
-click startmenuScript.GUI_Spielstart BEDINGUNGEN
-set GUI_Spielstart_Bedingungen_Objects[3] true
-set GUI_Spielstart_Bedingungen_Objects[4] true
-click startmenuScript.GUI_Spielstart_Bedingungen OK
-click startmenuScript.GUI_Spielstart OK
-set GUI_Characterwerte_Objects[1] 3
-set GUI_Characterwerte_Objects[2] 3
-set GUI_Characterwerte_Objects[3] 2
-click startmenuScript.GUI_Characterwerte OK
-click startmenuScript.GUI_Speed LANGSAM
-click startmenuScript.GUI_Startjahr " + year + @"
-click startmenuScript.GUI_Schwierigkeit " + level + @"
-wait 5
-click eventScript.GUI_Event JA
-wait 1
+	static string Company(string year, string level) => TestMain.NewCompany(year, level, "LANGSAM") + @"wait 1
 click freischaltungScript.GUI_Freischaltung JA
 wait 1
 click freischaltungScript.GUI_Freischaltung JA

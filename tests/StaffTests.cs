@@ -8,27 +8,10 @@ using Xunit;
 // assigning to rooms and groups, training, and moving work between rooms.
 public class StaffTests
 {
-	// A new company in the garage, no tutorial, no random events; [2] unlocks every room.
+	// A new company in the garage, no tutorial, no random events, the founder's points not spent; [2]
+	// unlocks every room.
 	private static string NewCompany(bool allUnlocked = false, string difficulty = "NORMAL")
-	{
-		return @"wait 30
-click startmenuScript.GUI_Startscreen NEW_GAME
-type inputField_CompanyName Tiny Studio
-type inputField_PlayerName Ann
-click startmenuScript.GUI_Spielstart BEDINGUNGEN
-set GUI_Spielstart_Bedingungen_Objects[2] " + (allUnlocked ? "true" : "false") + @"
-set GUI_Spielstart_Bedingungen_Objects[3] true
-set GUI_Spielstart_Bedingungen_Objects[4] true
-click startmenuScript.GUI_Spielstart_Bedingungen OK
-click startmenuScript.GUI_Spielstart OK
-click startmenuScript.GUI_Characterwerte OK
-click startmenuScript.GUI_Speed NORMAL
-click startmenuScript.GUI_Startjahr 1980
-click startmenuScript.GUI_Schwierigkeit " + difficulty + @"
-wait 5
-click eventScript.GUI_Event JA
-";
-	}
+		=> TestMain.NewCompany("1980", difficulty, unlockAll: allUnlocked, player: "Ann", spendPoints: false);
 
 	// A furnished room of the type labelled LABEL from cell (x1,z1) to (x2,z2), its door at (dx,dz).
 	private static string Room(string label, int x1, int z1, int x2, int z2, int dx, int dz)

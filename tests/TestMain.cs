@@ -30,6 +30,29 @@ static class TestMain
 		}
 	}
 
+	// The title's "New game" clicked through to a new company "Tiny Studio" (founder `player` if given),
+	// no tutorial ([3]) and no random events ([4]); the start conditions [0] (the accelerated start's
+	// office "scene001") and [2] (all unlocked) ticked or unticked if given, else left alone; the
+	// founder's points spent (3, 3, 2) unless not asked; the speed, year and difficulty buttons by
+	// their codes; the welcome event answered.
+	public static string NewCompany(string year = "1980", string difficulty = "NORMAL", string speed = "NORMAL",
+		bool? accelerated = null, bool? unlockAll = null, string player = null, bool spendPoints = true)
+	{
+		static string Tick(int i, bool? on) => on == null ? "" : $"set GUI_Spielstart_Bedingungen_Objects[{i}] {(on.Value ? "true" : "false")}\n";
+		return "wait 30\nclick startmenuScript.GUI_Startscreen NEW_GAME\ntype inputField_CompanyName Tiny Studio\n"
+			+ (player == null ? "" : "type inputField_PlayerName " + player + "\n")
+			+ "click startmenuScript.GUI_Spielstart BEDINGUNGEN\n" + Tick(0, accelerated) + Tick(2, unlockAll) + Tick(3, true) + Tick(4, true)
+			+ "click startmenuScript.GUI_Spielstart_Bedingungen OK\nclick startmenuScript.GUI_Spielstart OK\n"
+			+ (spendPoints ? "set GUI_Characterwerte_Objects[1] 3\nset GUI_Characterwerte_Objects[2] 3\nset GUI_Characterwerte_Objects[3] 2\n" : "")
+			+ $@"click startmenuScript.GUI_Characterwerte OK
+click startmenuScript.GUI_Speed {speed}
+click startmenuScript.GUI_Startjahr {year}
+click startmenuScript.GUI_Schwierigkeit {difficulty}
+wait 5
+click eventScript.GUI_Event JA
+";
+	}
+
 	// Runs the host on the commands (one a line) with the test's temporary folder for PlayerPrefs and
 	// saves; no script may have failed on the way (the engine logs those and goes on).
 	public static string Play(string commands)
