@@ -17,17 +17,8 @@ public class BusinessTests
 
 	// A room (furnished by the game, unless not asked) of the type labelled `type` from cell (x1, z1) to (x2, z2), its door on the
 	// wall cell (dx, dz).
-	static string Room(string type, int x1, int z1, int x2, int z2, int dx, int dz, bool furnished = true) => $@"press RAUM
-set GUI_SelectRoom_Objects[64] {(furnished ? "true" : "false")}
-press {type}
-mouse {x1} {z1} down
-mouse {x2} {z2}
-mouse {x2} {z2} up
-press GUI_BuildRoom_Size(JA)
-mouse {dx} {dz} down
-mouse {dx} {dz} up
-wait 2
-";
+	static string Room(string type, int x1, int z1, int x2, int z2, int dx, int dz, bool furnished = true)
+		=> TestMain.Room(type, x1, z1, x2, z2, dx, dz, furnished);
 
 	// The rooms: development office (2,2)-(7,6) and the others beside and below it.
 	static readonly string DevRoom = Room("Development office", 2, 2, 7, 6, 4, 2);

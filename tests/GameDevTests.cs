@@ -15,17 +15,7 @@ public class GameDevTests
 
 	// A room of the type labelled `type` from cell (x1, z1) to (x2, z2), furnished by the game
 	// (auto-furnish ticked), its door on the wall cell (dx, dz).
-	static string Room(string type, int x1, int z1, int x2, int z2, int dx, int dz) => $@"press RAUM
-set GUI_SelectRoom_Objects[64] true
-press {type}
-mouse {x1} {z1} down
-mouse {x2} {z2}
-mouse {x2} {z2} up
-press GUI_BuildRoom_Size(JA)
-mouse {dx} {dz} down
-mouse {dx} {dz} up
-wait 2
-";
+	static string Room(string type, int x1, int z1, int x2, int z2, int dx, int dz) => TestMain.Room(type, x1, z1, x2, z2, dx, dz);
 
 	// The development office (2,2)-(7,6); the management office (10,2)-(14,5) that shops for
 	// licences, dev kits and copy protection; a production room and a warehouse below them.

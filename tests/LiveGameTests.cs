@@ -18,17 +18,7 @@ public class LiveGameTests
 
 	// A room of the type on the button labelled `label` from cell (x1, z1) to (x2, z2), furnished by
 	// the game, its door on the wall cell (dx, dz).
-	static string Room(string label, int x1, int z1, int x2, int z2, int dx, int dz) => $@"click interfaceScript.GUI_MainButtons RAUM
-set GUI_SelectRoom_Objects[64] true
-press {label}
-mouse {x1} {z1} down
-mouse {x2} {z2}
-mouse {x2} {z2} up
-click buildRoomScript.GUI_BuildRoom_Size JA
-mouse {dx} {dz} down
-mouse {dx} {dz} up
-wait 2
-";
+	static string Room(string label, int x1, int z1, int x2, int z2, int dx, int dz) => TestMain.Room(label, x1, z1, x2, z2, dx, dz);
 
 	// The first applicants of the list hired, one dropped on each cell.
 	static string Hire(params (int x, int z)[] cells) => "click interfaceScript.GUI_MainButtons PERSONAL\n"

@@ -21,16 +21,7 @@ wait 1
 
 	// A room of the type on the button labelled `type` from cell (x1, z1) to (x2, z2), its door on
 	// the wall cell (dx, dz).
-	static string Room(string type, int x1, int z1, int x2, int z2, int dx, int dz) => $@"press RAUM
-press {type}
-mouse {x1} {z1} down
-mouse {x2} {z2}
-mouse {x2} {z2} up
-press GUI_BuildRoom_Size(JA)
-mouse {dx} {dz} down
-mouse {dx} {dz} up
-wait 2
-";
+	static string Room(string type, int x1, int z1, int x2, int z2, int dx, int dz) => TestMain.Room(type, x1, z1, x2, z2, dx, dz, null);
 
 	// The development room of most tests: 6 x 5 cells from (2, 2), door at (4, 2); 20 inner-size
 	// cells × 500 + 2000 = 12000.

@@ -14,20 +14,7 @@ public class StaffTests
 		=> TestMain.NewCompany("1980", difficulty, unlockAll: allUnlocked, player: "Ann", spendPoints: false);
 
 	// A furnished room of the type labelled LABEL from cell (x1,z1) to (x2,z2), its door at (dx,dz).
-	private static string Room(string label, int x1, int z1, int x2, int z2, int dx, int dz)
-	{
-		return $@"click interfaceScript.GUI_MainButtons RAUM
-set GUI_SelectRoom_Objects[64] true
-press {label}
-mouse {x1} {z1} down
-mouse {x2} {z2}
-mouse {x2} {z2} up
-click buildRoomScript.GUI_BuildRoom_Size JA
-mouse {dx} {dz} down
-mouse {dx} {dz} up
-wait 2
-";
-	}
+	private static string Room(string label, int x1, int z1, int x2, int z2, int dx, int dz) => TestMain.Room(label, x1, z1, x2, z2, dx, dz);
 
 	// The hiring list is open: hire its first applicant and drop her on cell (x,z).
 	private static string HireFirst(int x, int z)

@@ -61,4 +61,17 @@ click eventScript.GUI_Event JA
 		Assert.Equal(0, Engine.ErrorCount);
 		return shown;
 	}
+
+	// A room of the type on the button labelled `type` from cell (x1, z1) to (x2, z2), its door on the
+	// wall cell (dx, dz); furnished by the game unless asked not to (null: the toggle is left as it is).
+	public static string Room(string type, int x1, int z1, int x2, int z2, int dx, int dz, bool? furnished = true)
+		=> "press RAUM\n" + (furnished == null ? "" : "set GUI_SelectRoom_Objects[64] " + (furnished.Value ? "true" : "false") + "\n") + $@"press {type}
+mouse {x1} {z1} down
+mouse {x2} {z2}
+mouse {x2} {z2} up
+press GUI_BuildRoom_Size(JA)
+mouse {dx} {dz} down
+mouse {dx} {dz} up
+wait 2
+";
 }
