@@ -288,14 +288,7 @@ click newGameScript.GUI_NewGame_Seite1 ZIELGRUPPE
 click newGameScript.GUI_NewGame_Zielgruppe TEEN
 click newGameScript.GUI_NewGame_Seite1 JA
 click newGameScript.GUI_NewGame_Seite2 JA
-click newGameScript.GUI_NewGame_Seite3 JA
-set GUI_NewGame_Seite4_Objects[1] 5
-set GUI_NewGame_Seite4_Objects[2] 5
-set GUI_NewGame_Seite4_Objects[3] 5
-set GUI_NewGame_Seite4_Objects[4] 5
-click newGameScript.GUI_NewGame_Seite4 JA
-click newGameScript.GUI_NewGame_Seite5 JA
-";
+" + TestMain.WizardPages3To5;
 
 	// An offered commissioned game the company can make (its row enabled: platform owned, size and
 	// genre researched) of the standard type.

@@ -61,14 +61,7 @@ click newGameScript.GUI_NewGame_Seite2 P1
 wait 1
 press Home Computer
 click newGameScript.GUI_NewGame_Seite2 JA
-click newGameScript.GUI_NewGame_Seite3 JA
-set GUI_NewGame_Seite4_Objects[1] 5
-set GUI_NewGame_Seite4_Objects[2] 5
-set GUI_NewGame_Seite4_Objects[3] 5
-set GUI_NewGame_Seite4_Objects[4] 5
-click newGameScript.GUI_NewGame_Seite4 JA
-click newGameScript.GUI_NewGame_Seite5 JA
-";
+" + TestMain.WizardPages3To5;
 
 	// A list page of the wizard's first page and the row picked on it.
 	static string Pick(string button, string row) => $"click newGameScript.GUI_NewGame_Seite1 {button}\nwait 1\npress {row}\n";

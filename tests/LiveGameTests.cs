@@ -52,14 +52,7 @@ press Home Computer
 click newGameScript.GUI_NewGame_Seite2 JA
 " + Page3To5;
 
-	const string Page3To5 = @"click newGameScript.GUI_NewGame_Seite3 JA
-set GUI_NewGame_Seite4_Objects[1] 5
-set GUI_NewGame_Seite4_Objects[2] 5
-set GUI_NewGame_Seite4_Objects[3] 5
-set GUI_NewGame_Seite4_Objects[4] 5
-click newGameScript.GUI_NewGame_Seite4 JA
-click newGameScript.GUI_NewGame_Seite5 JA
-";
+	const string Page3To5 = TestMain.WizardPages3To5;
 
 	const string Fast = "click interfaceScript.GUI_RenderBars speed3\n";
 

@@ -10,25 +10,7 @@ public class SaveLoadTests
 {
 	// A new company in the garage (1990, Easy, no random events), the welcome and the two unlock
 	// notices answered.
-	const string NewCompany = @"wait 30
-press New game
-type inputField_CompanyName Tiny Studio
-press Country
-wait 1
-press Germany
-press Start conditions
-set GUI_Spielstart_Bedingungen_Objects[3] true
-set GUI_Spielstart_Bedingungen_Objects[4] true
-press OK
-press OK
-set GUI_Characterwerte_Objects[1] 3
-set GUI_Characterwerte_Objects[2] 3
-set GUI_Characterwerte_Objects[3] 2
-press OK
-press Fast
-press 1990
-press Easy
-wait 5
+	static readonly string NewCompany = TestMain.PressedNewCompany(false) + @"wait 5
 press GUI_Event(JA)
 wait 1
 press GUI_Freischaltung(JA)

@@ -74,4 +74,36 @@ mouse {dx} {dz} down
 mouse {dx} {dz} up
 wait 2
 ";
+
+	// The new-company screens by their labels, 1990 at the easy level, up to the difficulty chosen
+	// (the random events stay on unless turned off).
+	public static string PressedNewCompany(bool randomEvents = true) => @"wait 30
+press New game
+type inputField_CompanyName Tiny Studio
+press Country
+wait 1
+press Germany
+press Start conditions
+set GUI_Spielstart_Bedingungen_Objects[3] true
+" + (randomEvents ? "" : "set GUI_Spielstart_Bedingungen_Objects[4] true\n") + @"press OK
+press OK
+set GUI_Characterwerte_Objects[1] 3
+set GUI_Characterwerte_Objects[2] 3
+set GUI_Characterwerte_Objects[3] 2
+press OK
+press Fast
+press 1990
+press Easy
+";
+
+	// The game wizard's last pages with their defaults: the concept, the weighting at 100 %, the
+	// company's language, then development starts.
+	public const string WizardPages3To5 = @"click newGameScript.GUI_NewGame_Seite3 JA
+set GUI_NewGame_Seite4_Objects[1] 5
+set GUI_NewGame_Seite4_Objects[2] 5
+set GUI_NewGame_Seite4_Objects[3] 5
+set GUI_NewGame_Seite4_Objects[4] 5
+click newGameScript.GUI_NewGame_Seite4 JA
+click newGameScript.GUI_NewGame_Seite5 JA
+";
 }

@@ -9,24 +9,7 @@ using Xunit;
 public class WorldTests
 {
 	// A new company in 1990 at the easy level (money 1.5 million, credit limit 11 years x 1 million).
-	const string NewCompany = @"wait 30
-press New game
-type inputField_CompanyName Tiny Studio
-press Country
-wait 1
-press Germany
-press Start conditions
-set GUI_Spielstart_Bedingungen_Objects[3] true
-press OK
-press OK
-set GUI_Characterwerte_Objects[1] 3
-set GUI_Characterwerte_Objects[2] 3
-set GUI_Characterwerte_Objects[3] 2
-press OK
-press Fast
-press 1990
-press Easy
-wait 50
+	static readonly string NewCompany = TestMain.PressedNewCompany() + @"wait 50
 @notices
 ";
 
