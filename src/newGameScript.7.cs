@@ -589,9 +589,13 @@ public partial class newGameScript : MonoBehaviour
 		if (gameObj)
 			gS_ = (gameScript)gameObj.GetComponent (typeof(gameScript));
 
-		// On JA patchPrice is still 0, because the price is only worked out in the refresh path
-		// below and is not kept between calls.
-		int patchPrice = 0;
+		//SUMME REDUZIEREN
+		int reduce = (int)(gS_.pointsBugs / 100f * aPS_.patchProzente);
+		if (reduce <= 0)
+			reduce = 1;
+
+		//PATCH KOSTEN
+		int patchPrice = reduce * 125;
 
 		switch (button) {
 		case "CANCEL":
@@ -622,14 +626,6 @@ public partial class newGameScript : MonoBehaviour
 			
 		if (button.Length > 0)
 			return;
-		//SUMME REDUZIEREN
-		int reduce = (int)(gS_.pointsBugs / 100f * aPS_.patchProzente);
-		if (reduce <= 0)
-			reduce = 1;
-
-		//PATCH KOSTEN
-		patchPrice = reduce * 125;
-
 		GUI_Patch_Objects [4].GetComponent<Text> ().text = gS_.gameName;
 		GUI_Patch_Objects [0].GetComponent<Text> ().text = mS_.GetMoney ((long)gS_.pointsBugs) + " (-" + reduce.ToString () + ")";
 		GUI_Patch_Objects [1].GetComponent<Text> ().text = mS_.GetMoney (aPS_.patchProzente) + "%";

@@ -230,21 +230,28 @@ click gameMenuScripts.GUI_Review CANCEL
 	// The development office's "Update game" menu (200).
 	static readonly string UpdateMenu = Options(4, 4) + "press Update game\n";
 
-	// J25: a patch for a released game with bugs: the slider sets the share of bugs to remove; the
-	// office's staff work it off. A game without bugs is not offered for a patch.
+	// J25: a patch for a released game with bugs: the slider sets the share of bugs to remove; "Yes"
+	// pays the price shown (refused while the money falls short); the office's staff work it off. A
+	// game without bugs is not offered for a patch.
 	[Fact]
 	public void APatchTakesTheChosenShareOfBugsOffAReleasedGame()
 	{
 		TestMain.InTempFolder(() =>
 		{
 			float bugs = 0;
+			int devKosten = 0;
 			string[] shown = Play(Company("1980", "NORMAL"), DevRoom, Released("Space Cats"), (Action)(() => bugs = Game("Space Cats").pointsBugs),
 				UpdateMenu, "click newGameScript.GUI_Update_Menue PATCH\nwait 1\nshow Text_Name\npress itemPatch\nset GUI_Patch_Objects[3] 100\n"
-				+ "wait 1\nshow GUI_Patch_Objects\nclick newGameScript.GUI_Patch JA\nget mainScript.menuState\n",
+				+ "wait 1\nshow GUI_Patch_Objects\n", (Action)(() => Main().money = (long)bugs * 125 - 1),
+				"click newGameScript.GUI_Patch JA\nget mainScript.menuState\n",
+				(Action)(() => { Main().money = 100000; devKosten = Game("Space Cats").devKosten; }),
+				"click newGameScript.GUI_Patch JA\nget mainScript.menuState\nget mainScript.money\n",
+				(Action)(() => devKosten = Game("Space Cats").devKosten - devKosten),
 				Fast, Until(() => RoomAt(4, 4).patchID == -1), UpdateMenu, "click newGameScript.GUI_Update_Menue PATCH\nwait 1\nshow Text_Name\n");
 			Assert.True(bugs > 0);
 			Assert.Equal(new[] { "Text_Name: Space Cats", $"GUI_Patch_Objects[0]: {bugs} (-{bugs})", "GUI_Patch_Objects[1]: 100%",
-				$"GUI_Patch_Objects[2]: $ {bugs * 125}", "GUI_Patch_Objects[4]: Space Cats", "0" }, shown);
+				$"GUI_Patch_Objects[2]: $ {bugs * 125}", "GUI_Patch_Objects[4]: Space Cats", "202", "0", $"{100000 - bugs * 125}" }, shown);
+			Assert.Equal((int)bugs * 125, devKosten);
 			Assert.Equal(0, Game("Space Cats").pointsBugs);
 		});
 	}
