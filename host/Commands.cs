@@ -7,6 +7,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -31,6 +32,8 @@ namespace Host
 			string rest = sp < 0 ? "" : line.Substring(sp + 1).Trim();
 			try
 			{
+				// The engine runs a loaded scene's Start before any input reaches it.
+				if (cmd != "wait" && cmd != "show" && cmd != "get") Engine.RunStarts();
 				switch (cmd)
 				{
 					case "wait": Frames(rest.Length == 0 ? 1 : int.Parse(rest)); return;
@@ -167,19 +170,36 @@ namespace Host
 			return null;
 		}
 
-		// press TEXT: the active button whose label (a text on it or its children) is TEXT, else
-		// contains it, else whose object name contains it.
-		private void Press(string text)
+		// press TEXT [*N]: the active button whose label (a text on it or its children) is TEXT, else
+		// contains it, else whose object name contains it; the open window's buttons before the
+		// others (the bars, room panels); *N takes the Nth of those that match (from 1).
+		private void Press(string rest)
 		{
+			Match nth = Regex.Match(rest, @"^(.*\S)\s+\*(\d+)$");
+			string text = nth.Success ? nth.Groups[1].Value : rest;
+			int n = nth.Success ? int.Parse(nth.Groups[2].Value) : 1;
 			List<Button> buttons = Active().Select(go => go.GetComponent<Button>())
-				.Where(b => b && b.interactable && b.enabled).ToList();
+				.Where(b => b && b.interactable && b.enabled).OrderBy(b => InOpenWindow(b) ? 0 : 1).ToList();
 			Func<Button, string> label = b => string.Join(" ", Texts(b.gameObject, true));
-			Button hit = buttons.FirstOrDefault(b => Texts(b.gameObject, true).Any(t => t.Trim() == text))
-				?? buttons.FirstOrDefault(b => label(b).Contains(text))
-				?? buttons.FirstOrDefault(b => label(b).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
-				?? buttons.FirstOrDefault(b => b.name.Contains(text));
-			if (!hit) throw new HostError("no active button labelled " + text);
-			hit.onClick.Invoke();
+			Func<Button, bool>[] tiers =
+			{
+				b => Texts(b.gameObject, true).Any(t => t.Trim() == text),
+				b => label(b).Contains(text),
+				b => label(b).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0,
+				b => b.name.Contains(text),
+			};
+			List<Button> hits = tiers.Select(t => buttons.Where(t).ToList()).FirstOrDefault(l => l.Count > 0);
+			if (hits == null) throw new HostError("no active button labelled " + text);
+			if (n < 1 || n > hits.Count) throw new HostError(hits.Count + " active buttons labelled " + text);
+			hits[n - 1].onClick.Invoke();
+		}
+
+		// Inside a window of the menu states (the bars and room panels are not).
+		private static bool InOpenWindow(Button b)
+		{
+			for (Transform t = b.transform; t; t = t.parent)
+				if (t.GetComponent<MenuWindow>()) return true;
+			return false;
 		}
 
 		// type NAME TEXT

@@ -231,11 +231,12 @@ namespace Host
 			}
 		}
 
-		// The window that holds an array named after its handler (GUI_X_Objects -> GUI_X); else the bars.
+		// The window that holds an array named after its handler (GUI_X_Objects -> GUI_X or GUI_X_Window);
+		// else the bars.
 		private Transform WindowForField(string owner, string field)
 		{
 			string handler = Regex.Replace(field, "_(Objects|Object|objects)$", "");
-			return windows.TryGetValue(owner + "." + handler, out Transform w) ? w : Hud;
+			return windows.TryGetValue(owner + "." + handler, out Transform w) || windows.TryGetValue(owner + "." + handler + "_Window", out w) ? w : Hud;
 		}
 
 		// The fields the engine would serialize: public, not static, not [NonSerialized].

@@ -87,11 +87,11 @@ click startmenuScript.SetMenuState 0
 	{
 		TestMain.InTempFolder(() =>
 		{
-			int offers = 0, pay = 0;
-			auftragScript job = null;
+			int pay = 0;
+			auftragScript job = null, killed = null;
 			string shown = Play(Company() + "press contract_programmierung\nget mainScript.menuState\nclick startmenuScript.SetMenuState 0\n"
 				+ DevRoom + Hire(5, 4) + "press contract_programmierung\nwait 1\nget mainScript.menuState\n",
-				(Action)(() => offers = All<auftragScript>("Auftrag").Length),
+				(Action)(() => killed = GameObject.Find("GUI_ChooseAuftragsarbeit_Objects[0]").transform.GetChild(0).GetComponent<itemAuftrag>().aS_),
 				"press Button_Kill\nwait 1\n",
 				Row<itemAuftrag>("GUI_ChooseAuftragsarbeit_Objects[0]", i => i.aS_.auftragspunkteMax, "itemAuftrag"),
 				(Action)(() => { job = Main().ngS_.selectedAuftrag.GetComponent<auftragScript>(); pay = job.gehalt; }),
@@ -99,7 +99,7 @@ click startmenuScript.SetMenuState 0
 				(Func<bool>)(() => !job || Main().menuState > 0),
 				"get mainScript.jbUmsatzAuftrag\nget mainScript.auftragsFame\nget @4,4/roomScript.auftragID");
 			Assert.Equal($"197\n42\n43\n0\n{pay}\n0.25\n-1\n", shown);
-			Assert.Equal(offers - 2, All<auftragScript>("Auftrag").Length);
+			Assert.True(!killed && !job);
 		});
 	}
 

@@ -241,7 +241,7 @@ click gameMenuScripts.GUI_Review CANCEL
 			float bugs = 0;
 			int devKosten = 0;
 			string[] shown = Play(Company("1980", "NORMAL"), DevRoom, Released("Space Cats"), (Action)(() => bugs = Game("Space Cats").pointsBugs),
-				UpdateMenu, "click newGameScript.GUI_Update_Menue PATCH\nwait 1\nshow Text_Name\npress itemPatch\nset GUI_Patch_Objects[3] 100\n"
+				UpdateMenu, "click newGameScript.GUI_Update_Menue PATCH\nwait 1\nshow Text_Name\npress Space Cats\nset GUI_Patch_Objects[3] 100\n"
 				+ "wait 1\nshow GUI_Patch_Objects\n", (Action)(() => Main().money = (long)bugs * 125 - 1),
 				"click newGameScript.GUI_Patch JA\nget mainScript.menuState\n",
 				(Action)(() => { Main().money = 100000; devKosten = Game("Space Cats").devKosten; }),
@@ -266,7 +266,7 @@ click gameMenuScripts.GUI_Review CANCEL
 		{
 			long before = 0;
 			string[] shown = Play(Company("1980", "NORMAL"), DevRoom, Released("Space Cats"), (Action)(() => before = Money()),
-				UpdateMenu, "click newGameScript.GUI_Update_Menue LOKA\nwait 1\npress itemLoka\n"
+				UpdateMenu, "click newGameScript.GUI_Update_Menue LOKA\nwait 1\npress Space Cats\n"
 				+ "click newGameScript.GUI_Lokalisierung_Button 0\nclick newGameScript.GUI_Lokalisierung JA\nget mainScript.menuState\n"
 				+ "click newGameScript.GUI_Lokalisierung_Button 2\nclick newGameScript.GUI_Lokalisierung_Button 3\nclick newGameScript.GUI_Lokalisierung JA\n"
 				+ "get mainScript.menuState\n",
@@ -381,7 +381,8 @@ click neueEngineScript.GUI_Seite1 JA
 			gameScript addon = Game("Star Realm Expansion"), mmo = Game("Star Realm");
 			Assert.Equal(new[] { "Text_Name: Star Realm", "255", "254", $"GUI_MMO_Seite2_Objects[0]: Cost: ${addon.devKosten:N0}", "0",
 				"GUI_GameFertig_Objects[30]: Add-on finished!" }, shown);
-			Assert.Equal((true, mmo.ID, mmo.maingenre, mmo.thema, true), (addon.mmoAddon, addon.mmoID, addon.maingenre, addon.thema, addon.veroeffentlicht));
+			// On sale at the box window's start price: its slider was not moved.
+			Assert.Equal((true, mmo.ID, mmo.maingenre, mmo.thema, true, 19), (addon.mmoAddon, addon.mmoID, addon.maingenre, addon.thema, addon.veroeffentlicht, addon.preis));
 			Assert.Equal(new[] { true, false, false, true, false, false }, addon.impMMOAddon);
 		});
 	}
@@ -436,7 +437,7 @@ click neueEngineScript.GUI_Seite1 JA
 				Options(9, 3), "press Production budget\nclick bueroScript.GUI_Zweitvermarktung BUDGET\nwait 1\nshow Text_Name\npress itemBudget\n"
 				+ "click bueroScript.GUI_BudgetGame CANCEL\nclick bueroScript.GUI_Zweitvermarktung CANCEL\nclick startmenuScript.SetMenuState 0\n",
 				Until(() => Game("Moon Pigs").wochenSeitVeroeffentlichung >= 100 && Main().menuState == 0, 6000), BudgetOf("Space Cats"), BudgetOf("Moon Pigs"),
-				(Action)(() => Assert.Equal(new[] { "Space Cats", "Moon Pigs" }, Budget().OrderBy(g => g.ID).Select(g => g.gameName))),
+				(Action)(() => Assert.Equal(new[] { "Moon Pigs", "Space Cats" }, Budget().Select(g => g.gameName).OrderBy(n => n))),
 				Fast, Until(() => Budget().All(g => g.verkaufEnde) && Main().menuState == 0, 3000),
 				Options(9, 3), "press Production budget\nclick bueroScript.GUI_Zweitvermarktung BUNDLE\nclick bueroScript.GUI_Bundle G1\nwait 1\n"
 				+ "press itemBundle\nclick bueroScript.GUI_Bundle JA\nget mainScript.menuState\nclick startmenuScript.GUI_Error OK\n"

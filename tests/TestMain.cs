@@ -48,7 +48,6 @@ static class TestMain
 click startmenuScript.GUI_Speed {speed}
 click startmenuScript.GUI_Startjahr {year}
 click startmenuScript.GUI_Schwierigkeit {difficulty}
-wait 5
 click eventScript.GUI_Event JA
 ";
 	}

@@ -200,6 +200,7 @@ show GUI_Event_Objects[0]
 press Yes
 @notices
 @until state 291
+wait 1
 show GUI_Zufall_Objects
 show interface_Objects[7]
 wait 50
@@ -207,6 +208,7 @@ show interface_Objects[7]
 press Yes
 get mainScript.menuState
 wait 50
+show GUI_Zufall_Objects
 show interface_Objects[7]").Split('\n');
 			var events = new Dictionary<string, Func<mainScript, int>>
 			{

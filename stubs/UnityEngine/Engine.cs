@@ -534,7 +534,7 @@ namespace UnityEngine
 			AwakeOne(c);
 		}
 
-		static void RunStarts()
+		internal static void RunStarts()
 		{
 			for (int round = 0; round < 100 && m_PendingStart.Count > 0; round++)
 			{
