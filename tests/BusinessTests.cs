@@ -33,7 +33,7 @@ mouse {x} {z} down
 mouse {x} {z} up
 wait 1
 click neuesPersonalScript.GUI_NeuesPersonal CANCEL
-click startmenuScript.SetMenuState 0
+press Close
 ";
 
 	const string Fast = "click interfaceScript.GUI_RenderBars speed3\n";

@@ -166,7 +166,7 @@ set GUI_NewGame_Seite4_Objects[1] 5
 set GUI_NewGame_Seite4_Objects[2] 3
 set GUI_NewGame_Seite4_Objects[3] 4
 set GUI_NewGame_Seite4_Objects[4] 8
-click newGameScript.Button_SetSprache 1
+press German
 wait 1
 show GUI_NewGame_Seite4_Objects
 click newGameScript.GUI_NewGame_Seite4 JA
@@ -246,7 +246,7 @@ get mainScript.menuState
 get interfaceScript.interface_Objects[49].activeSelf
 click newGameScript.GUI_NewGame_Seite5 BACK
 click newGameScript.GUI_NewGame_Seite4 SPRACHE
-click newGameScript.Button_SetSprache 0
+press English
 click newGameScript.GUI_NewGame_Seite4 JA
 click newGameScript.GUI_NewGame_Seite5 CANCEL
 get mainScript.menuState
@@ -291,7 +291,7 @@ show GUI_Fertig_Objects
 click gameMenuScripts.GUI_Fertig NEIN
 wait 5
 get mainScript.menuState
-click @3,3/roomButton.ButtonSpielVeroeffentlichen
+press Release
 get mainScript.menuState
 click gameMenuScripts.GUI_Wirklich_Spiel_veroeffentlichen JA
 get mainScript.menuState

@@ -24,7 +24,7 @@ public class LiveGameTests
 	static string Hire(params (int x, int z)[] cells) => "click interfaceScript.GUI_MainButtons PERSONAL\n"
 		+ "click neuesPersonalScript.GUI_MainPersonal EINSTELLEN\nwait 1\n"
 		+ string.Concat(cells.Select(c => $"press itemPersonal\npress EINSTELLEN\nmouse {c.x} {c.z} down\nmouse {c.x} {c.z} up\nwait 4\n"))
-		+ "click neuesPersonalScript.GUI_NeuesPersonal CANCEL\nclick startmenuScript.SetMenuState 0\n";
+		+ "click neuesPersonalScript.GUI_NeuesPersonal CANCEL\npress Close\n";
 
 	// The garage's development office (2,2)-(6,6) with two staff, and its quality assurance room
 	// (8,2)-(11,6) with one.
@@ -296,8 +296,8 @@ click gameMenuScripts.GUI_Review CANCEL
 
 	// J23: a sequel continues a released game: part 2 with its topic, genre, concept and weighting,
 	// and hype from its rating; once the sequel is out only the sequel is offered for the next one.
-	// A remaster (a new project of the game "- Remastered") is offered only 100 weeks after
-	// release: until then its row is locked.
+	// A remaster (a new project of the game "- Remastered", or another edition's name) is offered
+	// only 100 weeks after release: until then its row is locked.
 	[Fact]
 	public void ASequelTakesOverAReleasedGameAndARemasterFollowsAHundredWeeksAfterRelease()
 	{
@@ -313,16 +313,16 @@ click gameMenuScripts.GUI_Review CANCEL
 				+ "click newGameScript.GUI_NewGame_Seite3 JA\nclick newGameScript.GUI_NewGame_Seite4 JA\nclick newGameScript.GUI_NewGame_Seite5 JA\n"
 				+ "get mainScript.menuState\n",
 				Fast, Until(() => Main().menuState == 236), Release, Options(4, 4), Sequel + "show Text_Name\n"
-				+ "click newGameScript.GUI_NewGame_SelectVorgaenger CANCEL\nclick startmenuScript.SetMenuState 0\n",
+				+ "click newGameScript.GUI_NewGame_SelectVorgaenger CANCEL\npress Cancel\n",
 				Until(() => Game("Space Cats").wochenSeitVeroeffentlichung >= 100 && Main().menuState == 0, 6000), Options(4, 4),
 				"press Develop sequel\nclick newGameScript.GUI_Nachfolger_Remaster_Main REMASTER\nwait 1\npress Space Cats\nget mainScript.menuState\n"
-				+ "get newGameScript.gS_.gameName\nget newGameScript.gS_.remaster\n");
+				+ "get newGameScript.gS_.gameName\nget newGameScript.gS_.remaster\npress HD Edition\nget GUI_NewGame_Seite1_Objects[1]/InputField.text\n");
 			// Hype: 50 a rating point and 1000, 2000, 3000 ... over 50, 60, 70 ... points.
 			float rating = Game("Space Cats").wertungGesamt;
 			float hype = rating * 50 + new[] { 50, 60, 70, 80, 90 }.Select((r, i) => rating > r ? 1000 * (i + 1) : 0).Sum();
 			Assert.Equal(new[] { "Text_Lock_Num: 100", "error: press itemRemaster: no active button labelled itemRemaster", "3",
 				"GUI_NewGame_Seite1_Objects[4]: Arcade", "2", hype.ToString(), "0", "Text_Name: Space Cats II",
-				"3", "Space Cats - Remastered", "true" }, shown);
+				"3", "Space Cats - Remastered", "true", "Space Cats - HD Edition" }, shown);
 			gameScript sequel = Game("Space Cats II");
 			Assert.Equal((2, Game("Space Cats").ID, true), (sequel.teil, sequel.nachfolgerID, Game("Space Cats").hasNachfolger));
 			Assert.Equal(Game("Space Cats").thema, sequel.thema);

@@ -98,7 +98,7 @@ show interface_Objects[4]
 wait 110
 " + Date + @"click interfaceScript.GUI_MainButtons PERSONAL
 wait 110
-" + Date + @"click startmenuScript.SetMenuState 0
+" + Date + @"press Close
 wait 500
 get mainScript.menuState
 " + Date + @"wait 100
@@ -136,7 +136,7 @@ click neuesPersonalScript.GUI_Personal_Information_Einstellen EINSTELLEN
 mouse 6 5 down
 mouse 6 5 up
 click neuesPersonalScript.GUI_NeuesPersonal CANCEL
-click startmenuScript.SetMenuState 0
+press Close
 press speed3
 wait 105
 " + Date + @"get mainScript.money
@@ -181,7 +181,8 @@ get mainScript.menuState");
 	}
 
 	// At "very fast" a week is 2 / (0.1 s × 0.2 × speed) frames: 100 at speed1, 50 at speed2, 25 at
-	// speed3; pause stops the date. The view toggles are kept in PlayerPrefs for the next start.
+	// speed3; pause stops the date. The view toggles are kept in PlayerPrefs for the next start. The
+	// top bar opens and closes the list of unlocks, where nothing is unlocked yet.
 	[Fact]
 	public void SpeedsSetHowFastTheDateRunsAndViewTogglesAreKeptForTheNextStart()
 	{
@@ -191,8 +192,14 @@ get mainScript.menuState");
 				+ "press speed2\nwait 110\n" + Date + "press speed3\nwait 110\n" + Date + @"press lockGames
 press invisWalls
 press mitarbeiterKI
-press mitarbeiterKI");
-			Assert.Equal("Y1980 M1 W1\nY1980 M1 W2\nY1980 M1 W4\nY1980 M2 W4\n", shown);
+press mitarbeiterKI
+press Unlocks
+wait 1
+get itemUnlock_13/Text_Title/Text.text
+get itemUnlock_13/Image/Image.sprite
+press Unlocks
+get interfaceScript.interface_Objects[17].activeSelf");
+			Assert.Equal("Y1980 M1 W1\nY1980 M1 W2\nY1980 M1 W4\nY1980 M2 W4\nLounge\niconFalse\nfalse\n", shown);
 
 			string next = TestMain.Play("wait 30\nget mainScript.lockGames\nget mainScript.invisWalls\nget mainScript.mitarbeiterKI");
 			Assert.Equal("true\nfalse\nfalse\n", next);

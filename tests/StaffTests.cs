@@ -23,7 +23,7 @@ public class StaffTests
 	}
 
 	private const string OpenHiring = "click interfaceScript.GUI_MainButtons PERSONAL\nclick neuesPersonalScript.GUI_MainPersonal EINSTELLEN\nwait 1\n";
-	private const string CloseHiring = "click neuesPersonalScript.GUI_NeuesPersonal CANCEL\nclick startmenuScript.SetMenuState 0\n";
+	private const string CloseHiring = "click neuesPersonalScript.GUI_NeuesPersonal CANCEL\npress Close\n";
 	// The third person (the founder counts) unlocks the lounge: its notice is answered.
 	private const string LoungeNotice = "click freischaltungScript.GUI_Freischaltung JA\n";
 
@@ -161,7 +161,7 @@ public class StaffTests
 	{
 		TestMain.InTempFolder(() =>
 		{
-			characterScript fired = null;
+			characterScript fired = null, last = null;
 			string[] shown = Play(NewCompany(), DevRoomWithTwo,
 				"get mainScript.money\nclick interfaceScript.GUI_MainButtons PERSONAL\nclick neuesPersonalScript.GUI_MainPersonal ANSICHT\n"
 				+ "wait 1\nclick neuesPersonalScript.GUI_PersonalUebersicht GRAFIK\nwait 1\nshow Text_Wert\nshow GUI_PersonalUebersicht_Objects\n",
@@ -172,7 +172,10 @@ public class StaffTests
 				}),
 				"get mainScript.menuState\nshow GUI_Personal_Information_Objects[0]\npress ENTLASSEN\nget mainScript.menuState\n"
 				+ "click neuesPersonalScript.GUI_Really_Personal_Entlassen JA\nwait 1\nget mainScript.menuState\nget mainScript.money\n"
-				+ "get @4,4/roomScript.amountWorkers\nshow Text_Name\n");
+				+ "get @4,4/roomScript.amountWorkers\nshow Text_Name\n",
+				// The other employee picked up: the panel shown over them has a fire button.
+				(Func<string>)(() => "press " + (last = Employees()[0]).characterName + "\nclick neuesPersonalScript.GUI_Personal_Information SELECT\n"
+					+ "wait 6\npress Fire\nwait 1\nget mainScript.money\n"));
 
 			long money = long.Parse(shown[0]);
 			float[] values = shown.Where(l => l.StartsWith("Text_Wert_Num: ")).Select(l => float.Parse(l.Substring(15))).ToArray();
@@ -188,7 +191,8 @@ public class StaffTests
 			Assert.Equal(new[] { "326", "39", (money - fired.gehalt).ToString(), "1" }, shown.Skip(at + 2).Take(4));
 			Assert.DoesNotContain("Text_Name: " + fired.characterName, shown);
 			Assert.Contains("Text_Name: Ann", shown);
-			Assert.Single(Employees());
+			Assert.Equal((money - fired.gehalt - last.gehalt).ToString(), shown.Last());
+			Assert.Empty(Employees());
 		});
 	}
 
@@ -221,7 +225,7 @@ public class StaffTests
 				+ "press VERSENDEN\nget mainScript.menuState\nget @9,4/roomButton.gui_objects[5].activeSelf\n"
 				+ "click @9,4/roomButton.DoZuweisen\nwait 60\nget @4,4/roomScript.amountWorkers\nget @9,4/roomScript.amountWorkers\n"
 				+ "click interfaceScript.GUI_MainButtons PERSONAL\nclick neuesPersonalScript.GUI_MainPersonal GROUPS\n"
-				+ "click neuesPersonalScript.SelectGroup 3\nwait 1\n",
+				+ "press Group 3\nwait 1\n",
 				(Func<string>)(() => string.Join("", Employees().Select(c => "press " + c.characterName + "\nwait 1\n"))),
 				"press SELECT\nget mainScript.menuState\nmouse 4 4 down\nmouse 4 4 up\nwait 60\nget mainScript.menuState\n"
 				+ "get @4,4/roomScript.amountWorkers\nget @9,4/roomScript.amountWorkers\nget @4,4/roomScript.ID\n");
@@ -270,24 +274,26 @@ public class StaffTests
 		TestMain.InTempFolder(() =>
 		{
 			float[] before = null;
+			// A course not open yet or booked up is greyed out.
+			static string Locked(string course) => $"error: press Programming {course}: no active button labelled Programming {course}";
 			string[] shown = Play(NewCompany(allUnlocked: true), TrainingRoomWithTwo,
 				"get mainScript.money\n" + OpenTraining + "get mainScript.menuState\nshow GUI_SelectTraining_Objects[0]\n"
-				+ "show GUI_SelectTraining_Objects[15]\nget GUI_SelectTraining_Objects[46]/Button.interactable\n"
-				+ "click trainingScript.ButtonTraining 1\nget mainScript.menuState\nget mainScript.money\n",
+				+ "show GUI_SelectTraining_Objects[15]\npress Programming advanced\n"
+				+ "get mainScript.menuState\nget mainScript.money\n",
 				(Func<string>)(() =>
 				{
 					before = Employees().Select(c => c.programmierung).ToArray();
-					return "click trainingScript.ButtonTraining 0\nget mainScript.menuState\nget mainScript.money\nwait 100\n";
+					return "press Programming basics\nget mainScript.menuState\nget mainScript.money\nwait 100\n";
 				}),
 				"get @4,4/roomScript.atS_.trainingpunkte\n" + StopTraining + "get mainScript.money\nget @4,4/roomScript.trainingID\n"
-				+ OpenTraining + "click trainingScript.ButtonTraining 0\n" + StopTraining
-				+ OpenTraining + "click trainingScript.ButtonTraining 0\n" + StopTraining
-				+ OpenTraining + "wait 1\nshow GUI_SelectTraining_Objects[0]\nget GUI_SelectTraining_Objects[45]/Button.interactable\n"
-				+ "get mainScript.money\nclick trainingScript.ButtonTraining 0\nget mainScript.money\nget @4,4/roomScript.trainingID\n");
+				+ OpenTraining + "press Programming basics\n" + StopTraining
+				+ OpenTraining + "press Programming basics\n" + StopTraining
+				+ OpenTraining + "wait 1\nshow GUI_SelectTraining_Objects[0]\npress Programming basics\n"
+				+ "get mainScript.money\nget @4,4/roomScript.trainingID\n");
 
 			long money = long.Parse(shown[0]);
 			Assert.Equal(new[] { "59", "GUI_SelectTraining_Objects[0]: Uses this year: 3 / 3", "GUI_SelectTraining_Objects[15]: $2,000",
-				"false", "59", money.ToString(), "0", (money - 2000).ToString() }, shown.Skip(1).Take(8));
+				Locked("advanced"), "59", money.ToString(), "0", (money - 2000).ToString() }, shown.Skip(1).Take(8));
 			// 100 frames: the points of the course so far and the skill the two gained with them.
 			int points = int.Parse(shown[9]);
 			Assert.InRange(points, 1, 99);
@@ -298,8 +304,8 @@ public class StaffTests
 			Assert.Contains(refunded, Enumerable.Range(points, 3).Select(p => (long)((100f - p) * 0.01f * 2000)));
 			Assert.Equal("-1", shown[11]);
 			long left = long.Parse(shown[14]);
-			Assert.Equal(new[] { "GUI_SelectTraining_Objects[0]: Uses this year: 0 / 3", "false" }, shown.Skip(12).Take(2));
-			Assert.Equal(new[] { left.ToString(), "-1" }, shown.Skip(15));
+			Assert.Equal(new[] { "GUI_SelectTraining_Objects[0]: Uses this year: 0 / 3", Locked("basics") }, shown.Skip(12).Take(2));
+			Assert.Equal("-1", shown[15]);
 			Assert.InRange(left, money - 3 * 2000 + 1, money - 1);
 		});
 	}
@@ -311,7 +317,7 @@ public class StaffTests
 		{
 			string[] shown = Play(NewCompany(allUnlocked: true, difficulty: "LEGEND"), TrainingRoomWithTwo,
 				"click interfaceScript.GUI_RenderBars speed3\nwait 250\nclick interfaceScript.GUI_RenderBars speed1\nget mainScript.money\n"
-				+ OpenTraining + "click trainingScript.ButtonTraining 0\nget mainScript.menuState\nget mainScript.money\n"
+				+ OpenTraining + "press Programming basics\nget mainScript.menuState\nget mainScript.money\n"
 				+ "get interfaceScript.interface_Objects[49].activeSelf\nget @4,4/roomScript.trainingID\n");
 
 			Assert.True(long.Parse(shown[0]) < 2000, "money left: " + shown[0]);

@@ -472,7 +472,7 @@ get mainScript.tutorialDeaktivieren").Split('\n');
 					.Replace("mouse 4 2", "mouse 10 2")
 				+ "click interfaceScript.GUI_MainButtons PERSONAL\nclick neuesPersonalScript.GUI_MainPersonal EINSTELLEN\nwait 1\n"
 				+ string.Format(hire, 10) + string.Format(hire, 11)
-				+ "click neuesPersonalScript.GUI_NeuesPersonal CANCEL\nclick startmenuScript.SetMenuState 0\n@notices\n" + @"click CanvasRoomButtons/1/roomButton.Action
+				+ "click neuesPersonalScript.GUI_NeuesPersonal CANCEL\npress Close\n@notices\n" + @"click CanvasRoomButtons/1/roomButton.Action
 wait 1
 press Take console off market
 wait 1
