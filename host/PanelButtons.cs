@@ -60,9 +60,9 @@ newGameScript.GUI_NewGame_Seite1_Objects 32-35 | newGameScript.SetRemasterName |
 			}
 
 			GameObject[] gui = main.GetComponent<mainScript>().prefabsGUI;
-			Transform release = gui != null && gui.Length > 5 && gui[5] ? gui[5].transform.Find("workGame[11]") : null;
+			Transform release = gui.Length > 5 && gui[5] ? gui[5].transform.Find("workGame[11]") : null;
 			if (!release) return;
-			if (!release.GetComponent<Button>()) release.gameObject.AddComponent<Button>();
+			release.gameObject.AddComponent<Button>();
 			release.gameObject.AddComponent<setTextScript>().textID = ReleaseLabel;
 			var click = release.gameObject.AddComponent<PersistentClick>();
 			click.component = "roomButton";
