@@ -120,6 +120,7 @@ namespace Host
 			StaffScene.Wire(Main);
 			WorldScene.Wire(Main);
 			LiveGameScene.Wire(Main);
+			OptionButtons.Wire(Main);
 			Hud.gameObject.SetActive(game);
 		}
 

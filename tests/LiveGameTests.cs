@@ -175,26 +175,27 @@ click gameMenuScripts.GUI_Review CANCEL
 				Hire((2, 2), (3, 2), (12, 2), (7, 11), (11, 11)),
 				"click interfaceScript.GUI_MainButtons PERSONAL\nclick neuesPersonalScript.GUI_MainPersonal ANSICHT\nwait 1\npress $0\n"
 				+ "click neuesPersonalScript.GUI_Personal_Information SELECT\nmouse 4 3 down\nmouse 4 3 up\nwait 1\nclick startmenuScript.SetMenuState 0\n",
-				Options(12, 2), "press Gameplay\nclick alphaTestScript.ButtonGameplay 0\nclick alphaTestScript.GUI_SelectGameplayVerbessern JA\n"
+				Options(12, 2), "press Gameplay\npress Balancing\nclick alphaTestScript.GUI_SelectGameplayVerbessern JA\n"
 				+ "get mainScript.menuState\nshow GUI_SelectGameplayVerbessern_Objects[0]\nclick alphaTestScript.GUI_SelectGameplayVerbessern CANCEL\n",
 				Fast, Research("Balancing"), Until(() => Researched(5)), Research("Clearer effects"), Until(() => Researched(17)),
 				Research("Sharper textures"), Until(() => Researched(11)), Research("Walking"), Until(() => Researched(23)),
 				// A month later there are new applicants: two for development, one for motion capture.
 				(Action)(() => month = Main().monat), Until(() => Main().monat != month), Hire((8, 2), (9, 2), (3, 10)),
 				NewGame("Space Cats", 8, 2), (Action)(() => { before = Money(); devKosten = Game("Space Cats").devKosten; }),
-				Options(12, 2), "press Gameplay\nclick alphaTestScript.ButtonGameplay 1\nclick alphaTestScript.GUI_SelectGameplayVerbessern JA\n"
-				+ "get mainScript.menuState\nclick alphaTestScript.ButtonGameplay 0\nshow GUI_SelectGameplayVerbessern_Objects[0]\n"
+				Options(12, 2), "press Gameplay\npress Better tutorial\nclick alphaTestScript.GUI_SelectGameplayVerbessern JA\n"
+				+ "get mainScript.menuState\npress Balancing\nshow GUI_SelectGameplayVerbessern_Objects[0]\n"
 				+ "click alphaTestScript.GUI_SelectGameplayVerbessern JA\nget mainScript.menuState\n",
-				Options(11, 10), "press Sound\nclick soundstudioScript.ButtonSound 0\nclick soundstudioScript.GUI_SelectSoundVerbessern JA\n",
-				Options(7, 10), "press Graphics\nclick grafikstudioScript.ButtonGrafik 0\nclick grafikstudioScript.GUI_SelectGrafikVerbessern JA\n",
-				Options(3, 10), "press Motion capture\nclick motionCaptureScript.ButtonMotionCapture 0\nclick motionCaptureScript.GUI_MotionCapture JA\n",
+				Options(11, 10), "press Sound\npress Clearer effects\nclick soundstudioScript.GUI_SelectSoundVerbessern JA\n",
+				Options(7, 10), "press Graphics\npress Sharper textures\nclick grafikstudioScript.GUI_SelectGrafikVerbessern JA\n",
+				Options(3, 10), "press Motion capture\npress Walking\nclick motionCaptureScript.GUI_MotionCapture JA\n",
 				(Action)(() => Assert.Equal(before - 20000, Money())),
 				"get @12,2/roomScript.gameplayS_.typ\nget @11,10/roomScript.soundS_.typ\nget @7,10/roomScript.grafikS_.typ\nget @3,10/roomScript.motionS_.typ\n",
 				Until(() => Main().menuState == 236), "click gameMenuScripts.GUI_Fertig NEIN\n",
 				Until(() => new[] { RoomAt(12, 2).gameplayID, RoomAt(11, 10).soundID, RoomAt(7, 10).grafikID, RoomAt(3, 10).motionID }.All(id => id == -1)));
-			// Before the research: nothing ticked, nothing bought, the window stays (141).
-			Assert.Equal(new[] { "141", "GUI_SelectGameplayVerbessern_Objects[0]: Cost: $0" }, shown[..2]);
-			Assert.Equal(new[] { "141", "GUI_SelectGameplayVerbessern_Objects[0]: Cost: $5,000", "0", "0", "0", "0", "0" }, shown[2..]);
+			// Before the research its button is greyed out: nothing bought, the window stays (141).
+			string Greyed(string item) => "error: press " + item + ": no active button labelled " + item;
+			Assert.Equal(new[] { Greyed("Balancing"), "141", "GUI_SelectGameplayVerbessern_Objects[0]: Cost: $0" }, shown[..3]);
+			Assert.Equal(new[] { Greyed("Better tutorial"), "141", "GUI_SelectGameplayVerbessern_Objects[0]: Cost: $5,000", "0", "0", "0", "0", "0" }, shown[3..]);
 			gameScript game = Game("Space Cats");
 			bool[] first = { true, false, false, false, false, false };
 			Assert.Equal(new[] { first, first, first, first }, new[] { game.impGameplay, game.impSound, game.impGrafik, game.impMotionCapture });
@@ -260,8 +261,8 @@ click gameMenuScripts.GUI_Review CANCEL
 			long before = 0;
 			string[] shown = Play(Company("1980", "NORMAL"), DevRoom, Released("Space Cats"), (Action)(() => before = Money()),
 				UpdateMenu, "click newGameScript.GUI_Update_Menue LOKA\nwait 1\npress itemLoka\n"
-				+ "click newGameScript.GUI_Lokalisierung_Button 0\nclick newGameScript.GUI_Lokalisierung JA\nget mainScript.menuState\n"
-				+ "click newGameScript.GUI_Lokalisierung_Button 2\nclick newGameScript.GUI_Lokalisierung_Button 3\nclick newGameScript.GUI_Lokalisierung JA\n"
+				+ "press English\nclick newGameScript.GUI_Lokalisierung JA\nget mainScript.menuState\n"
+				+ "press French\npress Spanish\nclick newGameScript.GUI_Lokalisierung JA\n"
 				+ "get mainScript.menuState\n",
 				(Action)(() => Assert.Equal(before - 10000, Money())), Fast, Until(() => RoomAt(4, 4).lokalisierungID == -1, 2000));
 			Assert.Equal(new[] { "206", "0" }, shown);
@@ -283,7 +284,7 @@ click gameMenuScripts.GUI_Review CANCEL
 				(Action)(() => { before = Money(); devKosten = Game("Space Cats").devKosten; gameplay = Game("Space Cats").pointsGameplay; }),
 				UpdateMenu, "click newGameScript.GUI_Update_Menue UPDATE\nwait 1\npress itemUpdate\nclick newGameScript.GUI_SelectAddon JA\n"
 				+ "get mainScript.menuState\nclick startmenuScript.GUI_Error OK\nget mainScript.menuState\n"
-				+ "click newGameScript.GUI_SelectAddon_Button 2\nclick newGameScript.GUI_SelectAddon_Button 6\nclick newGameScript.GUI_SelectAddon JA\n"
+				+ "press New items\npress Level editor\nclick newGameScript.GUI_SelectAddon JA\n"
 				+ "get mainScript.menuState\n",
 				// Gameplay content at 20 % and sound at 40 % of the development costs.
 				(Action)(() => Assert.Equal(before - (long)Math.Round(devKosten * 0.6), Money())), Fast, Until(() => RoomAt(4, 4).addonID == -1));
@@ -366,7 +367,7 @@ click neueEngineScript.GUI_Seite1 JA
 			long before = 0;
 			string[] shown = Play(Mmo, (Action)(() => before = Money()), UpdateMenu,
 				"click newGameScript.GUI_Update_Menue MMOADDON\nwait 1\nshow Text_Name\npress itemMMOAddon\nclick newGameScript.GUI_MMO_Seite1 JA\n"
-				+ "get mainScript.menuState\nclick startmenuScript.GUI_Error OK\nclick newGameScript.ButtonAddon 0\nclick newGameScript.ButtonAddon 3\n"
+				+ "get mainScript.menuState\nclick startmenuScript.GUI_Error OK\npress New region\npress New quests\n"
 				+ "click newGameScript.GUI_MMO_Seite1 JA\nget mainScript.menuState\nshow GUI_MMO_Seite2_Objects[0]\nclick newGameScript.GUI_MMO_Seite2 JA\n"
 				+ "get mainScript.menuState\n",
 				(Action)(() => Assert.Equal(before - Game("Star Realm Expansion").devKosten, Money())),
@@ -396,10 +397,10 @@ click neueEngineScript.GUI_Seite1 JA
 				Options(9, 3), "press Shut down server\nget @9,3/roomScript.serverOffline\n",
 				Options(9, 3), "press Convert MMO\nwait 1\npress MmoToF2pButton\nclick f2pScript.GUI_Really_MMO_TO_F2P NEIN\nget mainScript.menuState\n"
 				+ "wait 1\npress MmoToF2pButton\nclick f2pScript.GUI_Really_MMO_TO_F2P JA\nget mainScript.menuState\n"
-				+ "click f2pScript.ButtonActivateFeature 0\nclick f2pScript.ButtonActivateFeature 2\nclick f2pScript.GUI_F2P JA\n",
+				+ "press Cosmetic items\npress Season pass\nclick f2pScript.GUI_F2P JA\n",
 				Fast, NextWeek(), NextWeek(), (Action)(() => downPlayers = Game("Star Realm").aktivePlayer),
 				Options(9, 3), "press Start server\nget @9,3/roomScript.serverOffline\n", NextWeek(), NextWeek(),
-				Options(9, 3), "press Free-to-play\nwait 1\npress f2pButton\nget mainScript.menuState\nclick f2pScript.ButtonActivateFeature 1\n"
+				Options(9, 3), "press Free-to-play\nwait 1\npress f2pButton\nget mainScript.menuState\npress Boosters\n"
 				+ "click f2pScript.GUI_F2P JA\nget mainScript.menuState\nclick f2pScript.GUI_F2P_Select CANCEL\n");
 			Assert.Equal(new[] { "Text: Server room", "Text: Subscription price", "Text: Shut down server", "Text: Free-to-play",
 				"Text: Convert MMO to free-to-play", "Text_Preis_Num: $12", "Text_Preis_Num: $20", "true", "321", "307", "false", "311", "310" }, shown);
