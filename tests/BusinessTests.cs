@@ -224,7 +224,7 @@ click startmenuScript.SetMenuState 0
 			int week = 0;
 			string shown = Play(Company() + RightRoom("Support") + Hire(12, 3, "BUERO")
 				+ "click @12,3/roomScript.GUI_Support_Options Support\nget mainScript.menuState\nshow GUI_SelectFanAktion_Objects[0]\n"
-				+ "set GUI_SelectFanAktion_Objects[6] true\nclick supportScript.ButtonFankampagne 0\nget mainScript.jbAusgabenSupport\n" + Fast,
+				+ "set GUI_SelectFanAktion_Objects[6] true\npress Answer fan mail\nget mainScript.jbAusgabenSupport\n" + Fast,
 				(Action)(() => first = RoomAt(12, 3).faS_),
 				(Func<bool>)(() => !first),
 				"get mainScript.fans\nget mainScript.jbAusgabenSupport\nclick @12,3/roomScript.GUI_Support_Options EndAuto\nget @12,3/roomScript.faS_.autoRepeat\n"
@@ -236,7 +236,7 @@ click startmenuScript.SetMenuState 0
 				(Func<bool>)(() => Main().woche != week),
 				"get mainScript.fans\nget mainScript.fansHappy\n",
 				(Action)(() => Main().money = 500),
-				"click @12,3/roomScript.GUI_Support_Options Support\nclick supportScript.ButtonFankampagne 0\nget mainScript.showNichtGenugGeld\nget @12,3/roomScript.fanaktionID");
+				"click @12,3/roomScript.GUI_Support_Options Support\npress Answer fan mail\nget mainScript.showNichtGenugGeld\nget @12,3/roomScript.fanaktionID");
 			string[] lines = shown.Split('\n');
 			Assert.Equal(new[] { "53", "GUI_SelectFanAktion_Objects[0]: $1,000", "1000" }, lines.Take(3));
 			Assert.InRange(int.Parse(lines[3]), 100, 199);
@@ -356,16 +356,16 @@ click newGameScript.GUI_NewGame_Seite2 JA
 					.Replace("Seite2 JA", "Seite2 P1\nwait 1\npress Home Computer\nclick newGameScript.GUI_NewGame_Seite2 JA")
 				+ RightRoom("Marketing") + Hire(12, 3)
 				+ "click @12,3/roomScript.GUI_Marketing_Options Marketing\nget mainScript.menuState\npress GUI_Marketing_Main(KONSOLE)\nget mainScript.menuState\n"
-				+ "click marketingScript.ButtonMarketing 0\nget mainScript.jbAusgabenMarketing\npress GUI_Marketing_Konsolen(CANCEL)\n"
+				+ "press Press release\nget mainScript.jbAusgabenMarketing\npress GUI_Marketing_Konsolen(CANCEL)\n"
 				+ "press GUI_Marketing_Main(GAMES)\npress GUI_SelectMarketing(GAME)\nwait 1\nget mainScript.menuState\npress itemMarketing\nshow GUI_SelectMarketing_Objects[6]\n"
-				+ "set GUI_SelectMarketing_Objects[8] true\nclick marketingScript.ButtonMarketing 0\nget mainScript.jbAusgabenMarketing\n" + Fast,
+				+ "set GUI_SelectMarketing_Objects[8] true\npress Press release\nget mainScript.jbAusgabenMarketing\n" + Fast,
 				(Action)(() => { first = RoomAt(12, 3).amS_; game = RoomAt(4, 4).gS_; marketing = game.marketing; }),
 				(Func<bool>)(() => !first),
 				(Action)(() => Assert.InRange(game.marketing, marketing + 500 - 4, marketing + 500)),
 				"get mainScript.jbAusgabenMarketing\nclick @12,3/roomScript.GUI_Marketing_Options EndAuto\nget @12,3/roomScript.amS_.autoRepeat\n"
 				+ "click @12,3/roomScript.GUI_Marketing_Options Abbrechen\nget mainScript.jbUmsatzSonstiges\nget @12,3/roomScript.marketingID\n",
 				(Action)(() => Main().money = 500),
-				"click @12,3/roomScript.GUI_Marketing_Options Marketing\npress GUI_Marketing_Main(GAMES)\nclick marketingScript.ButtonMarketing 0\nget mainScript.showNichtGenugGeld\nget @12,3/roomScript.marketingID");
+				"click @12,3/roomScript.GUI_Marketing_Options Marketing\npress GUI_Marketing_Main(GAMES)\npress Press release\nget mainScript.showNichtGenugGeld\nget @12,3/roomScript.marketingID");
 			Assert.Equal("285\n286\n0\n66\nGUI_SelectMarketing_Objects[6]: " + game.gameName + "\n1000\n2000\nfalse\n1000\n-1\n1.9\n-1\n", shown);
 			Assert.Equal(game.ID, RoomAt(4, 4).gS_.ID);
 		});

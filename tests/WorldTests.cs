@@ -171,22 +171,22 @@ get mainScript.menuState
 wait 1
 get mainScript.menuState
 wait 1
-press AKTIEN
-press KREDIT
+press Sell shares
+press Take a loan
 press Borrow 1 million
 press Cancel
 wait 1
 get mainScript.menuState
 @money -600000
 wait 2
-press BEENDEN
+press Leave game
 press No
 get mainScript.menuState
-press BEENDEN
+press Leave game
 press Yes
 wait 5
 get mainScript.menuState");
-			Assert.Equal("0\n134\nerror: press AKTIEN: no active button labelled AKTIEN\n0\n134\n37\n", shown);
+			Assert.Equal("0\n134\nerror: press Sell shares: no active button labelled Sell shares\n0\n134\n37\n", shown);
 		});
 	}
 
@@ -262,6 +262,9 @@ wait 1
 show objects[1]
 press Cancel
 press ALLTIME
+press Budget release
+wait 2
+get statistikScript.filterAlltimeCharts
 press Cancel
 press DOWNLOAD
 press Cancel
@@ -304,7 +307,7 @@ press Company
 press Close
 get mainScript.menuState").Split('\n');
 			Assert.Equal(8 + 10, shown.Count(l => l.StartsWith("Text_Name: ")));
-			Assert.Contains(shown, l => l.StartsWith("objects[1]: "));
+			Assert.Equal("4", shown[Array.FindLastIndex(shown, l => l.StartsWith("objects[1]: ")) + 1]);
 			int bilanz = Array.FindIndex(shown, l => l.StartsWith("GUI_Monatsbilanz_Objects[17]: $ "));
 			Assert.Equal(shown[bilanz].Replace("[17]: $ ", "[18]: $ -"), shown[bilanz + 1]);
 			Assert.Contains(shown, l => l.StartsWith("Text: Y1990 M") && l.Contains(" has released "));
@@ -485,6 +488,8 @@ press KONSOLE
 wait 1
 show GUI_NeueKonsole_Objects
 type GUI_NeueKonsole_Objects[0] Nova Box
+press Silver
+get konsolenEntwicklungScript.pS_.farbe
 get mainScript.money
 press GUI_NeueKonsole(JA)
 get mainScript.money
@@ -492,7 +497,7 @@ get mainScript.money
 wait 1
 show GUI_Konsole_Fertig_Objects[0]
 press Yes
-type GUI_Konsole_Preis_Objects[0] 199
+press $199
 press Yes
 get mainScript.jbUmsatzKonsolen
 @until state 119
@@ -515,12 +520,13 @@ get mainScript.myPlatform").Split('\n');
 				"GUI_NeueKonsole_Objects[3]: 8-bit CPU", "GUI_NeueKonsole_Objects[5]: Joystick", "GUI_NeueKonsole_Objects[7]: Cartridge",
 				"GUI_NeueKonsole_Objects[9]: Plain case", "GUI_NeueKonsole_Objects[10]: 400,000$", "GUI_NeueKonsole_Objects[12]: 8 KB RAM" },
 				shown.Take(8));
-			Assert.Equal(400000, long.Parse(shown[8]) - long.Parse(shown[9]));
-			Assert.Equal(new[] { "GUI_Konsole_Fertig_Objects[0]: Nova Box", "0" }, shown.Skip(10).Take(2));
-			Assert.True(long.Parse(shown[12]) > 0);
-			Assert.Equal("199", shown[13]);
-			Assert.NotEqual("-1", shown[14]);
-			Assert.Equal("-1", shown[15]);
+			Assert.Equal("4", shown[8]);
+			Assert.Equal(400000, long.Parse(shown[9]) - long.Parse(shown[10]));
+			Assert.Equal(new[] { "GUI_Konsole_Fertig_Objects[0]: Nova Box", "0" }, shown.Skip(11).Take(2));
+			Assert.True(long.Parse(shown[13]) > 0);
+			Assert.Equal("199", shown[14]);
+			Assert.NotEqual("-1", shown[15]);
+			Assert.Equal("-1", shown[16]);
 		});
 	}
 
