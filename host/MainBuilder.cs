@@ -121,6 +121,7 @@ namespace Host
 			WorldScene.Wire(Main);
 			LiveGameScene.Wire(Main);
 			PanelButtons.Wire(Main);
+			OptionButtons.Wire(Main);
 			Hud.gameObject.SetActive(game);
 		}
 
