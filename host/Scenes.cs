@@ -46,6 +46,9 @@ SunlightNoShadow: Light
 			Offices.Register();
 			// The engine's script execution order: mainScript after the other components on Main.
 			Engine.ExecutionOrder[typeof(mainScript)] = 1000;
+			foreach (string line in SceneData.Lines(SceneValues.IgnoredLayerCollisions))
+				foreach (int layer in SceneData.Indices(line.Substring(line.IndexOf(':') + 1)))
+					Physics.IgnoreLayerCollision(int.Parse(line.Substring(0, line.IndexOf(':'))), layer);
 		}
 
 		private static void BuildMenu()

@@ -136,12 +136,14 @@ namespace UnityEngine
 
 		// ---------------------------------------------------------------- frames
 
-		// One frame: Start for components not started yet, FixedUpdate, Update, LateUpdate, coroutines,
-		// time advances, the frame's Destroys (and the delayed ones now due), then a pending scene load.
+		// One frame: Start for components not started yet, the contacts (Physics), FixedUpdate, Update,
+		// LateUpdate, coroutines, time advances, the frame's Destroys (and the delayed ones now due), then a
+		// pending scene load.
 		public static void Frame()
 		{
 			m_Frame++;
 			RunStarts();
+			Physics.Contacts();
 			RunPhase(1);
 			RunPhase(2);
 			RunPhase(3);
@@ -177,6 +179,7 @@ namespace UnityEngine
 			m_PendingStart.Clear();
 			m_Colliders.Clear();
 			m_CollidersDirty = false;
+			Physics.ForgetContacts();
 			foreach (Coroutine c in m_Coroutines) c.Stop();
 			m_Coroutines.Clear();
 			m_DestroyQueue.Clear();

@@ -2,9 +2,14 @@
 // A ray stands over a floor cell (its origin's x, z); it hits every active object with an enabled Collider
 // whose footprint holds that point, on a layer inside the mask, the highest first. The footprint is centred
 // on the object's position: a BoxCollider's size.x / size.z (and centre) times the object's localScale, a
-// quarter turn about y swapping them; any other Collider covers 1 x 1. Nothing moves or collides.
+// quarter turn about y swapping them; any other Collider covers 1 x 1. Nothing moves; contacts: once a
+// frame (Engine, before FixedUpdate) an active object with a Rigidbody whose collider box overlaps another
+// active collider outside its own hierarchy, on a layer pair not ignored (the project's setting, given by
+// the host with IgnoreLayerCollision), gets OnCollisionEnter, then OnCollisionStay while they overlap and
+// OnCollisionExit when they part (so does the other object); the partings are sent first.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -102,37 +107,11 @@ namespace UnityEngine
 			List<long> order = new List<long>();
 			foreach (Collider c in Engine.Colliders())
 			{
-				if (c.m_Destroyed || !c.enabled) continue;
-				GameObject g = c.m_GameObject;
-				if (g.m_Asset || (layerMask & (1 << g.m_Layer)) == 0 || !g.activeInHierarchy) continue;
-				Transform t = g.m_Transform;
-				Vector3 pos = t.position;
-				Vector3 scale = t.m_LocalScale;
-				Vector3 center = new Vector3();
-				Vector3 size = new Vector3(1f, 1f, 1f);
-				BoxCollider box = c as BoxCollider;
-				if (box is not null)
-				{
-					center = box.center;
-					size = box.size;
-				}
-				float sx = Math.Abs(size.x * scale.x), sz = Math.Abs(size.z * scale.z);
-				float ox = center.x * scale.x, oz = center.z * scale.z;
-				int quarter = ((int)Math.Round(t.eulerAngles.y / 90f)) & 3;
-				if (quarter == 1 || quarter == 3)
-				{
-					float s = sx;
-					sx = sz;
-					sz = s;
-				}
-				for (int i = 0; i < quarter; i++)
-				{
-					float o = ox;
-					ox = oz;
-					oz = -o;
-				}
-				if (Math.Abs(px - (pos.x + ox)) > sx * 0.5f + 1e-4f || Math.Abs(pz - (pos.z + oz)) > sz * 0.5f + 1e-4f) continue;
-				float top = pos.y + center.y * scale.y + Math.Abs(size.y * scale.y) * 0.5f;
+				if (!Live(c) || (layerMask & (1 << c.m_GameObject.m_Layer)) == 0) continue;
+				Vector3 min, max;
+				Box(c, out min, out max);
+				if (px < min.x - 1e-4f || px > max.x + 1e-4f || pz < min.z - 1e-4f || pz > max.z + 1e-4f) continue;
+				float top = max.y;
 				RaycastHit hit = new RaycastHit();
 				hit.m_Collider = c;
 				hit.m_Point = new Vector3(px, top, pz);
@@ -143,6 +122,125 @@ namespace UnityEngine
 				order.Insert(at, c.m_Serial);
 			}
 			return hits;
+		}
+
+		static bool Live(Collider c)
+		{
+			return !c.m_Destroyed && c.enabled && !c.m_GameObject.m_Asset && c.m_GameObject.activeInHierarchy;
+		}
+
+		// The collider's box in the world, its footprint turned by quarter turns about y.
+		static void Box(Collider c, out Vector3 min, out Vector3 max)
+		{
+			Transform t = c.m_GameObject.m_Transform;
+			Vector3 pos = t.position;
+			Vector3 scale = t.m_LocalScale;
+			Vector3 center = new Vector3();
+			Vector3 size = new Vector3(1f, 1f, 1f);
+			BoxCollider box = c as BoxCollider;
+			if (box is not null)
+			{
+				center = box.center;
+				size = box.size;
+			}
+			float sx = Math.Abs(size.x * scale.x), sz = Math.Abs(size.z * scale.z);
+			float ox = center.x * scale.x, oz = center.z * scale.z;
+			int quarter = ((int)Math.Round(t.eulerAngles.y / 90f)) & 3;
+			if (quarter == 1 || quarter == 3)
+			{
+				float s = sx;
+				sx = sz;
+				sz = s;
+			}
+			for (int i = 0; i < quarter; i++)
+			{
+				float o = ox;
+				ox = oz;
+				oz = -o;
+			}
+			float oy = pos.y + center.y * scale.y, sy = Math.Abs(size.y * scale.y);
+			min = new Vector3(pos.x + ox - sx * 0.5f, oy - sy * 0.5f, pos.z + oz - sz * 0.5f);
+			max = new Vector3(pos.x + ox + sx * 0.5f, oy + sy * 0.5f, pos.z + oz + sz * 0.5f);
+		}
+
+		static readonly int[] s_Ignored = new int[32];
+		static HashSet<(Collider, Collider)> s_Contacts = new HashSet<(Collider, Collider)>();
+
+		public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore = true)
+		{
+			s_Ignored[layer1] = ignore ? s_Ignored[layer1] | 1 << layer2 : s_Ignored[layer1] & ~(1 << layer2);
+			s_Ignored[layer2] = ignore ? s_Ignored[layer2] | 1 << layer1 : s_Ignored[layer2] & ~(1 << layer1);
+		}
+
+		public static bool GetIgnoreLayerCollision(int layer1, int layer2)
+		{
+			return (s_Ignored[layer1] & 1 << layer2) != 0;
+		}
+
+		internal static void ForgetContacts()
+		{
+			s_Contacts = new HashSet<(Collider, Collider)>();
+		}
+
+		// The frame's contacts (see the top of the file).
+		internal static void Contacts()
+		{
+			List<Collider> all = Engine.Colliders();
+			List<Collider> bodies = all.FindAll(c => c.m_GameObject.GetComponent<Rigidbody>() is not null && Live(c));
+			HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
+			foreach (Collider a in bodies)
+			{
+				Vector3 amin, amax, bmin, bmax;
+				Box(a, out amin, out amax);
+				foreach (Collider b in all)
+				{
+					if (GetIgnoreLayerCollision(a.m_GameObject.m_Layer, b.m_GameObject.m_Layer) || !Live(b) || Under(b.m_GameObject.m_Transform, a.m_GameObject.m_Transform)) continue;
+					Box(b, out bmin, out bmax);
+					if (amax.x - bmin.x > 1e-4f && bmax.x - amin.x > 1e-4f && amax.y - bmin.y > 1e-4f && bmax.y - amin.y > 1e-4f
+						&& amax.z - bmin.z > 1e-4f && bmax.z - amin.z > 1e-4f && !now.Contains((b, a))) now.Add((a, b));
+				}
+			}
+			foreach ((Collider, Collider) p in s_Contacts)
+			{
+				if (!now.Contains(p) && !now.Contains((p.Item2, p.Item1))) Send(p, "OnCollisionExit");
+			}
+			foreach ((Collider, Collider) p in now)
+			{
+				Send(p, s_Contacts.Contains(p) || s_Contacts.Contains((p.Item2, p.Item1)) ? "OnCollisionStay" : "OnCollisionEnter");
+			}
+			s_Contacts = now;
+		}
+
+		static bool Under(Transform t, Transform root)
+		{
+			while (t is not null && !ReferenceEquals(t, root)) t = t.m_Parent;
+			return t is not null;
+		}
+
+		// To the scripts of both objects, each with the other in the Collision.
+		static void Send((Collider, Collider) p, string message)
+		{
+			Send(p.Item1.m_GameObject, p.Item2.m_GameObject, message);
+			Send(p.Item2.m_GameObject, p.Item1.m_GameObject, message);
+		}
+
+		static void Send(GameObject to, GameObject other, string message)
+		{
+			Collision collision = new Collision();
+			collision.m_GameObject = other;
+			foreach (Component c in to.m_Components.ToArray())
+			{
+				MethodInfo m = c.m_Destroyed ? null : c.GetType().GetMethod(message, new[] { typeof(Collision) });
+				if (m is null) continue;
+				try
+				{
+					m.Invoke(c, BindingFlags.DoNotWrapExceptions, null, new object[] { collision }, null);
+				}
+				catch (Exception e)
+				{
+					Engine.ReportError(e, c.GetType().Name + "." + message);
+				}
+			}
 		}
 	}
 
@@ -179,7 +277,7 @@ namespace UnityEngine
 	{
 	}
 
-	// Nothing collides, so the engine never makes one; the type is there for OnCollision* methods.
+	// What OnCollisionEnter / Stay / Exit get: the other object.
 	public class Collision
 	{
 		internal GameObject m_GameObject;
