@@ -191,14 +191,15 @@ get mainScript.money");
 		});
 	}
 
-	// J10: two desks bought and placed in the room (500 each, quality 1 each), one picked up and put
-	// elsewhere, the other picked up and sold for half its price.
+	// J10: two desks bought and placed in the room (500 each, quality 1 each; one dropped on the first
+	// desk's cell in between is refused, unpaid), one picked up and put elsewhere, the other picked up
+	// and sold for half its price.
 	[Fact]
 	public void FurnitureIsBoughtPlacedMovedAndSold()
 	{
 		TestMain.InTempFolder(() =>
 		{
-			string shown = TestMain.Play(Rich + DevRoom + Desks((4, 4), (5, 4)) + @"get mainScript.money
+			string shown = TestMain.Play(Rich + DevRoom + Desks((4, 4), (4, 4), (5, 4)) + @"get mainScript.money
 get mainScript.roomQualitaet
 mouse 4 4 down
 mouse 4 4 up

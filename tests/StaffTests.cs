@@ -332,7 +332,7 @@ public class StaffTests
 				Room("Development office", 2, 2, 5, 5, 3, 2), Room("Development office", 8, 2, 11, 5, 9, 2),
 				Room("Management office", 2, 8, 5, 11, 3, 8),
 				"click interfaceScript.GUI_MainButtons OBJEKTE\nclick buildObjectScript.ButtonSelectTyp 1\nwait 1\npress Basic desk\n"
-				+ "mouse 4 10\nmouse 4 10 down\nmouse 4 10 up\nwait 2\nclick buildObjectScript.GUI_PlaceObject CANCEL\nclick startmenuScript.SetMenuState 0\n",
+				+ "mouse 4 9\nmouse 4 9 down\nmouse 4 9 up\nwait 2\nclick buildObjectScript.GUI_PlaceObject CANCEL\nclick startmenuScript.SetMenuState 0\n",
 				OpenHiring, HireFirst(3, 4), HireFirst(4, 4), HireFirst(3, 10), CloseHiring, LoungeNotice,
 				"click @3,3/roomButton.Action\nwait 1\npress Contract\nclick newGameScript.GUI_Auftrag_Main NORMAL\nwait 1\npress itemAuftrag\n"
 				+ "click newGameScript.GUI_AuftragWirklichAnnehmen JA\nget @3,3/roomScript.auftragID\nwait 20\n"
