@@ -80,10 +80,9 @@ interfaceScript.interface_Objects 82 | interfaceScript.SwitchKonsole | text 944
 			var r = new List<string>();
 			foreach (string part in s.Split(','))
 			{
-				string[] ab = part.Split('-'), times = part.Split('*');
-				if (times.Length == 2) { r.AddRange(Enumerable.Repeat(times[1], int.Parse(times[0]))); continue; }
-				if (ab.Length == 1) { r.Add(part); continue; }
-				for (int i = int.Parse(ab[0]); i <= int.Parse(ab[1]); i++) r.Add(i.ToString());
+				string[] times = part.Split('*');
+				if (times.Length == 2) r.AddRange(Enumerable.Repeat(times[1], int.Parse(times[0])));
+				else r.AddRange(SceneData.Indices(part).Select(i => i.ToString()));
 			}
 			return r;
 		}

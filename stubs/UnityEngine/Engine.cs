@@ -433,11 +433,11 @@ namespace UnityEngine
 			return null;
 		}
 
-		static void Call(Component c, MethodInfo m)
+		internal static void Call(Component c, MethodInfo m, object[] args = null)
 		{
 			try
 			{
-				object result = m.Invoke(c, BindingFlags.DoNotWrapExceptions, null, null, null);
+				object result = m.Invoke(c, BindingFlags.DoNotWrapExceptions, null, args, null);
 				IEnumerator routine = result as IEnumerator;
 				MonoBehaviour owner = c as MonoBehaviour;
 				if (routine != null && owner is not null) StartCoroutine(owner, routine);

@@ -231,15 +231,7 @@ namespace UnityEngine
 			foreach (Component c in to.m_Components.ToArray())
 			{
 				MethodInfo m = c.m_Destroyed ? null : c.GetType().GetMethod(message, new[] { typeof(Collision) });
-				if (m is null) continue;
-				try
-				{
-					m.Invoke(c, BindingFlags.DoNotWrapExceptions, null, new object[] { collision }, null);
-				}
-				catch (Exception e)
-				{
-					Engine.ReportError(e, c.GetType().Name + "." + message);
-				}
+				if (m is not null) Engine.Call(c, m, new object[] { collision });
 			}
 		}
 	}
