@@ -217,7 +217,7 @@ click gameMenuScripts.GUI_Review CANCEL
 				Options(9, 4), "press Game report\nclick alphaTestScript.GUI_SpielberichtMain CREATE\nwait 1\nshow Text_GameName\n"
 				+ "click alphaTestScript.GUI_SelectSpielbericht CANCEL\nclick alphaTestScript.GUI_SpielberichtMain SHOW\nwait 1\npress itemSpielbericht\n"
 				+ "get mainScript.menuState\nshow GUI_ShowSpielbericht_Objects[1\nclick alphaTestScript.GUI_ShowSpielbericht CANCEL\n"
-				+ "click alphaTestScript.GUI_SelectSpielberichtAlt CANCEL\nclick startmenuScript.SetMenuState 0\n",
+				+ "click alphaTestScript.GUI_SelectSpielberichtAlt CANCEL\npress Close\n",
 				NewGame("Space Cats 2").Replace(Page3To5, "click newGameScript.GUI_NewGame_Seite3 BERICHT\nwait 1\npress itemSpielbericht\n"
 				+ "click alphaTestScript.GUI_ShowSpielbericht COPY\nget mainScript.menuState\nclick newGameScript.GUI_NewGame_Seite3 JA\n"
 				+ "click newGameScript.GUI_NewGame_Seite4 JA\nget newGameScript.gS_.gewichtung_gameplay\nget newGameScript.gS_.gewichtung_grafik\n"
@@ -436,7 +436,7 @@ click neueEngineScript.GUI_Seite1 JA
 			string[] shown = Play(Company("1980", "NORMAL"), DevRoom, Room("Production room", 8, 2, 11, 5, 8, 3), Released("Space Cats"),
 				Released("Moon Pigs"), Until(() => Game("Space Cats").verkaufEnde && Game("Moon Pigs").verkaufEnde && Main().menuState == 0),
 				Options(9, 3), "press Production budget\nclick bueroScript.GUI_Zweitvermarktung BUDGET\nwait 1\nshow Text_Name\npress itemBudget\n"
-				+ "click bueroScript.GUI_BudgetGame CANCEL\nclick bueroScript.GUI_Zweitvermarktung CANCEL\nclick startmenuScript.SetMenuState 0\n",
+				+ "click bueroScript.GUI_BudgetGame CANCEL\npress Close\n",
 				Until(() => Game("Moon Pigs").wochenSeitVeroeffentlichung >= 100 && Main().menuState == 0, 6000), BudgetOf("Space Cats"), BudgetOf("Moon Pigs"),
 				(Action)(() => Assert.Equal(new[] { "Moon Pigs", "Space Cats" }, Budget().Select(g => g.gameName).OrderBy(n => n))),
 				Fast, Until(() => Budget().All(g => g.verkaufEnde) && Main().menuState == 0, 3000),
