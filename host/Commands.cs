@@ -45,6 +45,7 @@ namespace Host
 					case "type": Type(rest); break;
 					case "set": Set(rest); break;
 					case "mouse": Mouse(rest); break;
+					case "key": Key(rest); break;
 					default: throw new HostError("unknown command " + cmd);
 				}
 			}
@@ -245,6 +246,23 @@ namespace Host
 				else if (p[2] == "up") Input.SetButton(false);
 				else throw new HostError("expected down or up");
 			}
+		}
+
+		// key NAME [down|up]: no word presses the key and releases it a frame later.
+		private void Key(string rest)
+		{
+			string[] p = SceneData.Split(rest, ' ');
+			if (p.Length == 0) throw new HostError("expected NAME [down|up]");
+			KeyCode key;
+			try { key = Input.KeyName(p[0]); }
+			catch (ArgumentException) { throw new HostError("no key " + p[0]); }
+			if (p.Length > 1 && p[1] != "down" && p[1] != "up") throw new HostError("expected down or up");
+			if (p.Length == 1)
+			{
+				Input.SetKey(key, true);
+				Frames(1);
+			}
+			Input.SetKey(key, p.Length > 1 && p[1] == "down");
 		}
 
 		// show [PREFIX]: NAME: text of each active object with a text whose name starts with PREFIX.

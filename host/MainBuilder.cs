@@ -109,6 +109,7 @@ namespace Host
 				Button(e[0] + "(" + e[1] + ")", Window(e[0]), e[2], Main.GetComponent(SceneData.FindType(cm[0])), cm[1], e[4]);
 			}
 			SceneButtons();
+			CancelButtons();
 
 			foreach (MonoBehaviour c in Main.GetComponents<MonoBehaviour>()) Fill(c);
 			OfficePrefabs.Fill(Main, game);
@@ -158,6 +159,20 @@ namespace Host
 					d.GetComponent<Text>().text = "X";
 					((deleteSaveButton)SceneData.Add(d, "deleteSaveButton")).slot = i;
 				}
+		}
+
+		// Each window's own cancel button carries a cancelScript: Escape presses it while the window shows.
+		private void CancelButtons()
+		{
+			foreach (Transform w in windows.Values.Distinct())
+			{
+				Transform cancel = new[] { "CANCEL", "CLOSE", "BACK", "EXIT", "NEIN" }
+					.Select(arg => w.Cast<Transform>().FirstOrDefault(b => b.name.EndsWith("(" + arg + ")")))
+					.FirstOrDefault(b => b);
+				if (!cancel) continue;
+				w.gameObject.AddComponent<CanvasGroup>();
+				cancel.gameObject.AddComponent<cancelScript>().buttonToInvoke = cancel.gameObject;
+			}
 		}
 
 		// An object made under Main, by name (the first of that name).

@@ -44,8 +44,10 @@ SunlightNoShadow: Light
 			Engine.SceneBuilders[Splash] = () => new GameObject("Splash").AddComponent<splashScript>();
 			Engine.SceneBuilders["sceneMain"] = BuildMenu;
 			Offices.Register();
-			// The engine's script execution order: mainScript after the other components on Main.
+			// The engine's script execution order: mainScript after the other components on Main, the
+			// cancel buttons last (a window that Escape closes does not open the options in that frame).
 			Engine.ExecutionOrder[typeof(mainScript)] = 1000;
+			Engine.ExecutionOrder[typeof(cancelScript)] = 1001;
 			foreach (string line in SceneData.Lines(SceneValues.IgnoredLayerCollisions))
 				foreach (int layer in SceneData.Indices(line.Substring(line.IndexOf(':') + 1)))
 					Physics.IgnoreLayerCollision(int.Parse(line.Substring(0, line.IndexOf(':'))), layer);

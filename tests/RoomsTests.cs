@@ -220,6 +220,37 @@ get mainScript.roomQualitaet");
 		});
 	}
 
+	// J10 by the keys: a desk turned with n before it is placed stands turned, the next one turned back
+	// with m does not; Escape leaves the placing and then the object menus through their cancel buttons.
+	[Fact]
+	public void ADeskTurnedWithNStandsTurnedAndEscapeLeavesTheMenus()
+	{
+		TestMain.InTempFolder(() =>
+		{
+			string shown = TestMain.Play(Rich + DevRoom + @"press OBJEKTE
+press All objects
+wait 1
+press Basic desk
+mouse 4 4
+key n
+mouse 4 4 down
+mouse 4 4 up
+wait 1
+key m
+mouse 5 4 down
+mouse 5 4 up
+wait 1
+key Escape
+get mainScript.menuState
+key Escape
+key Escape
+get mainScript.menuState");
+			Assert.Equal("225\n0\n", shown);
+			float[] turns = Objects().OrderBy(o => o.transform.position.x).Select(o => o.transform.eulerAngles.y).ToArray();
+			Assert.Equal(new[] { 90f, 0f }, turns);
+		});
+	}
+
 	// J11: the company buys the third property: price × (difficulty + 1) paid, half the furniture and
 	// half the old building credited; the game goes on in the new, larger office without the old rooms.
 	[Fact]

@@ -1,6 +1,9 @@
 // Stand-in for the Unity engine: Input and KeyCode. The host moves the mouse and presses or releases the
-// left button (SetMouse / SetButton); GetMouseButtonDown / Up are true for the one frame after that.
-// No key is ever down.
+// left button (SetMouse / SetButton) and presses or releases keys (SetKey); GetMouseButtonDown / Up and
+// GetKeyDown / Up are true for the one frame after that. Keys named by string are the lower-case
+// letters and "up", "down", "left", "right" (KeyName).
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
 	public static class Input
@@ -9,6 +12,9 @@ namespace UnityEngine
 		static bool m_Held;
 		static bool m_Down;
 		static bool m_Up;
+		static readonly HashSet<KeyCode> m_Keys = new HashSet<KeyCode>();
+		static readonly HashSet<KeyCode> m_KeysDown = new HashSet<KeyCode>();
+		static readonly HashSet<KeyCode> m_KeysUp = new HashSet<KeyCode>();
 
 		public static Vector3 mousePosition
 		{
@@ -17,7 +23,7 @@ namespace UnityEngine
 
 		public static bool anyKey
 		{
-			get { return false; }
+			get { return m_Keys.Count > 0; }
 		}
 
 		public static bool GetMouseButton(int button)
@@ -37,22 +43,30 @@ namespace UnityEngine
 
 		public static bool GetKey(KeyCode key)
 		{
-			return false;
+			return m_Keys.Contains(key);
 		}
 
 		public static bool GetKey(string name)
 		{
-			return false;
+			return m_Keys.Contains(KeyName(name));
 		}
 
 		public static bool GetKeyDown(KeyCode key)
 		{
-			return false;
+			return m_KeysDown.Contains(key);
 		}
 
 		public static bool GetKeyUp(string name)
 		{
-			return false;
+			return m_KeysUp.Contains(KeyName(name));
+		}
+
+		// The key of a name: a KeyCode's name in any case, a letter, a digit (AlphaN) or an arrow.
+		public static KeyCode KeyName(string name)
+		{
+			if (name.Length == 1 && char.IsDigit(name[0])) name = "Alpha" + name;
+			else if (name == "up" || name == "down" || name == "left" || name == "right") name += "Arrow";
+			return (KeyCode)System.Enum.Parse(typeof(KeyCode), name, true);
 		}
 
 		public static float GetAxis(string axisName)
@@ -74,10 +88,19 @@ namespace UnityEngine
 			m_Held = down;
 		}
 
+		// Host: presses (true) or releases (false) a key; the change shows in the next frame.
+		public static void SetKey(KeyCode key, bool down)
+		{
+			if (down && m_Keys.Add(key)) m_KeysDown.Add(key);
+			if (!down && m_Keys.Remove(key)) m_KeysUp.Add(key);
+		}
+
 		internal static void EndFrame()
 		{
 			m_Down = false;
 			m_Up = false;
+			m_KeysDown.Clear();
+			m_KeysUp.Clear();
 		}
 
 		internal static void Clear()
@@ -86,6 +109,9 @@ namespace UnityEngine
 			m_Held = false;
 			m_Down = false;
 			m_Up = false;
+			m_Keys.Clear();
+			m_KeysDown.Clear();
+			m_KeysUp.Clear();
 		}
 	}
 
@@ -99,9 +125,21 @@ namespace UnityEngine
 		Alpha2 = 50,
 		Alpha3 = 51,
 		Alpha4 = 52,
+		A = 97,
+		D = 100,
 		I = 105,
+		M = 109,
+		N = 110,
+		S = 115,
+		W = 119,
+		X = 120,
+		Y = 121,
 		Delete = 127,
 		KeypadEnter = 271,
+		UpArrow = 273,
+		DownArrow = 274,
+		RightArrow = 275,
+		LeftArrow = 276,
 		PageUp = 280,
 		PageDown = 281,
 		F1 = 282,
