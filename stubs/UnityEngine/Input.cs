@@ -107,11 +107,8 @@ namespace UnityEngine
 		{
 			m_Mouse = new Vector3();
 			m_Held = false;
-			m_Down = false;
-			m_Up = false;
 			m_Keys.Clear();
-			m_KeysDown.Clear();
-			m_KeysUp.Clear();
+			EndFrame();
 		}
 	}
 
