@@ -67,7 +67,7 @@ public class aktivePatchScript : MonoBehaviour
 
         if (menuState == 0 && !showGUI && punkte >= punkteMax)
         {
-            if (IsRoomRemoved() == Boolean2) //FIND ROOM
+            if (IsRoomRemoved() == Boolean2 || !myGame || !gameS_) //FIND ROOM
             {
                 Destroy(gameObject);
             }
