@@ -181,7 +181,7 @@ public class awardsScript : MonoBehaviour
 				// bestStudio -1 here means the player's company won.
 				if(nr>2){
 						if(bestStudio!=-1)
-								((Text)GUI_GameAwards_Objects[4].GetComponent(typeof(Text))).text = 				ns_.npcName;
+								((Text)GUI_GameAwards_Objects[4].GetComponent(typeof(Text))).text = 				ns_ ? ns_.npcName : "---";
 							else
 									((Text)GUI_GameAwards_Objects[4].GetComponent(typeof(Text))).text = mS_.companyName;	
 								
