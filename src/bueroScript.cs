@@ -73,7 +73,7 @@ public class bueroScript: MonoBehaviour {
 
 		//sort list
 		List<gameScript> offers = new List<gameScript>();
-		int lastVal = -1;
+		double lastVal = -1;
 		foreach (double val in arr) {
 			// Repeated values are skipped so a group of equal games is added only once.
 			if (lastVal != val) {
@@ -89,7 +89,7 @@ public class bueroScript: MonoBehaviour {
 					}
 				}
 			}
-			lastVal = System.Convert.ToInt32(val);
+			lastVal = val;
 		}
 
 		//prepare list
