@@ -13,7 +13,7 @@ public class engineScript : MonoBehaviour {
 	
 	public bool imBesitz = false;
 	public bool eigenproduktion = false;
-	public bool[] features = new bool[48];
+	public bool[] features = new bool[53];
 	
 	public int roomID = -1;
 	public int genre = -1;
