@@ -123,7 +123,7 @@ public class freePersonalScript : MonoBehaviour
 		
 		
 		//Namen
-		if(!maennlich)
+		if(maennlich)
 		{
 			//Text
 			characterName = ltS_.GetRandomNameMale() + " " + ltS_.GetRandomSurname();
