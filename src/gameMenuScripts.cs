@@ -524,6 +524,7 @@ public class gameMenuScripts : MonoBehaviour
 		else
 		{
 			mS_.menuState = 0;
+			return;
 		}
 		string text = button;
 		// Money and engine earnings are credited only on "JA". Redrawing the dialog on other calls
