@@ -1362,7 +1362,7 @@ public class gameScript : MonoBehaviour {
 					einnahmen = (int)(einnahmen * 0.3f);
 				if(wertungGesamt >= 40 && wertungGesamt < 50)
 					einnahmen = (int)(einnahmen * 0.4f);
-				if(wertungGesamt >= 60 && wertungGesamt < 70)
+				if(wertungGesamt >= 50 && wertungGesamt < 70)
 					einnahmen = (int)(einnahmen * 0.5f);
 				if(wertungGesamt >= 70 && wertungGesamt < 80)
 					einnahmen = (int)(einnahmen * 1f);
@@ -2139,8 +2139,8 @@ public class gameScript : MonoBehaviour {
 								go6npc.firmenwert = 0;
 							
 							// A fully owned subsidiary (100 shares) passes 20 percent of its
-							// income to the player. Free-to-play games use the running in-app
-							// total, not this week's in-app figure.
+							// income to the player. Free-to-play games use this week's in-app
+							// figure.
 							if(go6npc.aktien >= 100) {
 								if(typ != 2) {
 									int npcInc = (int)(npcIncome * 0.2f);
@@ -2149,7 +2149,7 @@ public class gameScript : MonoBehaviour {
 									go6npc.umsatzbeteiligung[11] += npcInc;
 								}
 								else {
-									int npcInc2 = (int)(income_inApp * 0.2f);
+									int npcInc2 = (int)(inAppRevenue * 0.2f);
 									mS_.AddMoney(15, npcInc2);
 									tochterfirmaAnteil += npcInc2;
 									go6npc.umsatzbeteiligung[11] += npcInc2;
