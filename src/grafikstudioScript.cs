@@ -180,7 +180,7 @@ public class grafikstudioScript : MonoBehaviour
                 disabled = true;
         }
 
-        if (selectedGame != -1 && !gS_.impGrafik[i] && !disabled && mS_.forschung_Sonstiges[i+11] > 0 && !CheckIsInArbeit(gS_.ID, i))
+        if (selectedGame != -1 && gS_ && !gS_.impGrafik[i] && !disabled && mS_.forschung_Sonstiges[i+11] > 0 && !CheckIsInArbeit(gS_.ID, i))
         {
             check[i] = !check[i];
             // During "select all", every allowed slot is set to the shared value instead of
