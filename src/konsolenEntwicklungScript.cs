@@ -566,6 +566,7 @@ public class konsolenEntwicklungScript : MonoBehaviour
 						qualityLerp = 0;
 						// Hands the finished device on to the price screen.
 						preisID = fertigeKonsole;
+						GUI_Konsole_Preis_Init ();
 						break; // Preis ändern
 			
 				}
