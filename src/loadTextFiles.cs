@@ -64,10 +64,10 @@ public class loadTextFiles : MonoBehaviour
 		// ends with a newline also yields one final empty entry.
 		string[] text = fi.Split ("\n"[0]);
 		
-		string line = text[Random.Range(0, text.Length)];
-		// Drops the trailing '\r'. An empty entry, such as the one after a final newline, throws
-		// here because Substring(0, -1) is out of range. The same holds for the other random name
-		// pickers.
+		string line = text[Random.Range(0, text[text.Length-1].Length == 0 ? text.Length-1 : text.Length)];
+		// Drops the trailing '\r'. An empty entry throws here because Substring(0, -1) is out of
+		// range, so the empty entry after a final newline is never picked. The same holds for the
+		// other random name pickers.
 		line = line.Substring(0, line.Length-1); // letztes Zeichen abtrennen
 			
 		return line;
@@ -86,7 +86,7 @@ public class loadTextFiles : MonoBehaviour
 		
 		string[] text = fi.Split ("\n"[0]);
 		
-		string line = text[Random.Range(0, text.Length)];
+		string line = text[Random.Range(0, text[text.Length-1].Length == 0 ? text.Length-1 : text.Length)];
 		line = line.Substring(0, line.Length-1); // letztes Zeichen abtrennen
 
 		return line;
@@ -105,7 +105,7 @@ public class loadTextFiles : MonoBehaviour
 		
 		string[] text = fi.Split ("\n"[0]);
 		
-		string line = text[Random.Range(0, text.Length)];
+		string line = text[Random.Range(0, text[text.Length-1].Length == 0 ? text.Length-1 : text.Length)];
 		line = line.Substring(0, line.Length-1); // letztes Zeichen abtrennen
 
 		return line;
@@ -124,7 +124,7 @@ public class loadTextFiles : MonoBehaviour
 		
 		string[] text = fi.Split ("\n"[0]);
 		
-		string line = text[Random.Range(0, text.Length)];
+		string line = text[Random.Range(0, text[text.Length-1].Length == 0 ? text.Length-1 : text.Length)];
 		line = line.Substring(0, line.Length-1); // letztes Zeichen abtrennen
 
 		return line;
@@ -143,7 +143,7 @@ public class loadTextFiles : MonoBehaviour
 		
 		string[] text = fi.Split ("\n"[0]);
 		
-		string line = text[Random.Range(0, text.Length)];
+		string line = text[Random.Range(0, text[text.Length-1].Length == 0 ? text.Length-1 : text.Length)];
 		line = line.Substring(0, line.Length-1); // letztes Zeichen abtrennen
 
 		return line;
@@ -162,7 +162,7 @@ public class loadTextFiles : MonoBehaviour
 		
 		string[] text = fi.Split ("\n"[0]);
 		
-		string line = text[Random.Range(0, text.Length)];
+		string line = text[Random.Range(0, text[text.Length-1].Length == 0 ? text.Length-1 : text.Length)];
 		line = line.Substring(0, line.Length-1); // letztes Zeichen abtrennen
 
 		return line;
@@ -181,7 +181,7 @@ public class loadTextFiles : MonoBehaviour
 		
 		string[] text = fi.Split ("\n"[0]);
 		
-		string line = text[Random.Range(0, text.Length)];
+		string line = text[Random.Range(0, text[text.Length-1].Length == 0 ? text.Length-1 : text.Length)];
 		line = line.Substring(0, line.Length-1); // letztes Zeichen abtrennen
 
 		return line;
@@ -351,7 +351,7 @@ public class loadTextFiles : MonoBehaviour
 		
 		string[] text = fi.Split ("\n"[0]);
 		
-		string line = text[Random.Range(0, text.Length)];
+		string line = text[Random.Range(0, text[text.Length-1].Length == 0 ? text.Length-1 : text.Length)];
 		line = line.Substring(0, line.Length-1); // letztes Zeichen abtrennen
 
 		return line;
