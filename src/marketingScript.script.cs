@@ -159,7 +159,7 @@ public class marketingScript : MonoBehaviour
 				for (int length2 = array4.Length; index2 < length2; index2++)
 				{
 					gameScript = (gameScript) array4[index2].GetComponent(typeof(gameScript));
-					if ((gameScript.verkaufEnde == false) &&
+					if ((gameScript.verkaufEnde == false) && (!gameScript.auftrag) &&
 					    (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gameScript.jahr, year)) &&
 					    (gameScript.playerGame == yes))
 					{
