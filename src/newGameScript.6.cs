@@ -86,11 +86,13 @@ public partial class newGameScript : MonoBehaviour
 						if(gS_.remaster==true)
 						{
 							// For a remaster, sizes smaller than the size of the game being
-							// remastered stay disabled. Larger sizes keep whatever interactable
-							// state they already had, because this branch never sets them to true.
+							// remastered stay disabled. That size and larger ones are enabled.
 							if(remasterGameSize > i)
 							{
 								GUI_NewGame_Size_Objects[1+i].GetComponent<Button>().interactable = false;
+							}else
+							{
+								GUI_NewGame_Size_Objects[1+i].GetComponent<Button>().interactable = true;
 							}
 						}else
 						{
