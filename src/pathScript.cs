@@ -38,9 +38,13 @@ public class pathScript : MonoBehaviour
     	}
     }
 
-    void FixedUpdate()
+    void Update()
     {
         SetObject();
+    }
+
+    void FixedUpdate()
+    {
         
         if(path == null)
         	return;
