@@ -93,8 +93,7 @@ public class produktionsAuftragScript : MonoBehaviour
             else
             {
                 mS_.PlaySound("SoundFanfare");
-                // Entwicklung also calls AddMoney(14, gehalt) on completion, so this is a second
-                // call with the same amount.
+                // The pay is booked only here; Entwicklung just marks the contract finished.
                 mS_.AddMoney(14, gehalt);
 
                 GameObject newIcon = Instantiate(mS_.prefabsGUI[63]);
@@ -262,17 +261,14 @@ public class produktionsAuftragScript : MonoBehaviour
         {
             fertig = true;
 
-            //Gehalt geben
-            mS_.AddMoney(14, gehalt);
-
             GameObject selectedRoom = GameObject.Find("ROOM_" + roomID);
             if (selectedRoom)
             {
                 roomScript rScript = (roomScript)selectedRoom.GetComponent(typeof(roomScript));
                 // Clears the room's contract link so it can take new work.
-                rScript.auftragID = -1;
-                rScript.auftrag = null;
-                rScript.aS_ = null;
+                rScript.produktionsauftragID = -1;
+                rScript.produktionsauftrag = null;
+                rScript.paS_ = null;
             }
         }
     }
