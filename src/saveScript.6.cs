@@ -75,7 +75,7 @@ public partial class saveScript : MonoBehaviour
                     }
                     engineS.features = new bool[mS_.anzFeatures];
                     j = 0;
-                    for (; (j < tmpArray.Length); j++)
+                    for (; (j < tmpArray.Length) && (j < engineS.features.Length); j++)
                     {
                         engineS.features[j] = tmpArray[j];
                     }
@@ -443,7 +443,30 @@ public partial class saveScript : MonoBehaviour
                 complete_ = reader.Read<bool>("plat_complete_" + count);
             }
             else
+            {
                 complete_ = true;
+                chip_ = 0;
+                controller_ = 0;
+                medium_ = 0;
+                design_ = 0;
+                farbe_ = 0;
+                devCosts_ = 0;
+                punkteMax_ = 0;
+                punkte_ = 0;
+                roomID_ = 0;
+                produktionsKosten_ = 0;
+                qualitaet_ = 0f;
+                thirdparty_ = false;
+                bonus_ = 0;
+                ausgaben_produktion_ = 0;
+                umsatz_ = 0;
+                start_qualitaet_ = 0;
+                autoPreis_ = false;
+                speicher_ = 0;
+                pointsHardware_ = 0.0F;
+                marketing_ = 0.0F;
+                isHandheld_ = false;
+            }
             UnityEngine.GameObject go = null;
             // Consoles not built by the player use the prefab at ID - 1, so their IDs start at 1.
             // Player consoles use prefab 0 and get their look from SetSprite.
