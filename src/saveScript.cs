@@ -105,12 +105,14 @@ public partial class saveScript : MonoBehaviour
 				if (saveGameVersion != reader.Read<int>("saveGameVersion"))
 				{
 					savetext = "Savegame outdated";
+					reader.Dispose();
 					return savetext;
 				}
 			}
 			else
 			{
 				savetext = "Savegame outdated";
+				reader.Dispose();
 				return savetext;
 			}
 
@@ -123,6 +125,7 @@ public partial class saveScript : MonoBehaviour
 			else
 			{
 				savetext = "Corrupted";
+				reader.Dispose();
 				return savetext;
 			}
 			if (ES2.Exists(filename + "?tag=companyName"))
@@ -132,6 +135,7 @@ public partial class saveScript : MonoBehaviour
 			else
 			{
 				savetext = "Corrupted";
+				reader.Dispose();
 				return savetext;
 			}
 			if (ES2.Exists(filename + "?tag=jahr"))
@@ -141,6 +145,7 @@ public partial class saveScript : MonoBehaviour
 			else
 			{
 				savetext = "Corrupted";
+				reader.Dispose();
 				return savetext;
 			}
 			if (ES2.Exists(filename + "?tag=monat"))
@@ -150,6 +155,7 @@ public partial class saveScript : MonoBehaviour
 			else
 			{
 				savetext = "Corrupted";
+				reader.Dispose();
 				return savetext;
 			}
 			if (ES2.Exists(filename + "?tag=woche"))
@@ -159,6 +165,7 @@ public partial class saveScript : MonoBehaviour
 			else
 			{
 				savetext = "Corrupted";
+				reader.Dispose();
 				return savetext;
 			}
 			if (ES2.Exists(filename + "?tag=schwierigkeit"))
@@ -168,6 +175,7 @@ public partial class saveScript : MonoBehaviour
 			else
 			{
 				savetext = "Corrupted";
+				reader.Dispose();
 				return savetext;
 			}
 			reader.Dispose();
@@ -212,6 +220,7 @@ public partial class saveScript : MonoBehaviour
 			{
 				// A slot without a saveDate tag shows "---", the same as an empty slot.
 				savetext = "---";
+				reader.Dispose();
 				return savetext;
 			}
 			reader.Dispose();
