@@ -66,7 +66,11 @@ public class setTextScript : MonoBehaviour
 		// Clears the old text first, so a lookup that yields nothing leaves the label empty.
 		RemoveText();
 
-		if(!proText)
+		if(textID < 0)
+		{
+			// A negative textID reads no table and leaves the label as it is.
+		}
+		else if(!proText)
 		{
 			switch(textArray)
 			{
