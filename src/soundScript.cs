@@ -21,7 +21,11 @@ public class soundScript : MonoBehaviour
 
     public virtual void Start()
     {
-        mS_ = (mainScript)GameObject.Find("Main").GetComponent(typeof(mainScript));
+        GameObject main_ = GameObject.Find("Main");
+        if (main_)
+        {
+            mS_ = (mainScript)main_.GetComponent(typeof(mainScript));
+        }
         camera_ = GameObject.Find("Camera");
         cameraObject_ = camera_.GetComponent<Camera>();
         audioSource = (AudioSource)GetComponent(typeof(AudioSource));
@@ -32,7 +36,11 @@ public class soundScript : MonoBehaviour
         // Keeps looking for Main until it exists and does nothing else in the meantime.
         if (!mS_)
         {
-            mS_ = (mainScript)GameObject.Find("Main").GetComponent(typeof(mainScript));
+            GameObject main_ = GameObject.Find("Main");
+            if (main_)
+            {
+                mS_ = (mainScript)main_.GetComponent(typeof(mainScript));
+            }
         }
         else
         {
