@@ -233,9 +233,9 @@ public class soundstudioScript : MonoBehaviour
 
             // A slot can be toggled only if a game is selected, the game lacks the upgrade, the
             // slot is not blocked, research entry i+17 is done, and the slot is not already being
-            // worked on. selectedGame is tested first, so gameScript is never dereferenced while
-            // it is null.
-            if (!(selectedGame == -1 || gameScript.impSound[i] || testbar || mS_.forschung_Sonstiges[i + 17] <= 0 || CheckIsInArbeit(gameScript.ID, i)))
+            // worked on. selectedGame and gameScript are tested first, so gameScript is never
+            // dereferenced while it is null.
+            if (!(selectedGame == -1 || !(bool)gameScript || gameScript.impSound[i] || testbar || mS_.forschung_Sonstiges[i + 17] <= 0 || CheckIsInArbeit(gameScript.ID, i)))
             {
                 check[i] = !check[i];
 
