@@ -197,10 +197,9 @@ public partial class statistikScript : MonoBehaviour {
 		filterValues.Sort();
 		filterValues.Reverse();
 		
-		// Because the previous value is stored as a long, fractional review scores are truncated:
-		// after 85.5, the next value 85.5 is compared against 85 and does not match, so ties in
-		// review can be collected again and appear more than once.
-		long filterValue_temp = -1;
+		// The previous value is stored as a double, so fractional review scores keep their
+		// fraction and ties are matched and collected only once.
+		double filterValue_temp = -1;
 		
 		foreach (object filterValue_ in filterValues) {
 			if (System.Convert.ToDouble(filterValue_) != filterValue_temp) {
@@ -242,7 +241,7 @@ public partial class statistikScript : MonoBehaviour {
 			}
 			// Recorded after every value, whether skipped or not, so the duplicate check always
 			// compares neighbours in the sorted order.
-			filterValue_temp = System.Convert.ToInt64(filterValue_);
+			filterValue_temp = System.Convert.ToDouble(filterValue_);
 			
 		}
 		
