@@ -29,13 +29,14 @@ public class supportScript : MonoBehaviour
 		public void ButtonFankampagne(int i)
 		{
 			// The price is checked before anything is created. The campaign is set up before the
-			// money is booked, and the money is taken even when no room is selected.
+			// money is booked, and no money is taken when no room is selected.
 			if(mS_.money >= fanaktion_preis[i])
 			{ 
 				mS_.menuState = 0;
+				bool hasRoom = selectedRoomID != -1;
 				// The seventh object holds the toggle that decides whether the campaign repeats.
 				SetFanAktion(i, GUI_SelectFanAktion_Objects[6].GetComponent<Toggle>().isOn);
-				mS_.AddMoney(12, fanaktion_preis[i]);
+				if(hasRoom) mS_.AddMoney(12, fanaktion_preis[i]);
 			}
 			else mS_.Show_NGG();
 		}
