@@ -176,6 +176,13 @@ press Close
 			Assert.True(game.veroeffentlicht && !game.playerGame && game.publisherID > 0);
 			Assert.Equal((cheap.ceo_topic, cheap.ceo_maingenre), (game.thema, game.maingenre));
 			Assert.True(cheap.ceo_topic > -1 && cheap.ceo_maingenre > -1 && !cheap.closed);
+
+			// A wholly owned studio's free-to-play game pays a fifth of the week's in-app takings,
+			// not of all those it ever made.
+			(cheap.aktien, game.typ, game.verkaufEnde, game.income_inApp) = (100, 2, false, 1000000000);
+			long before = Main().jbUmsatzTochterfirmen;
+			game.UpdateVerkauf();
+			Assert.InRange(Main().jbUmsatzTochterfirmen - before, 0, 100000000);
 		});
 	}
 

@@ -72,7 +72,11 @@ public class StaffTests
 				"click neuesPersonalScript.GUI_NeuesPersonal PROGRAMM\nwait 1\nshow Text_Wert\n",
 				(Func<string>)(() =>
 				{
-					best = UnityEngine.Object.FindObjectsOfType(typeof(freePersonalScript)).Cast<freePersonalScript>().Max(a => a.programmierung);
+					freePersonalScript[] applicants = UnityEngine.Object.FindObjectsOfType(typeof(freePersonalScript)).Cast<freePersonalScript>().ToArray();
+					best = applicants.Max(a => a.programmierung);
+					// Photos 1 to 3 are men's: those applicants have a man's first name, the others a woman's.
+					string[] men = System.IO.File.ReadAllLines(System.IO.Path.Combine(Application.dataPath, "Text", "NamesMale.txt"));
+					Assert.All(applicants, a => Assert.Equal(a.slot >= 1 && a.slot <= 3, men.Contains(a.characterName.Split(' ')[0])));
 					return HireFirst(4, 4) + HireFirst(5, 4) + CloseHiring + LoungeNotice;
 				}),
 				"wait 60\nget @4,4/roomScript.amountWorkers\nget mainScript.menuState\n");

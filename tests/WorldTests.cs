@@ -499,6 +499,7 @@ get mainScript.money
 wait 1
 show GUI_Konsole_Fertig_Objects[0]
 press Yes
+get GUI_Konsole_Preis_Objects[5]/InputField.text
 press $199
 press Yes
 get mainScript.jbUmsatzKonsolen
@@ -524,11 +525,12 @@ get mainScript.myPlatform").Split('\n');
 				shown.Take(8));
 			Assert.Equal("4", shown[8]);
 			Assert.Equal(400000, long.Parse(shown[9]) - long.Parse(shown[10]));
-			Assert.Equal(new[] { "GUI_Konsole_Fertig_Objects[0]: Nova Box", "0" }, shown.Skip(11).Take(2));
-			Assert.True(long.Parse(shown[13]) > 0);
-			Assert.Equal("199", shown[14]);
-			Assert.NotEqual("-1", shown[15]);
-			Assert.Equal("-1", shown[16]);
+			// The price window opens on the new console's own devkit price, 0.
+			Assert.Equal(new[] { "GUI_Konsole_Fertig_Objects[0]: Nova Box", "0", "0" }, shown.Skip(11).Take(3));
+			Assert.True(long.Parse(shown[14]) > 0);
+			Assert.Equal("199", shown[15]);
+			Assert.NotEqual("-1", shown[16]);
+			Assert.Equal("-1", shown[17]);
 		});
 	}
 
