@@ -74,7 +74,7 @@ public class aktiveGameplayScript : MonoBehaviour {
 		if(mS_.menuState > 0) return;		
 		if(menuState == 0 && !showGUI) {
 		if(punkte >= punkteMax){		//FINSHED
-			if(IsRoomRemoved() == True){
+			if(IsRoomRemoved() == True || !gameS_){
 				Destroy(this.gameObject);
 			} else {
 			

@@ -70,7 +70,7 @@ public class aktiveGrafikScript : MonoBehaviour {
 		if(mS_.menuState > 0) return;		
 		if(menuState == 0 && !showGUI) {
 		if(punkte >= punkteMax){		//FINSHED
-			if(IsRoomRemoved() == True){
+			if(IsRoomRemoved() == True || !gameS_){
 				Destroy(this.gameObject);
 			} else {
 			

@@ -59,7 +59,7 @@ public class aktiveLokalisierungScript : MonoBehaviour {
 		FindGameScript();												//Hier nach dem Game suchen
 		if(menuState == 0 && !showGUI) {
 		if(punkte >= punkteMax){		//FINSHED
-			if(IsRoomRemoved() == True){
+			if(IsRoomRemoved() == True || !gameS_){
 				Destroy(this.gameObject);
 			} else {
 			

@@ -85,7 +85,7 @@ public class aktiveSoundScript : MonoBehaviour
 
         if (menuState == 0 && !showGUI && punkte >= punkteMax)
         {
-            if (IsRoomRemoved() == Boolean2) //FIND ROOM
+            if (IsRoomRemoved() == Boolean2 || !gameS_) //FIND ROOM
             {
                 Destroy(gameObject);
             }

@@ -67,7 +67,7 @@ public class aktiveSpielberichtScript : MonoBehaviour
 
         if (menuState == 0 && !showGUI && punkte >= punkteMax)
         {
-            if (IsRoomRemoved() == Boolean2) //FIND ROOM
+            if (IsRoomRemoved() == Boolean2 || !gameS_) //FIND ROOM
             {
                 Destroy(gameObject);
             }

@@ -734,7 +734,7 @@ public class alphaTestScript : MonoBehaviour
 		// improvement, the matching research forschung_Sonstiges[i + 5] is above zero, and no
 		// running job already covers the slot. Slot 0 uses research index 5 and slot 5 uses index
 		// 10.
-		if (selectedGame != -1 && !gS.impGameplay[i] && mS_.forschung_Sonstiges[i + 5] > 0 && !CheckIsInArbeit(gS.ID, i))
+		if (selectedGame != -1 && gS && !gS.impGameplay[i] && mS_.forschung_Sonstiges[i + 5] > 0 && !CheckIsInArbeit(gS.ID, i))
 		{
 			check[i] = !check[i];
 		}

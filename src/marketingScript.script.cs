@@ -371,7 +371,7 @@ public class marketingScript : MonoBehaviour
 			{
 				// The menu is closed and the price charged before the campaign is placed.
 				mS_.menuState = 0;
-				mS_.AddMoney(10, (long) marketing_preis[i]);
+				if (selectedRoomID != -1) mS_.AddMoney(10, (long) marketing_preis[i]);
 				SetMarketing(i,
 					((Toggle) GUI_SelectMarketing_Objects[8].GetComponent(typeof(Toggle))).isOn,
 					((Toggle) GUI_SelectMarketing_Objects[9].GetComponent(typeof(Toggle))).isOn);
@@ -384,7 +384,7 @@ public class marketingScript : MonoBehaviour
 			if (mS_.money >= marketing_preis[i])
 			{
 				mS_.menuState = 0;
-				mS_.AddMoney(10, (long) marketing_preis[i]);
+				if (selectedRoomID != -1) mS_.AddMoney(10, (long) marketing_preis[i]);
 				SetMarketingKonsole(i,
 					((Toggle) GUI_Marketing_Konsolen_Objects[8].GetComponent(typeof(Toggle))).isOn,
 					((Toggle) GUI_Marketing_Konsolen_Objects[9].GetComponent(typeof(Toggle))).isOn);

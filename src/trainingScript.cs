@@ -44,9 +44,10 @@ public class trainingScript : UnityEngine.MonoBehaviour
 		if (this.training_freischaltung_jahr[i] <= this.mS_.jahr && this.training_projahr[i] > 0) {
 			if (this.mS_.money >= this.training_preis[i]) {
 				this.mS_.menuState = 0;
+				bool hasRoom = this.selectedRoomID != -1;
 				// Object 60 is the toggle that decides whether the training runs automatically.
 				this.SetTraining(i, ((UnityEngine.UI.Toggle)(this.GUI_SelectTraining_Objects[60].GetComponent(typeof(UnityEngine.UI.Toggle)))).isOn);
-				this.mS_.AddMoney(11, ((long)(this.training_preis[i])));
+				if (hasRoom) this.mS_.AddMoney(11, ((long)(this.training_preis[i])));
 				// Uses left are reduced only after a successful purchase; refilling them happens
 				// elsewhere.
 				this.training_projahr[i] = this.training_projahr[i] - 1;
