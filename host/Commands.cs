@@ -1,4 +1,4 @@
-// The user's commands (PLAN §3): clicks, typing, sliders, mouse, and looking at the screen. One
+// The user's commands: clicks, typing, sliders, mouse, and looking at the screen. One
 // command a line; after each one but wait/show/get one frame runs.
 using System;
 using System.Collections;

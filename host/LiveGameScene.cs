@@ -1,5 +1,5 @@
 // Scene part for work on released games (not engine): what the engine's scene held in the windows
-// of issue 11 (jobs J23-J32) beyond blank UI objects. The budget release's name field
+// for released games beyond blank UI objects. The budget release's name field
 // (gameMenuScripts.GUI_VeroeffentlichungsDatumBudget_objects[3]) starts with "---", the mark the
 // code replaces with the game's name when the window opens and puts back on confirm. The box
 // window's price slider (GUI_Packung_Objects[7]) starts at the game's default price, 19.

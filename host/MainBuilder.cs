@@ -14,7 +14,7 @@ namespace Host
 {
 	internal sealed class MainBuilder
 	{
-		// In the order mainScript.Start fetches them (notes/scene-requirements.md §3); mainScript's
+		// In the order mainScript.Start fetches them; mainScript's
 		// Start runs last (Scenes sets the execution order).
 		public static readonly string[] Components =
 		{
@@ -27,7 +27,7 @@ namespace Host
 			"gameMenuScripts", "motionCaptureScript", "konsolenEntwicklungScript", "f2pScript",
 		};
 
-		// What a blank UI object of an inspector array carries (the rule of §5.1).
+		// What a blank UI object of an inspector array carries.
 		private static readonly string[] UiSet =
 		{
 			"Text", "Image", "Button", "Toggle", "Slider", "InputField", "Scrollbar", "Animation",

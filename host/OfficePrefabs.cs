@@ -1,5 +1,5 @@
-// The prefabs the scripts instantiate in an office, as the engine's asset files held them
-// (notes/scene-requirements.md §4): per prefab field its size and entries, each entry with the
+// The prefabs the scripts instantiate in an office, as the engine's asset files held them:
+// per prefab field its size and entries, each entry with the
 // components on its root, a tag, its children and the data the scripts read from it. Made as assets
 // (Engine.MakeAsset) when an office is built; entries Prefabs has already set are kept.
 //

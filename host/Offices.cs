@@ -1,5 +1,5 @@
 // The office scenes "scene001".."scene012": what the engine's scene files held, built in code
-// (notes/scene-requirements.md §1.2). Each office has Main (MainBuilder in game mode), the named
+// Each office has Main (MainBuilder in game mode), the named
 // objects of every scene, the floor (tiles tagged Ground on the ground layer, under GroundBase), the
 // outer walls (tagged Wall, inside 0..199), SPAWNPOINT, the camera's own script, the music, and the
 // publishers. No art: the objects are blank placeholders.

@@ -1,4 +1,4 @@
-// Scene part for the unlock list and the release button (not engine; jobs J6, J18): the unlock list's
+// Scene part for the unlock list and the release button (not engine): the unlock list's
 // rows in interface_Objects[17] (itemUnlock id 0-20) and the room panel's release button
 // (prefabsGUI[5]'s workGame[11], which roomScript switches on when a held-back game is finished).
 using UnityEngine;

@@ -1,6 +1,6 @@
 // The prefabs the scripts instantiate, as the engine's asset files held them: per prefab field, the
 // array size and the entries (components on the root, children with theirs, a tag). Built as assets
-// (Engine.MakeAsset) each time a scene with Main is built. notes/scene-requirements.md §4.
+// (Engine.MakeAsset) each time a scene with Main is built.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Scene parts of the rooms and the furniture (jobs J8-J10), as the office scenes held them: the
+// Scene parts of the rooms and the furniture, as the office scenes held them: the
 // room-type buttons of the room menu (menu 1), the category buttons of the furniture menu (menu 2),
 // the small buttons on each room's panel (prefabsGUI[5]: rename, demolish, resize, staff, lock,
 // pause) and the object that picks up staff, objects and doors with the mouse (grabScript).

@@ -1,6 +1,6 @@
 // The host: plays the engine's part (starts the game, runs the frames, passes the user's commands in).
 // Start: the splash scene, whose splashScript loads "sceneMain" after 2.5 s. Commands come from
-// standard input or from the file given as argument (PLAN §3); the program ends with the input or
+// standard input or from the file given as argument; the program ends with the input or
 // when the game quits.
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Scene data for the host: what the engine's scene files held for the Main object's windows.
-// Read from the scripts (notes/scene-requirements.md §5.2, §7.1, §7.2): one line per component, entries
+// Read from the scripts: one line per component, entries
 // separated by ";" or ",". Parsed once by SceneData.
 namespace Host
 {

@@ -4,9 +4,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Issue 13: contract work, production contracts, commissioned games, publishing other studios'
-// games, marketing, fan campaigns and subsidiaries, as a user plays them through the host
-// (jobs.md J39-J45).
+// Contract work, production contracts, commissioned games, publishing other studios'
+// games, marketing, fan campaigns and subsidiaries, as a user plays them through the host.
 public class BusinessTests
 {
 	// A new company in the first office of the accelerated start ("scene001", 16 x 12 cells, room
@@ -80,7 +79,7 @@ press Close
 		return $"click {list}/{items.IndexOf(items.OrderBy(pick).First())}/{item}.Action";
 	};
 
-	// J39: no development room, no contract list; in one with an employee the smallest offer is
+	// No development room, no contract list; in one with an employee the smallest offer is
 	// accepted, worked off and paid (fame +0.25); the first offer of the list is deleted.
 	[Fact]
 	public void ContractWorkIsTakenWorkedOffAndPaid()
@@ -103,7 +102,7 @@ press Close
 		});
 	}
 
-	// J39 rules: a contract whose deadline passes unworked charges its penalty (menu 83, fame stays
+	// Rules: a contract whose deadline passes unworked charges its penalty (menu 83, fame stays
 	// at 0); one given up in the room is charged at once and goes back to the list with a new
 	// deadline.
 	[Fact]
@@ -131,7 +130,7 @@ press Close
 		});
 	}
 
-	// J45: a quarter of a studio costs a quarter of its value; bought whole (4 x 250,000 for the
+	// A quarter of a studio costs a quarter of its value; bought whole (4 x 250,000 for the
 	// 1 million studio) it is run from the CEO screen: renamed, its topic and genre set; its finished
 	// game goes out through a publisher with them, and the month charges its running costs. Selling
 	// a quarter pays it back; a share of a 5 million studio or more funding than the cash is refused.
@@ -186,7 +185,7 @@ press Close
 		});
 	}
 
-	// J41: no production room, no production contracts; a production line in one makes the smallest
+	// No production room, no production contracts; a production line in one makes the smallest
 	// order's amount and the order is paid once (fame +0.25); a second one given up is charged at
 	// once (menu 161) and goes back to the list.
 	[Fact]
@@ -218,7 +217,7 @@ press Close
 		});
 	}
 
-	// J44: a fan campaign in the support room, booked with repeat: the office worker's points become
+	// A fan campaign in the support room, booked with repeat: the office worker's points become
 	// fans, and when it is done the next one is booked and paid; cancelled it is refunded in full.
 	// Fans beyond what the support staff can serve are lost each week (two are needed from 50,000);
 	// without the price in cash no campaign starts.
@@ -251,7 +250,7 @@ press Close
 		});
 	}
 
-	// J42: publishing offers need a management office; a studio's finished game offered for a
+	// Publishing offers need a management office; a studio's finished game offered for a
 	// share is taken (refused while the cash is short of 45 % of its costs + 35,000), paid on its
 	// release date and goes on sale as the company's own.
 	[Fact]
@@ -309,7 +308,7 @@ click newGameScript.GUI_NewGame_Seite2 JA
 
 	const string Commissions = "click @4,4/roomScript.GUI_Development_Options Auftragsarbeit\npress GUI_Auftrag_Main(GAME)\nwait 1\n";
 
-	// J40: a commissioned game is taken, made in the wizard to the publisher's name, genre, size and
+	// A commissioned game is taken, made in the wizard to the publisher's name, genre, size and
 	// platform, and delivered when done: paid the fee if the rating and deadline were met, else 70 %
 	// of its costs (fame +3 / -1.5). A second one cancelled in development costs a quarter of its fee.
 	[Fact]
@@ -346,7 +345,7 @@ click newGameScript.GUI_NewGame_Seite2 JA
 		});
 	}
 
-	// J43: a game in development is marketed from the marketing room: the campaign, booked with
+	// A game in development is marketed from the marketing room: the campaign, booked with
 	// repeat, raises its marketing value when done and books the next; the repeat is ended and the
 	// running one cancelled for its full price. Without an own console, no console campaign is
 	// booked; without the price in cash, none at all.

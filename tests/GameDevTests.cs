@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Xunit;
 
-// Issue 10: develop, release and sell a game as a user does it through the host (jobs.md J17-J22):
+// Develop, release and sell a game as a user does it through the host:
 // the concept wizard in a development room with staff, development until the completion window,
 // release through a publisher or self-published, sales, production into warehouses, cancel.
 public class GameDevTests

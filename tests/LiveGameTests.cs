@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Issue 11: work on games in development and on released games (jobs.md J23-J32) as a user plays
+// Work on games in development and on released games as a user plays
 // it through the host: alpha test, polish and game reports in their rooms, patches, translations,
 // add-ons, sequels and remasters from the development office, MMO and free-to-play games in the
 // server room, budget re-releases and bundles from the production room.
@@ -130,7 +130,7 @@ click gameMenuScripts.GUI_Review CANCEL
 		}
 	}
 
-	// J30: the alpha-test list offers only games in development (none yet: empty). Started while
+	// The alpha-test list offers only games in development (none yet: empty). Started while
 	// the game is developed, the QA room's staff take its bug points off; when the finished game
 	// waits for release ("not yet") and is free of bugs, the test ends and frees the room.
 	[Fact]
@@ -153,7 +153,7 @@ click gameMenuScripts.GUI_Review CANCEL
 		});
 	}
 
-	// J32: polishing a game in development in four rooms of the 16 x 12 office. Each package needs
+	// Polishing a game in development in four rooms of the 16 x 12 office. Each package needs
 	// its research first ("Research other": 8000 and 150 points each); an unresearched package
 	// cannot be ticked and "Yes" with nothing ticked buys nothing. Each package costs 5000 (also
 	// added to the game's costs) and is built in by the room's staff.
@@ -203,7 +203,7 @@ click gameMenuScripts.GUI_Review CANCEL
 		});
 	}
 
-	// J31: a game report on a released game in the QA room; once written the game is no longer
+	// A game report on a released game in the QA room; once written the game is no longer
 	// offered for a report. The report shows the genre's ideal weighting, and the wizard's third
 	// page copies it ("Reports") into the fourth page's weighting of the next game.
 	[Fact]
@@ -231,7 +231,7 @@ click gameMenuScripts.GUI_Review CANCEL
 	// The development office's "Update game" menu (200).
 	static readonly string UpdateMenu = Options(4, 4) + "press Update game\n";
 
-	// J25: a patch for a released game with bugs: the slider sets the share of bugs to remove; "Yes"
+	// A patch for a released game with bugs: the slider sets the share of bugs to remove; "Yes"
 	// pays the price shown (refused while the money falls short); the office's staff work it off. A
 	// game without bugs is not offered for a patch.
 	[Fact]
@@ -257,7 +257,7 @@ click gameMenuScripts.GUI_Review CANCEL
 		});
 	}
 
-	// J26: a translation of a released game (in English) into languages it lacks, paid at the start (5000 a
+	// A translation of a released game (in English) into languages it lacks, paid at the start (5000 a
 	// language here) and worked off by the office's staff. "Yes" with no new language (the game's
 	// own languages cannot be ticked) books nothing.
 	[Fact]
@@ -277,7 +277,7 @@ click gameMenuScripts.GUI_Review CANCEL
 		});
 	}
 
-	// J24: a content add-on for a released game: the ticked contents are priced as shares of the
+	// A content add-on for a released game: the ticked contents are priced as shares of the
 	// game's development costs and paid at the start; when the office's staff are done the game
 	// counts the add-on and gains its points. "Yes" with nothing ticked shows a notice (204).
 	[Fact]
@@ -302,7 +302,7 @@ click gameMenuScripts.GUI_Review CANCEL
 		});
 	}
 
-	// J23: a sequel continues a released game: part 2 with its topic, genre, concept and weighting,
+	// A sequel continues a released game: part 2 with its topic, genre, concept and weighting,
 	// and hype from its rating; once the sequel is out only the sequel is offered for the next one.
 	// A remaster (a new project of the game "- Remastered", or another edition's name) is offered
 	// only 100 weeks after release: until then its row is locked.
@@ -363,7 +363,7 @@ click neueEngineScript.GUI_Seite1 JA
 		Until(() => Main().menuState == 236), SelfPublish, Room("Server room", 8, 2, 11, 5, 8, 3),
 	};
 
-	// J27: an add-on for an own MMO is a new project of the development office ("Star Realm
+	// An add-on for an own MMO is a new project of the development office ("Star Realm
 	// Expansion", the MMO's genre and topic) with the ticked contents, paid when it starts; "Yes"
 	// with no content shows a notice (255). It is developed and released like a game.
 	[Fact]
@@ -388,7 +388,7 @@ click neueEngineScript.GUI_Seite1 JA
 		});
 	}
 
-	// J28: the server room runs the MMO: its subscription price (a slider a game, read as it moves);
+	// The server room runs the MMO: its subscription price (a slider a game, read as it moves);
 	// shutting the servers down; converting the MMO to free-to-play ("No" keeps it) with in-app
 	// features chosen at once and changed later ("Free-to-play"). Each week the players take room on
 	// running servers: none are left while the servers are down.
@@ -421,7 +421,7 @@ click neueEngineScript.GUI_Seite1 JA
 		});
 	}
 
-	// J29: second sale of old games from the production room (8,2)-(11,5). An own game off the
+	// Second sale of old games from the production room (8,2)-(11,5). An own game off the
 	// market gets a budget re-release 100 weeks after its release (before, its row is locked); the
 	// budget copy goes on sale at once. Budget games off the market go into a bundle of two to
 	// five (one alone shows a notice, 172), released as a new game.

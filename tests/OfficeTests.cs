@@ -4,8 +4,8 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// Issue 6: a new company in the garage, time passing there, leaving to the title or the desktop, speed
-// and view toggles (jobs.md J1, §3, J5, J6).
+// A new company in the garage, time passing there, leaving to the title or the desktop, speed
+// and view toggles.
 public class OfficeTests
 {
 	// The title to the garage with clicks (no tutorial, no random events), "very fast" and 1980 at

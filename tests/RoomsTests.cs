@@ -3,8 +3,8 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// Issue 8: rooms and furniture as a user builds them with the menus and the mouse over the floor
-// (jobs.md J8-J11). The garage's floor is cells 1..12 x 1..10 inside its outer walls.
+// Rooms and furniture as a user builds them with the menus and the mouse over the floor.
+// The garage's floor is cells 1..12 x 1..10 inside its outer walls.
 public class RoomsTests
 {
 	// A new company in the garage (no tutorial, no random events, slowest speed), the welcome and the
@@ -41,7 +41,7 @@ wait 1
 
 	static mainScript Main() => GameObject.Find("Main").GetComponent<mainScript>();
 
-	// J8: the types the garage allows, furnished (all furniture costs 500), each room tagged Room with
+	// The types the garage allows, furnished (all furniture costs 500), each room tagged Room with
 	// its floor, walls and door; locked types (research not unlocked, management not in a garage)
 	// have no working button.
 	[Fact]
@@ -69,7 +69,7 @@ wait 1
 		});
 	}
 
-	// J8-J11 refused: a room over another room or too small cannot be confirmed; with too little
+	// Refused: a room over another room or too small cannot be confirmed; with too little
 	// money a room, a second desk and a property are not bought ("not enough money" shows).
 	[Fact]
 	public void BusyAreasAndTooLittleMoneyAreRefused()
@@ -117,7 +117,7 @@ get mainScript.showNichtGenugGeld");
 		});
 	}
 
-	// J9: the room panel's buttons. Growing the room pays 500 a new inner-size cell (20 -> 28); the
+	// The room panel's buttons. Growing the room pays 500 a new inner-size cell (20 -> 28); the
 	// door is dragged to another wall; demolishing refunds half the furniture.
 	[Fact]
 	public void ARoomIsRenamedLockedPausedResizedGetsItsDoorMovedAndIsDemolished()
@@ -160,7 +160,7 @@ get mainScript.menuState
 		});
 	}
 
-	// J9: shrinking frees the cells left over as plain floor and picks up the furniture outside the
+	// Shrinking frees the cells left over as plain floor and picks up the furniture outside the
 	// new walls for placing again (menu 227); cancelling a resize puts the room back as it was.
 	[Fact]
 	public void ShrinkingARoomPicksUpTheFurnitureOutsideAndCancellingRestoresIt()
@@ -191,7 +191,7 @@ get mainScript.money");
 		});
 	}
 
-	// J10: two desks bought and placed in the room (500 each, quality 1 each; one dropped on the first
+	// Two desks bought and placed in the room (500 each, quality 1 each; one dropped on the first
 	// desk's cell in between is refused, unpaid), one picked up and put elsewhere, the other picked up
 	// and sold for half its price.
 	[Fact]
@@ -220,7 +220,7 @@ get mainScript.roomQualitaet");
 		});
 	}
 
-	// J10 by the keys: a desk turned with n before it is placed stands turned, the next one turned back
+	// By the keys: a desk turned with n before it is placed stands turned, the next one turned back
 	// with m does not; Escape leaves the placing and then the object menus through their cancel buttons.
 	[Fact]
 	public void ADeskTurnedWithNStandsTurnedAndEscapeLeavesTheMenus()
@@ -251,7 +251,7 @@ get mainScript.menuState");
 		});
 	}
 
-	// J11: the company buys the third property: price × (difficulty + 1) paid, half the furniture and
+	// The company buys the third property: price × (difficulty + 1) paid, half the furniture and
 	// half the old building credited; the game goes on in the new, larger office without the old rooms.
 	[Fact]
 	public void MovingToAnotherPropertyGoesOnInItsOfficeWithTheCompany()

@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// Issue 7: save, load and delete games through the host as a user does (jobs.md J2, J3).
+// Save, load and delete games through the host as a user does.
 public class SaveLoadTests
 {
 	// A new company in the garage (1990, Easy, no random events), the welcome and the two unlock

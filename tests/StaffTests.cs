@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Staff as a user handles them through the host (jobs J12-J16): hiring, the overview and firing,
+// Staff as a user handles them through the host: hiring, the overview and firing,
 // assigning to rooms and groups, training, and moving work between rooms.
 public class StaffTests
 {
