@@ -1,5 +1,5 @@
 // Stand-in for the Boo runtime's generator base classes (Boo.Lang), left in the decompiled
-// coroutine classes of statistikScript.8.cs: an enumerable whose GetEnumerator the subclass
+// coroutine classes of statistikScript.InfoMarketFansHistory.cs: an enumerable whose GetEnumerator the subclass
 // supplies, and the enumerator base whose MoveNext the subclass supplies.
 using System;
 using System.Collections;
