@@ -18,13 +18,12 @@ public gameScript gS_;
 			mS_ = (mainScript)go.GetComponent (typeof(mainScript));
 	}	
 	public void Update (){
-		bool on = true;
 	
 		if(!gS_)
 			return;
 		// objects must hold at least four entries; index 3 carries the Toggle. Runs every frame,
 		// overwriting pin.
-		if (((Toggle)objects[3].GetComponent(typeof(Toggle))).isOn == on)
+		if (((Toggle)objects[3].GetComponent(typeof(Toggle))).isOn == true)
 			gS_.pin = 1;
 		else
 			gS_.pin = 0;

@@ -79,37 +79,36 @@ public class addonScript : MonoBehaviour
 	/// </summary>
 	public virtual void SetAddon()
 	{
-		bool flag = true;
 		umfang = 0;
-		if (inhalt[0] == flag)
+		if (inhalt[0] == true)
 		{
 			umfang += 3;
 		}
-		if (inhalt[1] == flag)
+		if (inhalt[1] == true)
 		{
 			umfang += 4;
 		}
-		if (inhalt[2] == flag)
+		if (inhalt[2] == true)
 		{
 			umfang += 5;
 		}
-		if (inhalt[3] == flag)
+		if (inhalt[3] == true)
 		{
 			umfang += 6;
 		}
-		if (inhalt[4] == flag)
+		if (inhalt[4] == true)
 		{
 			umfang += 7;
 		}
-		if (inhalt[5] == flag)
+		if (inhalt[5] == true)
 		{
 			umfang += 8;
 		}
-		if (inhalt[6] == flag)
+		if (inhalt[6] == true)
 		{
 			umfang += 9;
 		}
-		if (inhalt[7] == flag)
+		if (inhalt[7] == true)
 		{
 			umfang += 10;
 		}
@@ -120,7 +119,7 @@ public class addonScript : MonoBehaviour
 		num2 = 0;
 		while (num2 < mS_.anzFeatures)
 		{
-			if (gameScript.features[num2] == flag)
+			if (gameScript.features[num2] == true)
 			{
 				num++;
 			}
@@ -132,7 +131,6 @@ public class addonScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (mS_.menuState > 0)
 		{
 			return;
@@ -141,7 +139,7 @@ public class addonScript : MonoBehaviour
 		if (menuState == 0 && !showGUI && addonpunkte >= addonpunkteMax && (bool)myGame)
 		{
 			// If the room has been removed, the task is dropped without applying any effect.
-			if (IsRoomRemoved() == flag)
+			if (IsRoomRemoved() == true)
 			{
 				UnityEngine.Object.Destroy(gameObject);
 				return;
@@ -153,70 +151,70 @@ public class addonScript : MonoBehaviour
 			float num4 = 0f;
 			float num5 = 0f;
 			float num6 = 0f;
-			if (inhalt[0] == flag)
+			if (inhalt[0] == true)
 			{
 				num = 5f;
 			}
-			if (inhalt[1] == flag)
+			if (inhalt[1] == true)
 			{
 				num3 = 1f;
 			}
-			if (inhalt[2] == flag)
+			if (inhalt[2] == true)
 			{
 				num5 = 1f;
 			}
-			if (inhalt[3] == flag)
+			if (inhalt[3] == true)
 			{
 				num4 = 1f;
 			}
-			if (inhalt[4] == flag)
+			if (inhalt[4] == true)
 			{
 				num5 = 1f;
 			}
-			if (inhalt[5] == flag)
+			if (inhalt[5] == true)
 			{
 				num3 = 1f;
 			}
-			if (inhalt[6] == flag)
+			if (inhalt[6] == true)
 			{
 				num6 = 1f;
 			}
-			if (inhalt[7] == flag)
+			if (inhalt[7] == true)
 			{
 				num4 = 1f;
 			}
 			// Slot 0 removes a flat 5 bugs plus 20% of the current bugs; the other slots add 2% or
 			// 3% of a quality score on top of a base of 1. Slots that share a score (1 and 5, 2
 			// and 4, 3 and 7) overwrite the base, then add both percentages.
-			if (inhalt[0] == flag)
+			if (inhalt[0] == true)
 			{
 				num += (float)Mathf.RoundToInt((float)gameScript.pointsBugs * 0.2f);
 			}
-			if (inhalt[1] == flag)
+			if (inhalt[1] == true)
 			{
 				num3 += (float)Mathf.RoundToInt((float)gameScript.pointsTechnik * 0.02f);
 			}
-			if (inhalt[2] == flag)
+			if (inhalt[2] == true)
 			{
 				num5 += (float)Mathf.RoundToInt((float)gameScript.pointsGameplay * 0.02f);
 			}
-			if (inhalt[3] == flag)
+			if (inhalt[3] == true)
 			{
 				num4 += (float)Mathf.RoundToInt((float)gameScript.pointsGrafik * 0.02f);
 			}
-			if (inhalt[4] == flag)
+			if (inhalt[4] == true)
 			{
 				num5 += (float)Mathf.RoundToInt((float)gameScript.pointsGameplay * 0.03f);
 			}
-			if (inhalt[5] == flag)
+			if (inhalt[5] == true)
 			{
 				num3 += (float)Mathf.RoundToInt((float)gameScript.pointsTechnik * 0.03f);
 			}
-			if (inhalt[6] == flag)
+			if (inhalt[6] == true)
 			{
 				num6 += (float)Mathf.RoundToInt((float)gameScript.pointsSound * 0.03f);
 			}
-			if (inhalt[7] == flag)
+			if (inhalt[7] == true)
 			{
 				num4 += (float)Mathf.RoundToInt((float)gameScript.pointsGrafik * 0.03f);
 			}

@@ -73,7 +73,6 @@ public class aktivMarketingScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (mS_.menuState > 0)
 		{
 			return;
@@ -94,14 +93,14 @@ public class aktivMarketingScript : MonoBehaviour
 				gameS_ = (gameScript)myGame.GetComponent(typeof(gameScript));
 			}
 			// Once a game's sales have ended, the campaign is discarded without effect.
-			if (gameS_.verkaufEnde == flag)
+			if (gameS_.verkaufEnde == true)
 			{
 				UnityEngine.Object.Destroy(gameObject);
 				return;
 			}
 			if (menuState == 0 && !showGUI && marketingpunkte >= marketingpunkteMax && (bool)myGame)
 			{
-				if (IsRoomRemoved() == flag)
+				if (IsRoomRemoved() == true)
 				{
 					UnityEngine.Object.Destroy(gameObject);
 					return;
@@ -184,7 +183,7 @@ public class aktivMarketingScript : MonoBehaviour
 				((Image)((Component)icon.transform.FindChild("Image_Icon")).GetComponent(typeof(Image))).sprite = mS_.markS_.spriteMarketing[typ];
 				// Repeating comes before Destroy, so the new campaign is set up while this one's
 				// fields are still readable.
-				if (autoRepeat == flag && !gameS_.verkaufEnde)
+				if (autoRepeat == true && !gameS_.verkaufEnde)
 				{
 					Wiederholen();
 				}
@@ -199,7 +198,7 @@ public class aktivMarketingScript : MonoBehaviour
 		}
 		if (menuState == 0 && !showGUI && marketingpunkte >= marketingpunkteMax && (bool)myKonsole)
 		{
-			if (IsRoomRemoved() == flag)
+			if (IsRoomRemoved() == true)
 			{
 				UnityEngine.Object.Destroy(gameObject);
 				return;
@@ -269,7 +268,7 @@ public class aktivMarketingScript : MonoBehaviour
 			text3 = text3.Replace("<game>", platformScript.platformName);
 			// Platforms use the shared work-done icon helper instead of building the icon here.
 			mS_.AddWorkDoneIcon(roomID, text3, mS_.markS_.spriteMarketing[typ]);
-			if (autoRepeat == flag && !platformScript.removed)
+			if (autoRepeat == true && !platformScript.removed)
 			{
 				Wiederholen();
 			}

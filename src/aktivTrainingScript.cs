@@ -64,14 +64,13 @@ public class aktivTrainingScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (mS_.menuState > 0)
 		{
 			return;
 		}
 		if (menuState == 0 && !showGUI && trainingpunkte >= trainingpunkteMax)
 		{
-			if (IsRoomRemoved() == flag)
+			if (IsRoomRemoved() == true)
 			{
 				UnityEngine.Object.Destroy(gameObject);
 				return;
@@ -79,7 +78,7 @@ public class aktivTrainingScript : MonoBehaviour
 			mS_.PlaySound("SoundFanfare");
 			// The follow-up course is booked before this one's completion icon is created, while
 			// the room's training slot is already free.
-			if (automatic == flag)
+			if (automatic == true)
 			{
 				AutoTraining();
 			}

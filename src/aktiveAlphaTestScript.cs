@@ -60,7 +60,6 @@ public class aktiveAlphaTestScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// The game is looked up before the menu check, so gameS_ is set even while menus are open.
 		FindGameScript();
 		if (mS_.menuState > 0)
@@ -77,9 +76,9 @@ public class aktiveAlphaTestScript : MonoBehaviour
 				return;
 			}
 		}
-		if (menuState == 0 && !showGUI && CheckFertig() == flag)
+		if (menuState == 0 && !showGUI && CheckFertig() == true)
 		{
-			if (IsRoomRemoved() == flag)
+			if (IsRoomRemoved() == true)
 			{
 				UnityEngine.Object.Destroy(gameObject);
 				return;
@@ -115,18 +114,17 @@ public class aktiveAlphaTestScript : MonoBehaviour
 
 	public virtual bool CheckFertig()
 	{
-		bool flag = true;
 		// Not finished while the game script is missing, so a test whose game is gone is never
 		// reported as done.
 		if (!gameS_)
 		{
 			return false;
 		}
-		if (gameS_.warteAufAbschluss == flag && gameS_.pointsBugs <= 0)
+		if (gameS_.warteAufAbschluss == true && gameS_.pointsBugs <= 0)
 		{
 			return true;
 		}
-		return gameS_.veroeffentlicht == flag;
+		return gameS_.veroeffentlicht == true;
 	}
 
 	public virtual void FindGameScript()

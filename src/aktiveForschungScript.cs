@@ -72,13 +72,12 @@ public class aktiveForschungScript : MonoBehaviour {
 	/// (mS_.menuState &gt; 0) is open. The notice appears on the first frame after the menu closes.
 	/// </summary>
 	public virtual void  Update (){
-		bool True = true;
 		if(mS_.menuState > 0) return;		
 		if(menuState == 0 && !showGUI) {
 		if(forschungspunkte >= forschungspunkteMax){		//FORSCHUNG FERTIG
 			// If the room is gone, the object is dropped with no notice and no follow-up research.
 			// The result flag was already set by Forschen.
-			if(IsRoomRemoved() == True){
+			if(IsRoomRemoved() == true){
 				Destroy(this.gameObject);
 			} else {
 			
@@ -199,12 +198,11 @@ public class aktiveForschungScript : MonoBehaviour {
 	/// affordable. The cost and points come from the per-feature tables.
 	/// </summary>
 	public virtual void  AutoForschungFeature (){
-		bool True = true;
 		//Kosten der einzelnen Features
 		for(int i = 0; i < mS_.anzFeatures; i++){	
 			bool working;
 			working = fS_.Exist_AktivForschung(0, i);							//Schon in Arbeit? 
-			if(mS_.forschung_Features[i] <= 0 && mS_.forschung_FeaturesExist[i] == True && !working &&
+			if(mS_.forschung_Features[i] <= 0 && mS_.forschung_FeaturesExist[i] == true && !working &&
 			   mS_.money >= mS_.forschungsKosten_Features[i]) {		//Thema noch nicht vorhanden oder in Arbeit?
 	                mS_.AddMoney(9, mS_.forschungsKosten_Features[i]);
 	                GameObject obj = (GameObject)Object.Instantiate(mS_.forschungS_.prefabAktiveForschung, new Vector3(9999, 9999, 9999),Quaternion.identity);
@@ -219,11 +217,10 @@ public class aktiveForschungScript : MonoBehaviour {
 	/// Same selection rule as for features, using the genre tables.
 	/// </summary>
 	public virtual void  AutoForschungGenre (){
-		bool True = true;
 		for(int i = 0; i < mS_.anzGenres; i++){
 			bool working;
 			working = fS_.Exist_AktivForschung(1, i);							//Schon in Arbeit? 
-			if(mS_.forschung_Genre[i] <= 0 && mS_.forschung_GenreExist[i] == True && !working &&								//vorhanden oder in Arbeit?
+			if(mS_.forschung_Genre[i] <= 0 && mS_.forschung_GenreExist[i] == true && !working &&								//vorhanden oder in Arbeit?
 			   mS_.money >= mS_.forschungsKosten_Genre[i]) {		
 	                mS_.AddMoney(9, mS_.forschungsKosten_Genre[i]);
 	                GameObject obj = (GameObject)Object.Instantiate(mS_.forschungS_.prefabAktiveForschung, new Vector3(9999, 9999, 9999),Quaternion.identity);
@@ -239,13 +236,12 @@ public class aktiveForschungScript : MonoBehaviour {
 	/// the item. The cost and points come from the Sonstiges tables.
 	/// </summary>
 	public virtual void  AutoForschungSonstiges (){
-		bool True = true;
 		for(int i = 0; i < mS_.anzSonstiges; i++){
 			bool working;
 			working = fS_.Exist_AktivForschung(3, i);							//Schon in Arbeit?
 			bool optional = false;
 			optional = fS_.SetSchlossOnyCheck(i);								//Prüfen ob es OnyCheck Sache ist
-			if(mS_.forschung_Sonstiges[i] <= 0 && !working && optional == True &&
+			if(mS_.forschung_Sonstiges[i] <= 0 && !working && optional == true &&
 			   mS_.money >= mS_.forschungsKosten_Sonstiges[i]) {		//Thema noch nicht vorhanden oder in Arbeit?
 	                mS_.AddMoney(9, mS_.forschungsKosten_Sonstiges[i]);
 	                GameObject obj = (GameObject)Object.Instantiate(mS_.forschungS_.prefabAktiveForschung, new Vector3(9999, 9999, 9999),Quaternion.identity);
@@ -276,7 +272,6 @@ public class aktiveForschungScript : MonoBehaviour {
 	/// worked on, or if it is the fixed index 0/9/15/21/26/44/49/55.
 	/// </summary>
 	public virtual void  AutoForschungKonsole (){
-		bool True = true;
 		bool arbeiten_CPU=false;
 		bool arbeiten_Controller=false;
 		bool arbeiten_Medium=false;
@@ -290,12 +285,12 @@ public class aktiveForschungScript : MonoBehaviour {
 		for(i=0;i<mS_.anzKonsolenforschung;i++){
 			// This flag sets when any console index up to this point is in progress, whatever its
 			// category, so an index further on in this loop is held back.
-			if(fS_.Exist_AktivForschung(4, i) == True) arbeiten_CPU = true;
+			if(fS_.Exist_AktivForschung(4, i) == true) arbeiten_CPU = true;
 			if(mS_.forschung_Konsolen[i] <=0 && 
-				mS_.forschung_KonsolenExist[i] == True &&
+				mS_.forschung_KonsolenExist[i] == true &&
 				!fS_.Exist_AktivForschung(4, i) &&
-				mS_.kS_.IsCPU(i) == True && 
-				mS_.kS_.IsCPU(i) == True) 
+				mS_.kS_.IsCPU(i) == true && 
+				mS_.kS_.IsCPU(i) == true) 
 				{
 				if(i==0 || !arbeiten_CPU) {SetAutoForschungKonsole(i);return;}
 			}
@@ -303,12 +298,12 @@ public class aktiveForschungScript : MonoBehaviour {
 		
 		//CONTROLLER
 		for(i=0;i<mS_.anzKonsolenforschung;i++){
-			if(fS_.Exist_AktivForschung(4, i) == True) arbeiten_Controller = true;
+			if(fS_.Exist_AktivForschung(4, i) == true) arbeiten_Controller = true;
 			if(mS_.forschung_Konsolen[i] <=0 && 
-				mS_.forschung_KonsolenExist[i] == True &&
+				mS_.forschung_KonsolenExist[i] == true &&
 				!fS_.Exist_AktivForschung(4, i) &&
-				mS_.kS_.IsController(i) == True && 
-				mS_.kS_.IsController(i) == True) 
+				mS_.kS_.IsController(i) == true && 
+				mS_.kS_.IsController(i) == true) 
 				{
 				if(i==9 || !arbeiten_Controller) {SetAutoForschungKonsole(i);return;}
 			}
@@ -316,12 +311,12 @@ public class aktiveForschungScript : MonoBehaviour {
 
 		//MEDIUM
 		for(i=0;i<mS_.anzKonsolenforschung;i++){
-			if(fS_.Exist_AktivForschung(4, i) == True) arbeiten_Medium = true;
+			if(fS_.Exist_AktivForschung(4, i) == true) arbeiten_Medium = true;
 			if(mS_.forschung_Konsolen[i] <=0 && 
-				mS_.forschung_KonsolenExist[i] == True &&
+				mS_.forschung_KonsolenExist[i] == true &&
 				!fS_.Exist_AktivForschung(4, i) &&
-				mS_.kS_.IsMedium(i) == True && 
-				mS_.kS_.IsMedium(i) == True) 
+				mS_.kS_.IsMedium(i) == true && 
+				mS_.kS_.IsMedium(i) == true) 
 				{
 				if(i==15 || !arbeiten_Medium) {SetAutoForschungKonsole(i);return;}
 			}
@@ -329,12 +324,12 @@ public class aktiveForschungScript : MonoBehaviour {
 
 		//DESIGN
 		for(i=0;i<mS_.anzKonsolenforschung;i++){
-			if(fS_.Exist_AktivForschung(4, i) == True) arbeiten_Design = true;
+			if(fS_.Exist_AktivForschung(4, i) == true) arbeiten_Design = true;
 			if(mS_.forschung_Konsolen[i] <=0 && 
-				mS_.forschung_KonsolenExist[i] == True &&
+				mS_.forschung_KonsolenExist[i] == true &&
 				!fS_.Exist_AktivForschung(4, i) &&
-				mS_.kS_.IsDesign(i) == True && 
-				mS_.kS_.IsDesign(i) == True) 
+				mS_.kS_.IsDesign(i) == true && 
+				mS_.kS_.IsDesign(i) == true) 
 				{
 				if(i==21 || !arbeiten_Design) {SetAutoForschungKonsole(i);return;}
 			}
@@ -343,12 +338,12 @@ public class aktiveForschungScript : MonoBehaviour {
 
 		//RAM
 		for(i=0;i<mS_.anzKonsolenforschung;i++){
-			if(fS_.Exist_AktivForschung(4, i) == True) arbeiten_RAM = true;
+			if(fS_.Exist_AktivForschung(4, i) == true) arbeiten_RAM = true;
 			if(mS_.forschung_Konsolen[i] <=0 && 
-				mS_.forschung_KonsolenExist[i] == True &&
+				mS_.forschung_KonsolenExist[i] == true &&
 				!fS_.Exist_AktivForschung(4, i) &&
-				mS_.kS_.IsRam(i) == True && 
-				mS_.kS_.IsRam(i) == True) 
+				mS_.kS_.IsRam(i) == true && 
+				mS_.kS_.IsRam(i) == true) 
 				{
 				if(i==26 || !arbeiten_RAM) {SetAutoForschungKonsole(i);return;}
 			}
@@ -356,12 +351,12 @@ public class aktiveForschungScript : MonoBehaviour {
 		
 		//Design_H
 		for(i=0;i<mS_.anzKonsolenforschung;i++){
-			if(fS_.Exist_AktivForschung(4, i) == True) arbeiten_Design_H = true;
+			if(fS_.Exist_AktivForschung(4, i) == true) arbeiten_Design_H = true;
 			if(mS_.forschung_Konsolen[i] <=0 && 
-				mS_.forschung_KonsolenExist[i] == True &&
+				mS_.forschung_KonsolenExist[i] == true &&
 				!fS_.Exist_AktivForschung(4, i) &&
-				mS_.kS_.IsDesignHandheld(i) == True && 
-				mS_.kS_.IsDesignHandheld(i) == True) 
+				mS_.kS_.IsDesignHandheld(i) == true && 
+				mS_.kS_.IsDesignHandheld(i) == true) 
 				{
 				if(i==44 || !arbeiten_Design_H) {SetAutoForschungKonsole(i);return;}
 			}
@@ -369,12 +364,12 @@ public class aktiveForschungScript : MonoBehaviour {
 
 		//Medium_H
 		for(i=0;i<mS_.anzKonsolenforschung;i++){
-			if(fS_.Exist_AktivForschung(4, i) == True) arbeiten_Medium_H = true;
+			if(fS_.Exist_AktivForschung(4, i) == true) arbeiten_Medium_H = true;
 			if(mS_.forschung_Konsolen[i] <=0 && 
-				mS_.forschung_KonsolenExist[i] == True &&
+				mS_.forschung_KonsolenExist[i] == true &&
 				!fS_.Exist_AktivForschung(4, i) &&
-				mS_.kS_.IsMediumHandheld(i) == True && 
-				mS_.kS_.IsMediumHandheld(i) == True) 
+				mS_.kS_.IsMediumHandheld(i) == true && 
+				mS_.kS_.IsMediumHandheld(i) == true) 
 				{
 				if(i==49 || !arbeiten_Medium_H) {SetAutoForschungKonsole(i);return;}
 			}
@@ -382,12 +377,12 @@ public class aktiveForschungScript : MonoBehaviour {
 		
 		//Screen_H
 		for(i=0;i<mS_.anzKonsolenforschung;i++){
-			if(fS_.Exist_AktivForschung(4, i) == True) arbeiten_Screen_H = true;
+			if(fS_.Exist_AktivForschung(4, i) == true) arbeiten_Screen_H = true;
 			if(mS_.forschung_Konsolen[i] <=0 && 
-				mS_.forschung_KonsolenExist[i] == True &&
+				mS_.forschung_KonsolenExist[i] == true &&
 				!fS_.Exist_AktivForschung(4, i) &&
-				mS_.kS_.IsScreenHandheld(i) == True && 
-				mS_.kS_.IsScreenHandheld(i) == True) 
+				mS_.kS_.IsScreenHandheld(i) == true && 
+				mS_.kS_.IsScreenHandheld(i) == true) 
 				{
 				if(i==55 || !arbeiten_Screen_H) {SetAutoForschungKonsole(i);break;}
 			}

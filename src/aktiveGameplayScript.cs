@@ -53,12 +53,11 @@ public class aktiveGameplayScript : MonoBehaviour {
 	/// nothing.
 	/// </summary>
 	public virtual void  FindCheck (){
-		bool True = true;
 		FindGameScript();												//Script am Game holen falls nicht vorhanden 
 		int i = 0;
 
 		for(i=0;i<6;i++){
-			if(check[i] == True ){
+			if(check[i] == true ){
 				for(int j=0;j<6;j++)alphatestS_.check[j] = check[j];		//Alle Check-Werte von diesem Event in das Objekt übergeben
 				alphatestS_.selectedRoomID = roomID;
 				alphatestS_.selectedGame = gameID;
@@ -69,12 +68,11 @@ public class aktiveGameplayScript : MonoBehaviour {
 	}
 	
 	public virtual void  Update (){
-		bool True = true;
 		FindGameScript();												//Script am Game holen falls nicht vorhanden 
 		if(mS_.menuState > 0) return;		
 		if(menuState == 0 && !showGUI) {
 		if(punkte >= punkteMax){		//FINSHED
-			if(IsRoomRemoved() == True || !gameS_){
+			if(IsRoomRemoved() == true || !gameS_){
 				Destroy(this.gameObject);
 			} else {
 			
@@ -82,7 +80,7 @@ public class aktiveGameplayScript : MonoBehaviour {
 			
 			// gameS_ comes from FindGameScript at the top of this frame. Completion needs the game
 			// object "GAME_" + gameID to still exist.
-			gameS_.impGameplay[typ]=True;					//Markieren das GameplayVerbesserung eingebaut wurde //Alpha-Test-Mod
+			gameS_.impGameplay[typ]=true;					//Markieren das GameplayVerbesserung eingebaut wurde //Alpha-Test-Mod
 
 			GameObject newIcon = (Object.Instantiate(mS_.prefabsGUI[63]) as GameObject);					//Work
 			newIcon.transform.SetParent(mS_.ifS_.interface_Objects[47].transform, false);
@@ -110,7 +108,7 @@ public class aktiveGameplayScript : MonoBehaviour {
 				}
 			}
 			if(gameS_){			//Ist Game verkauft, löschen
-				if(gameS_.veroeffentlicht == True)Destroy(this.gameObject);
+				if(gameS_.veroeffentlicht == true)Destroy(this.gameObject);
 			}				
 		}
 		}

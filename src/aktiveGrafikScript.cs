@@ -50,11 +50,10 @@ public class aktiveGrafikScript : MonoBehaviour {
 	/// Reports only when at least one check entry is true.
 	/// </summary>
 	public virtual void  FindCheck (){
-		bool True = true;
 		FindGameScript();												//Script am Game holen falls nicht vorhanden 
 		int i = 0;
 		for(i=0;i<6;i++){
-			if(check[i] == True ){
+			if(check[i] == true ){
 				for(int j=0;j<6;j++)grafikS_.check[j] = check[j];		//Alle Check-Werte von diesem Event in das Objekt übergeben
 				grafikS_.selectedRoomID = roomID;
 				grafikS_.selectedGame = gameID;
@@ -65,12 +64,11 @@ public class aktiveGrafikScript : MonoBehaviour {
 	}
 	
 	public virtual void  Update (){
-		bool True = true;
 		FindGameScript();
 		if(mS_.menuState > 0) return;		
 		if(menuState == 0 && !showGUI) {
 		if(punkte >= punkteMax){		//FINSHED
-			if(IsRoomRemoved() == True || !gameS_){
+			if(IsRoomRemoved() == true || !gameS_){
 				Destroy(this.gameObject);
 			} else {
 			
@@ -78,7 +76,7 @@ public class aktiveGrafikScript : MonoBehaviour {
 
 			// Needs gameS_, which FindGameScript resolved from "GAME_" + gameID earlier in this
 			// frame.
-			gameS_.impGrafik[typ]=True;					//Markieren das GrafikVerbesserung eingebaut wurde //Alpha-Test-Mod
+			gameS_.impGrafik[typ]=true;					//Markieren das GrafikVerbesserung eingebaut wurde //Alpha-Test-Mod
 
 			GameObject newIcon = (Object.Instantiate(mS_.prefabsGUI[63]) as GameObject);					//Work
 			newIcon.transform.SetParent(mS_.ifS_.interface_Objects[47].transform, false);
@@ -107,7 +105,7 @@ public class aktiveGrafikScript : MonoBehaviour {
 				}
 			}
 			if(gameS_){			//Ist Game verkauft, löschen
-				if(gameS_.veroeffentlicht == True)Destroy(this.gameObject);
+				if(gameS_.veroeffentlicht == true)Destroy(this.gameObject);
 			}				
 		}
 		}

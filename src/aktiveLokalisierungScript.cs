@@ -53,13 +53,12 @@ public class aktiveLokalisierungScript : MonoBehaviour {
 	
 	
 	public virtual void  Update (){
-		bool True = true;
 		// Unlike the other scripts, the game lookup is skipped while a menu is open.
 		if(mS_.menuState > 0) return;		
 		FindGameScript();												//Hier nach dem Game suchen
 		if(menuState == 0 && !showGUI) {
 		if(punkte >= punkteMax){		//FINSHED
-			if(IsRoomRemoved() == True || !gameS_){
+			if(IsRoomRemoved() == true || !gameS_){
 				Destroy(this.gameObject);
 			} else {
 			
@@ -69,7 +68,7 @@ public class aktiveLokalisierungScript : MonoBehaviour {
 			// Only adds languages to the game and never clears one the game already has. Loops
 			// over mS_.anzSprachen, so that count must not exceed sprache's length of 10.
 			for(si = 0; si < mS_.anzSprachen; si++){
-				if(sprache[si] == True)gameS_.sprache[si]=True;				//Markieren das Sprache verfügbar ist
+				if(sprache[si] == true)gameS_.sprache[si]=true;				//Markieren das Sprache verfügbar ist
 			}
 			GameObject newIcon = (Object.Instantiate(mS_.prefabsGUI[63]) as GameObject);					//Work
 			newIcon.transform.SetParent(mS_.ifS_.interface_Objects[47].transform, false);
@@ -130,21 +129,20 @@ public class aktiveLokalisierungScript : MonoBehaviour {
 	/// </summary>
 	public virtual int CalcLokalisierungCosts ()		//Kosten für bereits gewählte Sprachen ermitteln
 	{
-		bool True =true;
 		int costs = 0;
 		// Deutsch, Polnisch, Tschechisch, Slowakisch, Russisch, Englisch, Französisch, Ungarisch, Italienisch, Spanisch
 		//								0			1,9			2			3			4			5			6			7		8			
 		//								10			11
-		if(sprache[0] == True && mS_.firmenStandort != 0 && mS_.firmenStandort != 1 && mS_.firmenStandort != 9) costs+=5000;
-		if(sprache[1] == True && mS_.firmenStandort != 2)costs=costs+5000;
-		if(sprache[2] == True && mS_.firmenStandort != 3)costs=costs+5000;
-		if(sprache[3] == True && mS_.firmenStandort != 4)costs=costs+5000;
-		if(sprache[4] == True && mS_.firmenStandort != 5)costs=costs+5000;
-		if(sprache[5] == True && mS_.firmenStandort != 6)costs=costs+5000;
-		if(sprache[6] == True && mS_.firmenStandort != 7)costs=costs+5000;
-		if(sprache[7] == True && mS_.firmenStandort != 8)costs=costs+5000;
-		if(sprache[8] == True && mS_.firmenStandort != 10)costs=costs+5000;
-		if(sprache[9] == True && mS_.firmenStandort != 11)costs=costs+5000;
+		if(sprache[0] == true && mS_.firmenStandort != 0 && mS_.firmenStandort != 1 && mS_.firmenStandort != 9) costs+=5000;
+		if(sprache[1] == true && mS_.firmenStandort != 2)costs=costs+5000;
+		if(sprache[2] == true && mS_.firmenStandort != 3)costs=costs+5000;
+		if(sprache[3] == true && mS_.firmenStandort != 4)costs=costs+5000;
+		if(sprache[4] == true && mS_.firmenStandort != 5)costs=costs+5000;
+		if(sprache[5] == true && mS_.firmenStandort != 6)costs=costs+5000;
+		if(sprache[6] == true && mS_.firmenStandort != 7)costs=costs+5000;
+		if(sprache[7] == true && mS_.firmenStandort != 8)costs=costs+5000;
+		if(sprache[8] == true && mS_.firmenStandort != 10)costs=costs+5000;
+		if(sprache[9] == true && mS_.firmenStandort != 11)costs=costs+5000;
 		return costs;
 	}		
 	

@@ -53,12 +53,11 @@ public class aktiveMotionCapture : MonoBehaviour
     /// </summary>
     new public void FindCheck()
     {
-        bool Boolean2 = true;
         FindGameScript();
         int i = 0;
         for (i = 0; i < 6; i++)
         {
-            if (check[i] == Boolean2)
+            if (check[i] == true)
             {
                 // Update sets impMotionCapture[typ] before calling this, so the type just finished
                 // is skipped and not queued again.
@@ -68,7 +67,7 @@ public class aktiveMotionCapture : MonoBehaviour
                     for (o = 0; o < 6; o++)
                     {
                         mcS_.check[o] = check[o];
-                        if (gameS_.impMotionCapture[o] == Boolean2)
+                        if (gameS_.impMotionCapture[o] == true)
                             mcS_.check[o] = false;
                     }
                     mcS_.selectedRoomID = roomID;
@@ -82,7 +81,6 @@ public class aktiveMotionCapture : MonoBehaviour
 
     new public void Update()
     {
-        bool Boolean2 = true;
         FindGameScript();
         // Progress is frozen while any main menu is open; completion waits until menuState returns
         // to 0.
@@ -92,7 +90,7 @@ public class aktiveMotionCapture : MonoBehaviour
         // it the else branch keeps checking for the game.
         if (menuState == 0 && !showGUI && punkte >= punkteMax && gameS_)
         {
-            if (IsRoomRemoved() == Boolean2) //FIND ROOM
+            if (IsRoomRemoved() == true) //FIND ROOM
             {
                 Destroy(gameObject);
             }
@@ -136,7 +134,7 @@ public class aktiveMotionCapture : MonoBehaviour
             {
                 // The job is dropped once the game is published or this capture type is already
                 // applied.
-                if (gameS_.veroeffentlicht == Boolean2 || gameS_.impMotionCapture[typ] == Boolean2)
+                if (gameS_.veroeffentlicht == true || gameS_.impMotionCapture[typ] == true)
                 {
                     Debug.Log("Game is published");
                     Destroy(gameObject);

@@ -61,13 +61,12 @@ public class aktivePatchScript : MonoBehaviour
 
     new public void Update()
     {
-        bool Boolean2 = true;
         if (mS_.menuState > 0) return;
         FindGameScript();
 
         if (menuState == 0 && !showGUI && punkte >= punkteMax)
         {
-            if (IsRoomRemoved() == Boolean2 || !myGame || !gameS_) //FIND ROOM
+            if (IsRoomRemoved() == true || !myGame || !gameS_) //FIND ROOM
             {
                 Destroy(gameObject);
             }

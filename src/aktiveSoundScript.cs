@@ -55,12 +55,11 @@ public class aktiveSoundScript : MonoBehaviour
     /// </summary>
     new public void FindCheck()
     {
-        bool Boolean2 = true;
         FindGameScript();
         int i = 0;
         for (i = 0; i < 6; i++)
         {
-            if (check[i] == Boolean2)
+            if (check[i] == true)
             {
                 int o = 0;
                 for (o = 0; o < 6; o++)
@@ -77,7 +76,6 @@ public class aktiveSoundScript : MonoBehaviour
 
     new public void Update()
     {
-        bool Boolean2 = true;
         FindGameScript();
         // FindGameScript runs before this menu check, so the game reference is picked up even
         // while a menu is open.
@@ -85,7 +83,7 @@ public class aktiveSoundScript : MonoBehaviour
 
         if (menuState == 0 && !showGUI && punkte >= punkteMax)
         {
-            if (IsRoomRemoved() == Boolean2 || !gameS_) //FIND ROOM
+            if (IsRoomRemoved() == true || !gameS_) //FIND ROOM
             {
                 Destroy(gameObject);
             }
@@ -128,7 +126,7 @@ public class aktiveSoundScript : MonoBehaviour
             {
                 // Unlike motion capture, only publishing cancels the job; an already applied sound
                 // type does not.
-                if (gameS_.veroeffentlicht == Boolean2)
+                if (gameS_.veroeffentlicht == true)
                 {
                     Destroy(gameObject);
                 }

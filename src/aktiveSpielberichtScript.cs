@@ -61,13 +61,12 @@ public class aktiveSpielberichtScript : MonoBehaviour
 
     new public void Update()
     {
-        bool Boolean2 = true;
         if (mS_.menuState > 0) return;
         FindGameScript();
 
         if (menuState == 0 && !showGUI && punkte >= punkteMax)
         {
-            if (IsRoomRemoved() == Boolean2 || !gameS_) //FIND ROOM
+            if (IsRoomRemoved() == true || !gameS_) //FIND ROOM
             {
                 Destroy(gameObject);
             }
@@ -81,7 +80,7 @@ public class aktiveSpielberichtScript : MonoBehaviour
                 workIcon icon2 = (workIcon)icon.GetComponent(typeof(workIcon));
                 icon2.mS_ = mS_;
                 icon2.rS_ = (roomScript)GameObject.Find("ROOM_" + roomID.ToString()).GetComponent(typeof(roomScript));
-                if (automatic == Boolean2)
+                if (automatic == true)
                     AutoSpielbericht();
                 string Text = tS_.text[543];
                 Text = Text.Replace("<what>", tS_.text[497]);

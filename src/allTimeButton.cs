@@ -19,10 +19,9 @@ public gameScript gS_;
 			mS_ = (mainScript)go.GetComponent (typeof(mainScript));
 	}	
 	public void Action (){
-		bool on = true;
 
 		// Clicks are ignored while the charts block input.
-		if(mS_.sS_.GUI_AllTimeCharts_stopInput == on)
+		if(mS_.sS_.GUI_AllTimeCharts_stopInput == true)
 			return;
 		// Bundles get no review screen; gS_ must not be null here.
 		if(!gS_.bundle){

@@ -65,7 +65,6 @@ public class alphaTestScript : MonoBehaviour
 	/// </summary>
 	public virtual void AutoSelect()
 	{
-		bool WAHR = true;
 
 		alles = false;
 
@@ -80,7 +79,7 @@ public class alphaTestScript : MonoBehaviour
 		foreach(GameObject ga in games)
 		{
 			gameScript gS = ga.GetComponent<gameScript>();
-			if (gS.playerGame == WAHR && !gS.veroeffentlicht)
+			if (gS.playerGame == true && !gS.veroeffentlicht)
 			{
 				selectedGame = gS.ID;
 				break;
@@ -90,7 +89,6 @@ public class alphaTestScript : MonoBehaviour
 
 	public virtual void GUI_SelectAlphaTest_Init()
 	{
-		bool WAHR = true;
 
 		mS_.sS_.RemoveAllChilds(GUI_SelectAlphaTest_Objects[0]);
 
@@ -100,7 +98,7 @@ public class alphaTestScript : MonoBehaviour
 		foreach(GameObject ga in games)
 		{
 			gameScript gS = ga.GetComponent<gameScript>();
-			if (!gS.bundle && !gS.budgetGame && gS.playerGame == WAHR && !gS.verkaufEnde && !gS.veroeffentlicht)
+			if (!gS.bundle && !gS.budgetGame && gS.playerGame == true && !gS.verkaufEnde && !gS.veroeffentlicht)
 			{
 				GameObject tO = (GameObject)Instantiate(mS_.prefabsGUI[45]);
 				tO.transform.SetParent(GUI_SelectAlphaTest_Objects[0].transform, false);
@@ -110,7 +108,7 @@ public class alphaTestScript : MonoBehaviour
 				tO.transform.FindChild("Text_GameName").GetComponent<Text>().text = gS.gameName;
 				tO.transform.FindChild("Text_Bugs").GetComponent<Text>().text = mS_.GetMoney((long)gS.pointsBugs);
 
-				if (gS.npcID != -1 && gS.playerGame == WAHR)
+				if (gS.npcID != -1 && gS.playerGame == true)
 				{
 					tO.transform.FindChild("Image_NPC").gameObject.SetActive(true);
 				}
@@ -201,7 +199,6 @@ public class alphaTestScript : MonoBehaviour
 
 	public virtual void GUI_SelectSpielbericht_Init()
 	{
-		bool WAHR = true;
 
 		mS_.sS_.RemoveAllChilds(GUI_SelectSpielbericht_Objects[0]);
 
@@ -219,9 +216,9 @@ public class alphaTestScript : MonoBehaviour
             // Commissioned games (auftrag) are offered as well as the player's own. NPC, bundle
             // and budget games are excluded, as are games that already have a report or one in
             // progress.
-            if (gS.playerGame == WAHR || gS.auftrag == WAHR)
+            if (gS.playerGame == true || gS.auftrag == true)
             {
-                if (gS.veroeffentlicht == WAHR && gS.npcID == -1 && !gS.bundle && !gS.budgetGame && !gS.hasSpielbericht && !ExistSpielbericht(gS.ID))
+                if (gS.veroeffentlicht == true && gS.npcID == -1 && !gS.bundle && !gS.budgetGame && !gS.hasSpielbericht && !ExistSpielbericht(gS.ID))
                 {
                     aR.Push(gS.pin_bericht);
                 }
@@ -246,9 +243,9 @@ public class alphaTestScript : MonoBehaviour
 				{
 					gS = ga.GetComponent<gameScript>();
 
-                    if (gS.playerGame == WAHR || gS.auftrag == WAHR)
+                    if (gS.playerGame == true || gS.auftrag == true)
                     {
-                        if (gS.pin_bericht == (int)o && gS.veroeffentlicht == WAHR && gS.npcID == -1 && !gS.bundle && !gS.budgetGame && !gS.hasSpielbericht && !ExistSpielbericht(gS.ID))
+                        if (gS.pin_bericht == (int)o && gS.veroeffentlicht == true && gS.npcID == -1 && !gS.bundle && !gS.budgetGame && !gS.hasSpielbericht && !ExistSpielbericht(gS.ID))
                         {
                             GameObject tO = (GameObject)Instantiate(mS_.prefabsGUI[47]);
                             tO.transform.SetParent(GUI_SelectSpielbericht_Objects[0].transform, false);
@@ -302,7 +299,6 @@ public class alphaTestScript : MonoBehaviour
 
 	public virtual void GUI_SelectSpielberichtAlt_Init()
 	{
-		bool WAHR = true;
 
 		mS_.sS_.RemoveAllChilds(GUI_SelectSpielberichtAlt_Objects[0]);
 
@@ -317,11 +313,11 @@ public class alphaTestScript : MonoBehaviour
 		{
 			gS = ga.GetComponent<gameScript>();
 
-            if (gS.playerGame == WAHR || gS.auftrag == WAHR)
+            if (gS.playerGame == true || gS.auftrag == true)
             {
-                if (gS.playerGame == WAHR || gS.auftrag == WAHR)
+                if (gS.playerGame == true || gS.auftrag == true)
                 {
-                    if (gS.veroeffentlicht == WAHR && gS.npcID == -1 && !gS.bundle && !gS.budgetGame && gS.hasSpielbericht == WAHR)
+                    if (gS.veroeffentlicht == true && gS.npcID == -1 && !gS.bundle && !gS.budgetGame && gS.hasSpielbericht == true)
                     {
                         // Each filterSpielbericht value (0 to 4) selects one sort key. The same
                         // numbers are matched in the second pass, so a new sort option must be
@@ -374,9 +370,9 @@ public class alphaTestScript : MonoBehaviour
 				{
 					gS = ga.GetComponent<gameScript>();
 
-                    if (gS.playerGame == WAHR || gS.auftrag == WAHR)
+                    if (gS.playerGame == true || gS.auftrag == true)
                     {
-                        if (gS.veroeffentlicht == WAHR && gS.npcID == -1 && !gS.bundle && !gS.budgetGame && gS.hasSpielbericht == WAHR)
+                        if (gS.veroeffentlicht == true && gS.npcID == -1 && !gS.bundle && !gS.budgetGame && gS.hasSpielbericht == true)
                         {
                             switch (filterSpielbericht)
                             {
@@ -497,7 +493,6 @@ public class alphaTestScript : MonoBehaviour
 
 	public virtual void GUI_ShowSpielbericht(string button)
 	{
-		bool WAHR = true;
 
 		// Nothing is drawn until a report's game is assigned.
 		if (!showSpielberichtGameScript_) return;
@@ -528,7 +523,7 @@ public class alphaTestScript : MonoBehaviour
 		GUI_ShowSpielbericht_Objects[35].GetComponent<Text>().text = mS_.GetDatum(showSpielberichtGameScript_.jahr, showSpielberichtGameScript_.monat, showSpielberichtGameScript_.woche);
 
 		GUI_ShowSpielbericht_Objects[1].GetComponent<Text>().text = tS_.themen[showSpielberichtGameScript_.thema];
-		if (mS_.ltS_.IsThemaPassend(showSpielberichtGameScript_.thema, showSpielberichtGameScript_.maingenre) == WAHR)
+		if (mS_.ltS_.IsThemaPassend(showSpielberichtGameScript_.thema, showSpielberichtGameScript_.maingenre) == true)
 		{
 			GUI_ShowSpielbericht_Objects[37].GetComponent<Image>().sprite = mS_.bmpSprites[26];
 		}
@@ -540,7 +535,7 @@ public class alphaTestScript : MonoBehaviour
 		if (showSpielberichtGameScript_.subthema != -1)
 		{
 			GUI_ShowSpielbericht_Objects[36].GetComponent<Text>().text = tS_.themen[showSpielberichtGameScript_.subthema];
-			if (mS_.ltS_.IsThemaPassend(showSpielberichtGameScript_.subthema, showSpielberichtGameScript_.maingenre) == WAHR)
+			if (mS_.ltS_.IsThemaPassend(showSpielberichtGameScript_.subthema, showSpielberichtGameScript_.maingenre) == true)
 			{
 				GUI_ShowSpielbericht_Objects[38].GetComponent<Image>().sprite = mS_.bmpSprites[26];
 			}
@@ -602,7 +597,7 @@ public class alphaTestScript : MonoBehaviour
 		GUI_ShowSpielbericht_Objects[showSpielberichtGameScript_.zielgruppe + 25].GetComponent<Image>().color = Color.white;
 		GUI_ShowSpielbericht_Objects[showSpielberichtGameScript_.zielgruppe + 30].GetComponent<Image>().color = Color.white;
 
-		if (showSpielberichtGameScript_.GetZielgruppe(showSpielberichtGameScript_.maingenre, showSpielberichtGameScript_.zielgruppe) == WAHR)
+		if (showSpielberichtGameScript_.GetZielgruppe(showSpielberichtGameScript_.maingenre, showSpielberichtGameScript_.zielgruppe) == true)
 		{
 			GUI_ShowSpielbericht_Objects[showSpielberichtGameScript_.zielgruppe + 30].GetComponent<Image>().sprite = mS_.bmpSprites[26];
 		}
@@ -639,7 +634,6 @@ public class alphaTestScript : MonoBehaviour
 
 	public virtual void GUI_GameplayVerbessern_SelectGame_Init()
 	{
-		bool WAHR = true;
 
 		mS_.sS_.RemoveAllChilds(GUI_GameplayVerbessern_SelectGame_Objects[0]);
 
@@ -652,7 +646,7 @@ public class alphaTestScript : MonoBehaviour
 		{
 			gameScript gS = ga.GetComponent<gameScript>();
 			// Only unreleased player games can receive gameplay improvements.
-			if (!gS.veroeffentlicht && gS.playerGame == WAHR)
+			if (!gS.veroeffentlicht && gS.playerGame == true)
 			{
 				aR.Push(gS.gameName);
 			}
@@ -671,7 +665,7 @@ public class alphaTestScript : MonoBehaviour
 				foreach (GameObject ga in games)
 				{
 					gameScript gS = ga.GetComponent<gameScript>();
-					if (!gS.veroeffentlicht && object.Equals(gS.gameName, o) && gS.playerGame == WAHR)
+					if (!gS.veroeffentlicht && object.Equals(gS.gameName, o) && gS.playerGame == true)
 					{
 						GameObject tO = (GameObject)Instantiate(mS_.prefabsGUI[46]);
 						tO.transform.SetParent(GUI_GameplayVerbessern_SelectGame_Objects[0].transform, false);
@@ -710,7 +704,6 @@ public class alphaTestScript : MonoBehaviour
 
 	public virtual void ButtonGameplay(int i)
 	{
-		bool WAHR = true;
 
 		gameScript gS = null;
 
@@ -722,7 +715,7 @@ public class alphaTestScript : MonoBehaviour
 				gS = gO.GetComponent<gameScript>();
                 // A released game can no longer be improved, so the selection is dropped here and
                 // every later check sees no game.
-                if(gS.veroeffentlicht == WAHR)
+                if(gS.veroeffentlicht == true)
                 {
                     selectedGame = -1;
                     gS = null;
@@ -742,7 +735,6 @@ public class alphaTestScript : MonoBehaviour
 
 	public virtual void GUI_SelectGameplayVerbessern(string button)
 	{
-		bool WAHR = true;
 
 		gameScript gS = null;
 
@@ -752,7 +744,7 @@ public class alphaTestScript : MonoBehaviour
 			if (gO)
 			{
 				gS = gO.GetComponent<gameScript>();
-                if(gS.veroeffentlicht == WAHR)
+                if(gS.veroeffentlicht == true)
                 {
                     selectedGame = -1;
                     gS = null;
@@ -834,14 +826,14 @@ public class alphaTestScript : MonoBehaviour
 				GUI_SelectGameplayVerbessern_Objects[15 + i].GetComponent<Button>().interactable = true;
 			}
 
-			if (check[i] == WAHR) GUI_SelectGameplayVerbessern_Objects[21 + i].GetComponent<Image>().color = Color.white;
+			if (check[i] == true) GUI_SelectGameplayVerbessern_Objects[21 + i].GetComponent<Image>().color = Color.white;
 			else GUI_SelectGameplayVerbessern_Objects[21 + i].GetComponent<Image>().color = Color.black;
 
 			if (gS)
 			{
 				// Slots that are already bought or in progress are locked and marked for the
 				// selected game.
-				if (gS.impGameplay[i] == WAHR || CheckIsInArbeit(gS.ID, i) == WAHR)
+				if (gS.impGameplay[i] == true || CheckIsInArbeit(gS.ID, i) == true)
 				{
 					GUI_SelectGameplayVerbessern_Objects[15 + i].GetComponent<Button>().interactable = false;
 					GUI_SelectGameplayVerbessern_Objects[27 + i].SetActive(true);
@@ -861,14 +853,13 @@ public class alphaTestScript : MonoBehaviour
 	/// </summary>
 	public virtual int CheckKosten()
 	{
-		bool WAHR = true;
 
 		int i = 0;
 		int j = 0;
 
 		for (i = 0; i < 6; i++)
 		{
-			if (check[i] == WAHR) j += preisImpGameplay[i];
+			if (check[i] == true) j += preisImpGameplay[i];
 		}
 
 		return j;
@@ -876,7 +867,6 @@ public class alphaTestScript : MonoBehaviour
 
 	public virtual void SetGameplayVerbessernNew(gameScript gS_)
 	{
-		bool WAHR = true;
 
 		if (selectedRoomID == -1) return;
 		if (selectedGame == -1) return;
@@ -899,7 +889,7 @@ public class alphaTestScript : MonoBehaviour
 		// 50.
 		for (int i = 0; i < 6; i++)
 		{
-			if (aS.check[i] == WAHR)
+			if (aS.check[i] == true)
 			{
 				aS.check[i] = false;
 				aS.typ = i;
@@ -931,7 +921,6 @@ public class alphaTestScript : MonoBehaviour
 
 	public virtual bool CheckIsInArbeit(int spielID, int slot)
 	{
-		bool WAHR = true;
 
 		GameObject[] gameplays = null;
 		gameplays = GameObject.FindGameObjectsWithTag("Gameplay");
@@ -944,7 +933,7 @@ public class alphaTestScript : MonoBehaviour
 			{
 				// A slot counts as busy if it is still queued (check) or currently worked on
 				// (typ). This prevents buying the same improvement twice for one game.
-				if (aSGS_.check[slot] == WAHR || aSGS_.typ == slot)
+				if (aSGS_.check[slot] == true || aSGS_.typ == slot)
 				{
 					return true;
 				}

@@ -20,7 +20,6 @@ public class ambienceSoundScript : MonoBehaviour
 		
 				public virtual void Update ()
 				{
-							var playOnceInAWhile = true;
 							// One frame in 2500 on average passes this check, so ambience plays
 							// only now and then; the guards run after the roll to keep per-frame
 							// cost low.
@@ -30,9 +29,9 @@ public class ambienceSoundScript : MonoBehaviour
 										// Ambience is never played in the scene named "sceneMain".
 										if (SceneManager.GetActiveScene().name == "sceneMain")
 												return;
-										if (name == "SoundAmbiencePhone" && mS_.telefonDisabled == playOnceInAWhile)
+										if (name == "SoundAmbiencePhone" && mS_.telefonDisabled == true)
 												return;
-										if (name == "SoundAmbienceBird" && mS_.birdDisabled == playOnceInAWhile)
+										if (name == "SoundAmbienceBird" && mS_.birdDisabled == true)
 												return;
 						
 										audioSource.volume = mS_.volumeAmbience;

@@ -70,13 +70,12 @@ public class auftragScript : MonoBehaviour
 
 				public virtual void Update ()
 				{
-							var gotIt = true;
 							if (mS_.menuState > 0)
 										return;
 							// A finished contract is handled here on a later frame; if its room is
 							// gone the object is dropped without fanfare, history or fame.
-							if (menuState == 0 && showGUI == false && fertig == gotIt) {
-										if (IsRoomRemoved() == gotIt) {
+							if (menuState == 0 && showGUI == false && fertig == true) {
+										if (IsRoomRemoved() == true) {
 											Destroy (gameObject);
 										}
 										else {
@@ -94,7 +93,7 @@ public class auftragScript : MonoBehaviour
 													// Automatic runs before this object is destroyed so
 													// the room picks up the next unassigned contract at
 													// once.
-													if (automatic == gotIt)
+													if (automatic == true)
 															Automatic ();
 										string _txt = tS_.text [147] + ": " + tS_.auftragsarbeit [typ];
 										work.tooltip = _txt;

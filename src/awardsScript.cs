@@ -56,7 +56,6 @@ public class awardsScript : MonoBehaviour
 	
 	public virtual void GUI_GameAwards (string button)
 	{
-		var soundBuffer = true;
 				int _val = 0;
 				GameObject _ = null;
 				gameScript gs_ = null;
@@ -90,10 +89,10 @@ public class awardsScript : MonoBehaviour
 				
 				
 				//keine vorstellung
-				if(mS_.madGamesAwards == soundBuffer){
-						if(gs_ && gs_.playerGame == soundBuffer)
+				if(mS_.madGamesAwards == true){
+						if(gs_ && gs_.playerGame == true)
 								mS_.fans = mS_.fans+1000;
-						if(gsg_ && gsg_.playerGame == soundBuffer)
+						if(gsg_ && gsg_.playerGame == true)
 								mS_.fans = mS_.fans+1500;
 						// A missing NPC object for bestStudio, including -1 for a player game,
 						// counts as the player winning best studio.
@@ -101,11 +100,11 @@ public class awardsScript : MonoBehaviour
 										mS_.fans = mS_.fans+3500;
 					 		PlayerPrefs.SetInt("ACH_STUDIO",1);
 					 }
-					 if(gsgame_ && gsgame_.playerGame == soundBuffer){
+					 if(gsgame_ && gsgame_.playerGame == true){
 										mS_.fans = mS_.fans+5000;
 				 				PlayerPrefs.SetInt("ACH_GAME",1);
 					 }
-					 if(gsb_ && gsb_.playerGame == soundBuffer){
+					 if(gsb_ && gsb_.playerGame == true){
 										mS_.fans = mS_.fans-2500;
 					 		PlayerPrefs.SetInt("ACH_WORST",1);
 					 }
@@ -122,21 +121,21 @@ public class awardsScript : MonoBehaviour
 						if(nr>=5){
 								mS_.menuState = 0;
 														
-								if(gs_ && gs_.playerGame == soundBuffer)
+								if(gs_ && gs_.playerGame == true)
 										mS_.fans = mS_.fans+1000;
-								if(gsg_ && gsg_.playerGame == soundBuffer)
+								if(gsg_ && gsg_.playerGame == true)
 										mS_.fans = mS_.fans+1500;
 								if(!ns_){
 												mS_.fans = mS_.fans+3500;
 							 		PlayerPrefs.SetInt("ACH_STUDIO",1);
 							 }
-							 if(gsgame_ && gsgame_.playerGame == soundBuffer){
+							 if(gsgame_ && gsgame_.playerGame == true){
 												mS_.fans = mS_.fans+5000;
 					 				PlayerPrefs.SetInt("ACH_GAME",1);
 
 							 }
 							 if(gsb_){
-													if(gsb_.playerGame == soundBuffer){
+													if(gsb_.playerGame == true){
 															mS_.fans = mS_.fans-2500;
 						 									PlayerPrefs.SetInt("ACH_WORST",1);
 							 						
@@ -157,7 +156,7 @@ public class awardsScript : MonoBehaviour
 				// winner exists.
 				if(gs_ && nr>0){
 						((Text)GUI_GameAwards_Objects[0].GetComponent(typeof(Text))).text = gs_.gameName;
-						if(gs_.playerGame==soundBuffer)
+						if(gs_.playerGame==true)
 								((Text)GUI_GameAwards_Objects[1].GetComponent(typeof(Text))).text = "+1000 "+tS_.text[37];
 				   	}
 				else if(nr<=0)
@@ -168,7 +167,7 @@ public class awardsScript : MonoBehaviour
 				((Text)GUI_GameAwards_Objects[3].GetComponent(typeof(Text))).text = string.Empty;
 				if(gsg_ && nr>1){
 						((Text)GUI_GameAwards_Objects[2].GetComponent(typeof(Text))).text = gsg_.gameName;
-						if(gsg_.playerGame==soundBuffer)
+						if(gsg_.playerGame==true)
 								((Text)GUI_GameAwards_Objects[3].GetComponent(typeof(Text))).text = "+1500 "+tS_.text[37];
 				   	}
 				else if(nr<=1)
@@ -198,7 +197,7 @@ public class awardsScript : MonoBehaviour
 				((Text)GUI_GameAwards_Objects[7].GetComponent(typeof(Text))).text = string.Empty;
 				if(gsgame_ && nr>3){
 						((Text)GUI_GameAwards_Objects[6].GetComponent(typeof(Text))).text = gsgame_.gameName;
-						if(gsgame_.playerGame==soundBuffer)
+						if(gsgame_.playerGame==true)
 								((Text)GUI_GameAwards_Objects[7].GetComponent(typeof(Text))).text = "+5000 "+tS_.text[37];
 			   		}
 				else if(nr<=3)
@@ -212,7 +211,7 @@ public class awardsScript : MonoBehaviour
 				((Text)GUI_GameAwards_Objects[10].GetComponent(typeof(Text))).text = string.Empty;
 				if(gsb_ && nr>4){
 						((Text)GUI_GameAwards_Objects[9].GetComponent(typeof(Text))).text = gsb_.gameName;
-				   		if(gsb_.playerGame==soundBuffer)
+				   		if(gsb_.playerGame==true)
 								((Text)GUI_GameAwards_Objects[10].GetComponent(typeof(Text))).text = "-2500 "+tS_.text[37];
 			   		}
 				else if(nr<=4)
@@ -248,7 +247,6 @@ public class awardsScript : MonoBehaviour
 	
 	public virtual void CheckGameAwards ()
 	{
-				bool soundBuffer = true;
 				if(!mS_)
 							return;
 		
@@ -258,7 +256,7 @@ public class awardsScript : MonoBehaviour
 						FindBestGames();
 						timer = 0;
 						nr = 0;
-						if(mS_.madGamesAwards == soundBuffer)
+						if(mS_.madGamesAwards == true)
 							mS_.PlaySound("SoundFanfare");
 				}
 	}
@@ -269,7 +267,6 @@ public class awardsScript : MonoBehaviour
 	
 	public virtual void FindBestGames ()
 	{
-				var gotIt = true;
 				bestStudio = -1;
 				bestSound = -1;
 				bestGrafik = -1;
@@ -287,7 +284,7 @@ public class awardsScript : MonoBehaviour
 		
 				foreach (GameObject go in games) {
 						gameScript gS_ = (gameScript)go.GetComponent (typeof(gameScript));
-						if (gS_.jahr == mS_.jahr && gS_.veroeffentlicht == gotIt) {
+						if (gS_.jahr == mS_.jahr && gS_.veroeffentlicht == true) {
 								// Only released games of the current year that are neither bundles
 								// nor budget games and have a positive total rating compete.
 								if (!gS_.bundle && !gS_.budgetGame && gS_.wertungGesamt > 0) {

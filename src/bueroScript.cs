@@ -49,7 +49,6 @@ public class bueroScript: MonoBehaviour {
 	/// active filter (0 rating, 1 publisher share, 2 main genre, 3 dev cost).
 	/// </summary>
 	public void GUI_PublishingAngebote_Liste_Init () {
-		bool showGames = true;
 		mS_.sS_.RemoveAllChilds (GUI_PublishingAngebote_Liste_Objects[0]);
 
 		// The key values are collected and sorted first; the second pass below then appends every
@@ -58,7 +57,7 @@ public class bueroScript: MonoBehaviour {
 		List<double> arr = new List<double>();
 		foreach (GameObject nGame in games) {
 			gameScript nGameS = nGame.GetComponent<gameScript>();
-			if (!nGameS.playerGame && !nGameS.veroeffentlicht && nGameS.fertig == showGames && !nGameS.warteAufAbschluss) {
+			if (!nGameS.playerGame && !nGameS.veroeffentlicht && nGameS.fertig == true && !nGameS.warteAufAbschluss) {
 				switch (filterPubAngebot) {
 					case 0:	arr.Add(nGameS.wertungGesamt);		break;
 					case 1:	arr.Add(nGameS.publisherAnteil);		break;
@@ -79,7 +78,7 @@ public class bueroScript: MonoBehaviour {
 			if (lastVal != val) {
 				foreach (GameObject game2 in games) {
 					gameScript gS2 = game2.GetComponent<gameScript>();
-					if (!gS2.playerGame && !gS2.veroeffentlicht && gS2.fertig == showGames && !gS2.warteAufAbschluss) {
+					if (!gS2.playerGame && !gS2.veroeffentlicht && gS2.fertig == true && !gS2.warteAufAbschluss) {
 						switch (filterPubAngebot) {
 							case 0:	if (gS2.wertungGesamt == val)	offers.Add(gS2);		break;
 							case 1:	if (gS2.publisherAnteil == val)	offers.Add(gS2);		break;
@@ -196,7 +195,6 @@ public class bueroScript: MonoBehaviour {
 	/// The shares button is enabled only while at least one NPC company still has shares to sell.
 	/// </summary>
 	public void GUI_Bankkrott (string button) {
-		bool showNpc = true;
 		bool show = false;
 		GameObject[] npcs = GameObject.FindGameObjectsWithTag("NPC");
 		foreach (GameObject nNpc in npcs) {
@@ -207,7 +205,7 @@ public class bueroScript: MonoBehaviour {
 			}
 		}
 
-		if (show == showNpc)		GUI_Bankkrott_Objects[0].GetComponent<Button>().interactable = true;
+		if (show == true)		GUI_Bankkrott_Objects[0].GetComponent<Button>().interactable = true;
 		else						GUI_Bankkrott_Objects[0].GetComponent<Button>().interactable = false;
 
 		switch(button) {
@@ -303,7 +301,6 @@ public class bueroScript: MonoBehaviour {
 	/// order.
 	/// </summary>
 	public void GUI_EngineShowSpiele_Init () {
-		bool show = true;
 		List<int> arr = null;
 		GameObject[] games = null;
 		gameScript gS = null;
@@ -316,7 +313,7 @@ public class bueroScript: MonoBehaviour {
 		games = GameObject.FindGameObjectsWithTag("Game");
 		foreach (GameObject nGame in games) {
 			gS = nGame.GetComponent<gameScript>();
-			if (gS.veroeffentlicht == show && gS.engine == selectedEngineScript.ID)	arr.Add(gS.jahr);
+			if (gS.veroeffentlicht == true && gS.engine == selectedEngineScript.ID)	arr.Add(gS.jahr);
 		}
 		arr.Sort();
 		arr.Reverse();
@@ -327,7 +324,7 @@ public class bueroScript: MonoBehaviour {
 			if (lastVal != val) {
 				foreach (GameObject nGame2 in games) {
 					gameScript gS2 = nGame2.GetComponent<gameScript>();
-					if (gS2.engine == selectedEngineScript.ID && gS2.veroeffentlicht == show && gS2.jahr == val) {
+					if (gS2.engine == selectedEngineScript.ID && gS2.veroeffentlicht == true && gS2.jahr == val) {
 						nr += 1;
 
 						GameObject go = Instantiate(mS_.prefabsGUI[6]);
@@ -340,14 +337,14 @@ public class bueroScript: MonoBehaviour {
 						scr.objects[2].GetComponent<Text>().text = mS_.GetMoney(gS2.verkauftInsgesamt);
 						// Player games are shown in blue. Badges that do not apply are destroyed
 						// instead of hidden, so the objects slots for them are empty afterwards.
-						if(gS2.playerGame == show) scr.objects[1].GetComponent<Text>().color = Color.blue;
-						if(gS2.npcID != -1 && gS2.playerGame == show)	scr.objects[3].SetActive(true);
+						if(gS2.playerGame == true) scr.objects[1].GetComponent<Text>().color = Color.blue;
+						if(gS2.npcID != -1 && gS2.playerGame == true)	scr.objects[3].SetActive(true);
 						else											Object.Destroy(scr.objects[3]);
-						if(gS2.budgetGame == show)						scr.objects[5].SetActive(true);
+						if(gS2.budgetGame == true)						scr.objects[5].SetActive(true);
 						else											Object.Destroy(scr.objects[5]);
-						if(gS2.bundle == show)							scr.objects[4].SetActive(true);
+						if(gS2.bundle == true)							scr.objects[4].SetActive(true);
 						else											Object.Destroy(scr.objects[4]);
-						if(gS2.mmoAddon == show)						scr.objects[6].SetActive(true);
+						if(gS2.mmoAddon == true)						scr.objects[6].SetActive(true);
 						else											Object.Destroy(scr.objects[6]);
 					}
 				}
@@ -377,7 +374,6 @@ public class bueroScript: MonoBehaviour {
 	/// appear grouped by type, each group with its own type icon.
 	/// </summary>
 	public void GUI_Engine_Features_Init () {
-		bool show = true;
 		mS_.sS_.RemoveAllChilds (GUI_Engine_Features_Objects[9]);
 
 		engineScript eS = selectedEngineScript;
@@ -393,7 +389,7 @@ public class bueroScript: MonoBehaviour {
 		//global features
 		int i = 0;
 		for (i=0;i<mS_.anzFeatures;i++) {
-			if (mS_.features_typ[i] == 0 && eS.features[i] == show) {
+			if (mS_.features_typ[i] == 0 && eS.features[i] == true) {
 				go = Instantiate(mS_.prefabsGUI[23]);
 				go.transform.SetParent(GUI_Engine_Features_Objects[9].transform, false);
 				go.transform.FindChild("Image").GetComponent<Image>().sprite = mS_.spriteFeatures[i];
@@ -408,7 +404,7 @@ public class bueroScript: MonoBehaviour {
 		//gameplay features
 		i = 0;
 		for (i=0;i<mS_.anzFeatures;i++) {
-			if (mS_.features_typ[i] == 1 && eS.features[i] == show) {
+			if (mS_.features_typ[i] == 1 && eS.features[i] == true) {
 				go = Instantiate(mS_.prefabsGUI[23]);
 				go.transform.SetParent(GUI_Engine_Features_Objects[9].transform, false);
 				go.transform.FindChild("Image").GetComponent<Image>().sprite = mS_.spriteFeatures[i];
@@ -423,7 +419,7 @@ public class bueroScript: MonoBehaviour {
 		//design features
 		i = 0;
 		for (i=0;i<mS_.anzFeatures;i++) {
-			if (mS_.features_typ[i] == 2 && eS.features[i] == show) {
+			if (mS_.features_typ[i] == 2 && eS.features[i] == true) {
 				go = Instantiate(mS_.prefabsGUI[23]);
 				go.transform.SetParent(GUI_Engine_Features_Objects[9].transform, false);
 				go.transform.FindChild("Image").GetComponent<Image>().sprite = mS_.spriteFeatures[i];
@@ -437,7 +433,6 @@ public class bueroScript: MonoBehaviour {
 	}
 
 	public void GUI_Engine_Features (string button) {
-		bool show = true;
 		engineScript eS = selectedEngineScript;
 
 		switch(button) {
@@ -509,7 +504,7 @@ public class bueroScript: MonoBehaviour {
 
 		// The typed name is saved back only for the player's own engine, and only in the
 		// statistics view (state 81).
-		if (eS.eigenproduktion == show && mS_.menuState == 81) {
+		if (eS.eigenproduktion == true && mS_.menuState == 81) {
 			eS.engineName = GUI_Engine_Features_Objects[14].GetComponent<InputField>().text;
 		}
 
@@ -584,7 +579,6 @@ public class bueroScript: MonoBehaviour {
 	/// group-by-value pass as the publishing list.
 	/// </summary>
 	public void GUI_Engine_kaufen_Init () {
-		bool show = true;
 		mS_.sS_.RemoveAllChilds (GUI_Engine_kaufen_Objects[0]);
 
 		List<engineScript> arr = new List<engineScript>();
@@ -642,7 +636,7 @@ public class bueroScript: MonoBehaviour {
 			go.transform.FindChild("Text_Gewinn_Num").GetComponent<Text>().text = eS.lizenzabgaben + " %";
 			go.transform.FindChild("Text_Features_Num").GetComponent<Text>().text = eS.AmountFeatures().ToString();
 			go.transform.FindChild("Text_Genre").GetComponent<Text>().text = tS_.genres[eS.genre];
-			if (eS.eigenproduktion == show)		go.transform.FindChild("Image_Eigenentwicklung").gameObject.SetActive(true);
+			if (eS.eigenproduktion == true)		go.transform.FindChild("Image_Eigenentwicklung").gameObject.SetActive(true);
 		}
 		StartCoroutine (mS_.NoEntry(GUI_Engine_kaufen_Objects[0]));
 	}
@@ -900,7 +894,6 @@ public class bueroScript: MonoBehaviour {
 	public int selectedKopierschutz = -1;
 	public GameObject[] GUI_Kopierschutz_erwerben_Objects;
 	public void GUI_Kopierschutz_erwerben_Init () {
-		bool show = true;
 		int i = 0;
 		mS_.sS_.RemoveAllChilds (GUI_Kopierschutz_erwerben_Objects[0]);
 
@@ -909,7 +902,7 @@ public class bueroScript: MonoBehaviour {
 		for (i = 19; i >= 0; i--) {
 			if (tS_.kopierschutz[i].Length > 0 && mS_.kopierschutz[i] <= 0	&& mS_.kopierschutz_exist[i] >= 1) {
 				// With the hide toggle on, only protections with strength above 1 are listed.
-				if (!hideVeraltetenKopierschutz || hideVeraltetenKopierschutz == show && mS_.kopierschutz_leistung[i] > 1) {
+				if (!hideVeraltetenKopierschutz || hideVeraltetenKopierschutz == true && mS_.kopierschutz_leistung[i] > 1) {
 					GameObject go = Instantiate(mS_.prefabsGUI[25]);
 					go.transform.SetParent(GUI_Kopierschutz_erwerben_Objects[0].transform, false);
 					itemCopyProtect scr = go.GetComponent<itemCopyProtect>();
@@ -1137,7 +1130,6 @@ public class bueroScript: MonoBehaviour {
 
 	public GameObject[] GUI_Auftragsspiel_Fertig_Objects;
 	public void GUI_Auftragsspiel_Fertig (string button) {
-		bool show = true;
 		bool c1 = false;
 		int geh = 0;
 		if (mS_.gmS_.selGameS_) {
@@ -1147,7 +1139,7 @@ public class bueroScript: MonoBehaviour {
 			// rating reached the required value.
 			if (gS.auftrag_wochen >= 0 && gS.wertungGesamt >= gS.auftrag_bewertung)		c1 = true;
 			GUI_Auftragsspiel_Fertig_Objects[0].GetComponent<Text>().text = gS.gameName;
-			if (c1 == show)		GUI_Auftragsspiel_Fertig_Objects[1].GetComponent<Text>().text = tS_.text[630];
+			if (c1 == true)		GUI_Auftragsspiel_Fertig_Objects[1].GetComponent<Text>().text = tS_.text[630];
 			else				GUI_Auftragsspiel_Fertig_Objects[1].GetComponent<Text>().text = tS_.text[631];
 
 			GUI_Auftragsspiel_Fertig_Objects[2].GetComponent<Text>().text = gS.auftrag_wochen + " "+ tS_.text[228];
@@ -1178,7 +1170,7 @@ public class bueroScript: MonoBehaviour {
 
 				// Success raises contract fame by 3, capped at 100. Failure lowers it by 1.5,
 				// floored at 0.
-				if (c1 == show) {
+				if (c1 == true) {
 					PlayerPrefs.SetInt("ACH_ASPIEL", 1);
 					mS_.auftragsFame += 3;
 					if (mS_.auftragsFame > 100) 	mS_.auftragsFame = 100;
@@ -1264,7 +1256,6 @@ public class bueroScript: MonoBehaviour {
 
 	public GameObject[] GUI_BudgetGame_Objects;
 	public void GUI_BudgetGame_Init () {
-		bool show = true;
 		mS_.sS_.RemoveAllChilds (GUI_BudgetGame_Objects[0]);
 
 		GameObject[] games = null;
@@ -1273,8 +1264,8 @@ public class bueroScript: MonoBehaviour {
 			gameScript gS = nGame.GetComponent<gameScript>();
 			// A budget re-release needs a player game, typ 0, released and out of sale, and not
 			// already a budget game, bundle or MMO addon.
-			if (gS.typ == 0 && gS.playerGame == show && gS.veroeffentlicht == show &&
-				gS.verkaufEnde == show && !gS.budgetGame && !gS.budgetGameExist && !gS.bundle && !gS.mmoAddon) {
+			if (gS.typ == 0 && gS.playerGame == true && gS.veroeffentlicht == true &&
+				gS.verkaufEnde == true && !gS.budgetGame && !gS.budgetGameExist && !gS.bundle && !gS.mmoAddon) {
 
 				GameObject go = Instantiate(mS_.prefabsGUI[41]);
 				itemBudget ibScr = go.GetComponent<itemBudget>();
@@ -1420,7 +1411,6 @@ public class bueroScript: MonoBehaviour {
 
 	public GameObject[] GUI_Bundle_SelectGame_Objects;
 	public void GUI_Bundle_SelectGame_Init () {
-		bool show = true;
 
 		mS_.sS_.RemoveAllChilds (GUI_Bundle_SelectGame_Objects[0]);
 
@@ -1437,7 +1427,7 @@ public class bueroScript: MonoBehaviour {
 			gameScript gS = nGame.GetComponent<gameScript>();
 			// Only the player's budget games that are out of sale and not MMO addons can go into a
 			// bundle; games already in other slots are left out.
-			if (gS.playerGame == show && gS.verkaufEnde == show && gS.budgetGame == show && !gS.mmoAddon) {
+			if (gS.playerGame == true && gS.verkaufEnde == true && gS.budgetGame == true && !gS.mmoAddon) {
 				if (ig1 != gS.ID && ig2 != gS.ID && ig3 != gS.ID && ig4 != gS.ID && ig5 != gS.ID) {
 					GameObject go = Instantiate(mS_.prefabsGUI[42]);
 					itemBundle ibScr = go.GetComponent<itemBundle>();

@@ -127,7 +127,6 @@ public class buildObjectScript : MonoBehaviour
 
     public virtual void CreateButton(int i)
     {
-        bool flag0 = true;
         objectScript objectScript = (objectScript)prefabObject[i].GetComponent(typeof(objectScript));
         GameObject gameObject = (GameObject)Instantiate(mS_.prefabsGUI[58]);
         gameObject.transform.SetParent(GUI_BuildObjects_Items_Objects[0].transform, false);
@@ -242,7 +241,7 @@ public class buildObjectScript : MonoBehaviour
             ((Text)((Component)gameObject.transform.FindChild("Text_Stars_Num")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("x", objectScript.quality.ToString());
             // The comparison with flag0, which is always true, is the same as testing the returned
             // bool directly.
-            if (IsTheAreChefSchreibtisch() == flag0)
+            if (IsTheAreChefSchreibtisch() == true)
             {
                 ((Component)gameObject.transform.FindChild("Image_Lock_Black")).gameObject.SetActive(true);
                 ((Component)gameObject.transform.FindChild("Image_Lock")).gameObject.SetActive(true);
@@ -822,7 +821,6 @@ public class buildObjectScript : MonoBehaviour
     public virtual IEnumerator PlaceObject(bool verschieben)
     {
         int roomID = default;
-        bool pp = true;
         // Clicks over UI or over a hovered element are ignored, so a button press does not place
         // an object underneath it.
         if (EventSystem.IsPointerOverGameObject())
@@ -851,7 +849,7 @@ public class buildObjectScript : MonoBehaviour
             bool onWall = true;
             // For wall-only objects, placement is valid only on cells where mapArray holds 1.
             // Other objects always count as on a wall.
-            if (oS_.onlyOnWall == pp)
+            if (oS_.onlyOnWall == true)
             {
                 if (mS_.mapArray[(int)pos.x, (int)pos.y] == 1)
                 {
@@ -866,7 +864,7 @@ public class buildObjectScript : MonoBehaviour
             {
                 cameraOutline_ = GameObject.Find("CameraOutline");
             }
-            if (!ocS_.cantPlace && onWall == pp)
+            if (!ocS_.cantPlace && onWall == true)
             {
                 SetLayer_ObjectGFX(myObject);
                 SetRed(false);
@@ -910,7 +908,7 @@ public class buildObjectScript : MonoBehaviour
             // A wall object on a wall cell takes the wall's angle plus 90 degrees, and this
             // overrides any manual rotation made this frame. The positions must match exactly as
             // floats.
-            if (oS_.onlyOnWall == pp && onWall == pp)
+            if (oS_.onlyOnWall == true && onWall == true)
             {
                 GameObject[] array = null;
                 array = GameObject.FindGameObjectsWithTag("Wall");
@@ -934,7 +932,7 @@ public class buildObjectScript : MonoBehaviour
             }
             // Placement only goes ahead on mouse release with a valid spot, mouse input enabled
             // and a live preview.
-            if (!Input.GetMouseButtonUp(0) || ocS_.cantPlace || mS_.mouseOff || onWall != pp || !myObject)
+            if (!Input.GetMouseButtonUp(0) || ocS_.cantPlace || mS_.mouseOff || onWall != true || !myObject)
             {
                 yield break;
             }
@@ -946,7 +944,7 @@ public class buildObjectScript : MonoBehaviour
             {
                 // Moving an existing object never needs money, so the money check is bypassed when
                 // verschieben is true.
-                if (CheckMoney() == pp || verschieben == pp)
+                if (CheckMoney() == true || verschieben == true)
                 {
                     mS_.PlaySound("SoundBuild");
                     SetRed(false);
@@ -962,7 +960,7 @@ public class buildObjectScript : MonoBehaviour
                     oS_.SetObjectAtLoading((int)pos.x, (int)pos.y, myObject.transform.eulerAngles.y, roomID);
                     SetLayer_ObjectGFXFalse(myObject);
                     Destroy(myObject_Fail);
-                    if (verschieben == pp)
+                    if (verschieben == true)
                     {
                         mS_.menuState = 0;
                         mS_.sS_.RemoveAllChilds(GUI_BuildObjects_Items_Objects[0]);

@@ -180,7 +180,6 @@ public class buildRoomScript : MonoBehaviour
 	/// </summary>
 	public virtual void GUI_BuildRoom_Resize (string button)
 	{
-		bool jA = true;
 		mS_.boS_.SetRed (true);
 		SelectWallSize ();
 		CreateWallShow ();
@@ -215,7 +214,7 @@ public class buildRoomScript : MonoBehaviour
 					if (ocS_) {
 						// Objects that collide with the new walls or end up outside the room are
 						// moved far off the map.
-						if (ocS_.collideRoomResize == jA || ocS_.notInRoomResize == jA) {
+						if (ocS_.collideRoomResize == true || ocS_.notInRoomResize == true) {
 							gos [i].transform.position = new Vector3 (9999, 9999, 9999);
 						}
 					}
@@ -439,7 +438,6 @@ public class buildRoomScript : MonoBehaviour
 	/// </summary>
 	public virtual void GUI_SelectRoom (string button)
 	{
-		bool on = true;
 		// Counts rooms per type, so every room typ must be below 30.
 		int[] roomPlace = new int[30];
 		foreach (roomScript ua in mS_.lS_.scriptRooms) {
@@ -470,7 +468,7 @@ public class buildRoomScript : MonoBehaviour
 		if (!mS_.tutorialDeaktivieren) {
 			((Toggle)GUI_SelectRoom_Objects [64].GetComponent (typeof(Toggle))).isOn = false;
 		}
-		if (((Toggle)GUI_SelectRoom_Objects [64].GetComponent (typeof(Toggle))).isOn == on) {
+		if (((Toggle)GUI_SelectRoom_Objects [64].GetComponent (typeof(Toggle))).isOn == true) {
 			((Button)GUI_SelectRoom_Objects [67].GetComponent (typeof(Button))).interactable = true;
 			((Button)GUI_SelectRoom_Objects [68].GetComponent (typeof(Button))).interactable = true;
 		} else {
@@ -781,11 +779,10 @@ public class buildRoomScript : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator SelectDoor ()
 	{
-		bool tr = true;
 		if (EventSystem.IsPointerOverGameObject ()) {
 			yield break;
 		}
-		if (mS_.mouseOff == tr) {
+		if (mS_.mouseOff == true) {
 			yield break;
 		}
 		if ((mS_.menuState != 223) && (mS_.menuState != 224) && (mS_.menuState != 290)) {
@@ -838,7 +835,7 @@ public class buildRoomScript : MonoBehaviour
 					// Resizes were charged in GUI_BuildRoom_Resize.
 					if (mS_.menuState == 223) {
 						mS_.AddMoney (5, GetBuildCosts (myRoomScript.typ));
-						if (((Toggle)GUI_SelectRoom_Objects [64].GetComponent (typeof(Toggle))).isOn == tr) {
+						if (((Toggle)GUI_SelectRoom_Objects [64].GetComponent (typeof(Toggle))).isOn == true) {
 							myRoomScript.CreateGrundausstattung ();
 						}
 					}

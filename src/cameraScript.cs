@@ -26,10 +26,9 @@ public class cameraScript : MonoBehaviour {
 		SetCameraLimits();
 	}
 	public virtual void  ControllCamera (){
-		bool go = true ;
 		float to = 0f;
 		float perY = 0f;
-		if (moveToBool == go){
+		if (moveToBool == true){
 			// The glide ends once it is within one unit of the target on the ground plane, but
 			// this frame still lerps.
 			if (Vector2.Distance(new Vector2(transform.position.x, transform.position.z), new Vector2(moveTo.x, moveTo.z)) < 1) {
@@ -49,19 +48,19 @@ public class cameraScript : MonoBehaviour {
 			if (mS_.menuState == 0 || mS_.menuState == 23 || mS_.menuState == 182 || mS_.menuState == 222 || mS_.menuState == 223 || mS_.menuState == 224 || mS_.menuState == 225 || mS_.menuState == 226 || mS_.menuState == 227 || mS_.menuState == 289 || mS_.menuState == 290 || mS_.menuState == 319 || mS_.menuState == 320 || mS_.menuState == 331) {
 				// Edge scrolling needs the pointer on the exact border pixel, and only in
 				// fullscreen.
-				if (Input.GetKey("a") || Input.GetKey("left") || Input.mousePosition.x == 0 && mS_.fullscreen == go) {
+				if (Input.GetKey("a") || Input.GetKey("left") || Input.mousePosition.x == 0 && mS_.fullscreen == true) {
 					cameraRight += Time.deltaTime * 20 * mS_.scrollSpeed;
 					to = 1f;
 				}
-				if (Input.GetKey("d") || Input.GetKey("right") || Input.mousePosition.x == Screen.width - 1 && mS_.fullscreen == go) {
+				if (Input.GetKey("d") || Input.GetKey("right") || Input.mousePosition.x == Screen.width - 1 && mS_.fullscreen == true) {
 					cameraRight -= Time.deltaTime * 20 * mS_.scrollSpeed;
 					to = 1f;
 				}
-				if (Input.GetKey("w") || Input.GetKey("up") || Input.mousePosition.y == Screen.height - 1 && mS_.fullscreen == go) {
+				if (Input.GetKey("w") || Input.GetKey("up") || Input.mousePosition.y == Screen.height - 1 && mS_.fullscreen == true) {
 					cameraUp -= Time.deltaTime * 20 * mS_.scrollSpeed;
 					perY = 1f;
 				}
-				if (Input.GetKey("s") || Input.GetKey("down") || Input.mousePosition.y == 0 && mS_.fullscreen == go) {
+				if (Input.GetKey("s") || Input.GetKey("down") || Input.mousePosition.y == 0 && mS_.fullscreen == true) {
 					cameraUp += Time.deltaTime * 20 * mS_.scrollSpeed;
 					perY = 1f;
 				}
@@ -107,11 +106,11 @@ public class cameraScript : MonoBehaviour {
 			if (!(cameraRight >= -50.0f)) cameraRight = -50.0f;
 			// Without key input the velocity decays by 8% per frame, giving a glide out instead of
 			// a hard stop.
-			if (!(to != 0f) == go) cameraRight *= 0.92f;
+			if (!(to != 0f) == true) cameraRight *= 0.92f;
 			camera_.transform.Translate(-(Vector3.right) * Time.deltaTime * cameraRight * 1);
 			if (!(cameraUp <= 50.0f)) cameraUp = 50.0f;
 			if (!(cameraUp >= -50.0f)) cameraUp = -50.0f;
-			if (!(perY != 0f) == go) cameraUp *= 0.92f;
+			if (!(perY != 0f) == true) cameraUp *= 0.92f;
 			camera_.transform.Translate(-(Vector3.up) * Time.deltaTime * cameraUp * 1);
 			Limits();
 			// Stored every frame so the first drag frame measures from the last pointer position.

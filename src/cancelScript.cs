@@ -35,8 +35,6 @@ public class cancelScript : MonoBehaviour {
 
 	public virtual void Update() {
 
-		//handy activator
-		var activate = true;
 		// Unity's overloaded bool check also treats a destroyed controller as missing, so the
 		// lookup is retried every frame until "Main" exists.
 		if(!mS_)//validating GameObject referenced is vacant or not alive anymore
@@ -49,8 +47,8 @@ public class cancelScript : MonoBehaviour {
 		if (!buttonToInvoke) return;
 
 		//back key pressed + the parent panel is interactable
-		if (mS_.ifS_.key_back == activate
-			&& canvasGroup.interactable==activate)
+		if (mS_.ifS_.key_back == true
+			&& canvasGroup.interactable==true)
 		{
 			// Clearing the flag first consumes the back press, so one press fires Action once and
 			// is not seen again next frame.

@@ -157,7 +157,6 @@ public class characterScript : MonoBehaviour {
 	/// grabbing, falling, desk search and KI.
 	/// </summary>
 	public virtual void Update() {
-		bool nn = true;
 		
 		// verlangte Raumqualität anpassen
 		CheckIsWantObject();
@@ -169,7 +168,7 @@ public class characterScript : MonoBehaviour {
 		// gameSpeed 3 progress therefore grows three times as fast, and gameSpeed 0 stops both.
 		for (i=0; i<mS_.gameSpeed; i++) {
 			// work
-				if ((want_beduerfniss < ausdauer+mS_.roomQualitaet) && !grabbed && mS_.menuState == 0 && isOnWork == nn && roomID > 0 && rS_ && arbeitsplatzID >= 0 && oS_ && krank <= 0 && !rS_.pause) {
+				if ((want_beduerfniss < ausdauer+mS_.roomQualitaet) && !grabbed && mS_.menuState == 0 && isOnWork == true && roomID > 0 && rS_ && arbeitsplatzID >= 0 && oS_ && krank <= 0 && !rS_.pause) {
 					
 					
 					// Every WorkOn* is called, but each returns at once unless the room has its
@@ -221,7 +220,7 @@ public class characterScript : MonoBehaviour {
 		
 		// The connection line is rebuilt every frame, so the old one is always destroyed first.
 		if (myLine != null) Vectrosity.VectorLine.Destroy(ref myLine);
-		if (showGrabGUI == nn) {
+		if (showGrabGUI == true) {
 			if (rS_) {
 				// No line is drawn when the character is within 60 px of its room's screen point.
 				if (Vector2.Distance(rS_.screenPos, screenPos) <= 60) {}
@@ -253,7 +252,7 @@ public class characterScript : MonoBehaviour {
 			if (transform.position.y > 9000) transform.position = orgPosition;
 
 			
-			if (grabbed == nn) {
+			if (grabbed == true) {
 				// A held character follows the mouse at depth 10 and is drawn at 0.9 scale while
 				// held.
 				Vector3 mouseV3 = cameraObject_.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10));
@@ -304,33 +303,32 @@ public class characterScript : MonoBehaviour {
 	/// amenity. Time spent on a break, or walking to one, does not count.
 	/// </summary>
 	public virtual void Update_Beduerfnisse() {
-		bool b = true;
 		if (mS_.menuState != 0) return;
 		if (!pfS_) return;
 		if (!pfS_.animator) return;
 		if (!pfS_.pathComplete) return;
 		if (!pfS_.animator.GetBool("Sit")) return;
-		if (pfS_.animator.GetBool("WC") == b) return;
+		if (pfS_.animator.GetBool("WC") == true) return;
 		if (pfS_.targetString == "WC") return;
-		if (pfS_.animator.GetBool("Music") == b) return;
+		if (pfS_.animator.GetBool("Music") == true) return;
 		if (pfS_.targetString == "Music") return;
-		if (pfS_.animator.GetBool("Arcade") == b) return;
+		if (pfS_.animator.GetBool("Arcade") == true) return;
 		if (pfS_.targetString == "Arcade") return;
-		if (pfS_.animator.GetBool("Drink") == b) return;
+		if (pfS_.animator.GetBool("Drink") == true) return;
 		if (pfS_.targetString == "Drink") return;
-		if (pfS_.animator.GetBool("Schrank_High") == b) return;
+		if (pfS_.animator.GetBool("Schrank_High") == true) return;
 		if (pfS_.targetString == "Schrank_High") return;
-		if (pfS_.animator.GetBool("Schrank_Low") == b) return;
+		if (pfS_.animator.GetBool("Schrank_Low") == true) return;
 		if (pfS_.targetString == "Schrank_Low") return;
-		if (pfS_.animator.GetBool("Sessel") == b) return;
+		if (pfS_.animator.GetBool("Sessel") == true) return;
 		if (pfS_.targetString == "Sessel") return;
-		if (pfS_.animator.GetBool("Snack") == b) return;
+		if (pfS_.animator.GetBool("Snack") == true) return;
 		if (pfS_.targetString == "Snack") return;
-		if (pfS_.animator.GetBool("Trash") == b) return;
+		if (pfS_.animator.GetBool("Trash") == true) return;
 		if (pfS_.targetString == "Trash") return;
-		if (pfS_.animator.GetBool("Desk") == b) return;
+		if (pfS_.animator.GetBool("Desk") == true) return;
 		if (pfS_.targetString == "Desk") return;
-		if (pfS_.animator.GetBool("Kopierer") == b) return;
+		if (pfS_.animator.GetBool("Kopierer") == true) return;
 		if (pfS_.targetString == "Kopierer") return;
 		
 		// Counted in seconds. Ausdauer 10 with roomQualitaet 0 gives a break after about 10
@@ -361,13 +359,12 @@ public class characterScript : MonoBehaviour {
 	/// characters held at once, and with more than one held, a held character shows nothing.
 	/// </summary>
 	public virtual void GUI_Grab(int anzGrabbed) {
-		bool by = true;
 		if (!mS_) mS_ = GameObject.Find("Main").GetComponent(typeof(mainScript)) as mainScript;
 		if (!tS_) tS_ = GameObject.Find("Main").GetComponent(typeof(textScript)) as textScript;
 		
 		if (anzGrabbed > 1 && grabbed) return;
 		
-		if (grabbed == by && anzGrabbed == 1 || showGrabGUI == by && anzGrabbed == 1) {
+		if (grabbed == true && anzGrabbed == 1 || showGrabGUI == true && anzGrabbed == 1) {
 			showInfoTimer += Time.deltaTime;
 			if (mS_.menuState == 0 || mS_.menuState == 23) {
 				if (!mS_.ifS_.invisInterface) {
@@ -460,9 +457,8 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void UpdateSprechblase() {
-		bool c = true;
 		// When the speech-bubble setting is true, no bubbles are created.
-		if (mS_.mitarbeiterSprechblasen == c) return;
+		if (mS_.mitarbeiterSprechblasen == true) return;
 		
 		// new Sprechblase instantiieren
 		if (UnityEngine.Random.Range(0,50) == 1) {
@@ -813,14 +809,13 @@ public class characterScript : MonoBehaviour {
 	/// 10 s per unit. Complaints or unhappiness halve that rate.
 	/// </summary>
 	public virtual System.Collections.IEnumerator WorkOnGame() {
-		bool b = true;
 		if (rS_.workID == -1) yield break;
 		if (!rS_.gS_) yield break;
-		if (rS_.gS_.fertig == b) yield break;
+		if (rS_.gS_.fertig == true) yield break;
 		
 		float f = 3+(speed/30);
 		f = GetKoordinieren_Speed(f);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == b) f *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) f *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*f*3;
 		
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -898,14 +893,13 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void WorkOnGameplayVerbessern() {
-		bool c = true;
 		if (rS_.gameplayID == -1) return;
 		if (!rS_.gameplayS_) return;
 		if (!rS_.gameplayS_.gameS_) return;
 		
 		float a = 3+(speed/30);
 		a = GetKoordinieren_Speed(a);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == c) a *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) a *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*a*3;
 		
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -931,14 +925,13 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void WorkOnSound() {
-		bool c = true;
 		if (rS_.soundID == -1) return;
 		if (!rS_.soundS_) return;
 		if (!rS_.soundS_.gameS_) return;
 		
 		float a = 3+(speed/30);
 		a = GetKoordinieren_Speed(a);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == c) a *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) a *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*a*3;
 		
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -961,14 +954,13 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void WorkOnGrafik() {
-		bool c = true;
 		if (rS_.grafikID == -1) return;
 		if (!rS_.grafikS_) return;
 		if (!rS_.grafikS_.gameS_) return;
 		
 		float a = 3+(speed/30);
 		a = GetKoordinieren_Speed(a);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == c) a *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) a *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*a*3;
 		
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -991,14 +983,13 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void WorkOnMotionCapture() {
-		bool c = true;
 		if (rS_.motionID == -1) return;
 		if (!rS_.motionS_) return;
 		if (!rS_.motionS_.gameS_) return;
 		
 		float a = 3+(speed/30);
 		a = GetKoordinieren_Speed(a);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == c) a *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) a *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*a*3;
 		
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -1020,13 +1011,12 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void WorkOnSpielbericht() {
-		bool c = true;
 		if (rS_.spielberichtID == -1) return;
 		if (!rS_.asS_) return;
 		
 		float a = 3+(speed/30);
 		a = GetKoordinieren_Speed(a);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == c) a *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) a *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*a*3;
 		
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -1043,13 +1033,12 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void WorkOnPatch() {
-		bool c = true;
 		if (rS_.patchID == -1) return;
 		if (!rS_.apS_) return;
 		
 		float a = 3+(speed/30);
 		a = GetKoordinieren_Speed(a);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == c) a *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) a *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*a*3;
 		
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -1065,13 +1054,12 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void WorkOnLokalisierung() {
-		bool c = true;
 		if (rS_.lokalisierungID == -1) return;
 		if (!rS_.alS_) return;
 		
 		float a = 3+(speed/30);
 		a = GetKoordinieren_Speed(a);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == c) a *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) a *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*a*3;
 		
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -1087,7 +1075,6 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void WorkOnForschung() {
-		bool b = true;
 		if (rS_.forschenID == -1) return;
 		if (!rS_.afS_) return;
 		
@@ -1095,7 +1082,7 @@ public class characterScript : MonoBehaviour {
 		// speed 10 that is 11, or about 55 per second here.
 		float a = 10+(speed/10);
 		a = GetKoordinieren_Speed(a);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == b) a *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) a *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*a*5;
 
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -1110,7 +1097,6 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void WorkOnAlphaTest() {
-		bool b = true;
 		if (rS_.alphaID == -1) return;
 		if (!rS_.alphaS_) return;
 		// Nothing is done once the tested game has no bugs left. The guard does not apply when no
@@ -1119,7 +1105,7 @@ public class characterScript : MonoBehaviour {
 		
 		float a = 3+(speed/30);
 		a = GetKoordinieren_Speed(a);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == b) a *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) a *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*a*3;
 
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -1134,13 +1120,12 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void WorkOnEngine() {
-		bool b = true;
 		if (rS_.engineID == -1) return;
 		if (!rS_.eS_) return;
 		
 		float a = 10+(speed/10);
 		a = GetKoordinieren_Speed(a);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == b) a *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) a *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*a*3;
 
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -1155,13 +1140,12 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void WorkOnKonsole() {
-		bool b = true;
 		if (rS_.consoleID == -1) return;
 		if (!rS_.consoleS_) return;
 		
 		float a = 10+(speed/10);
 		a = GetKoordinieren_Speed(a);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == b) a *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) a *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*a*3;
 
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -1176,13 +1160,12 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void WorkOnAuftrag() {
-		bool b = true;
 		if (rS_.auftragID == -1) return;
 		if (!rS_.aS_) return;
 		
 		float a = 10+(speed/5);
 		a = GetKoordinieren_Speed(a);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == b) a *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) a *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*a*5;
 		
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -1197,13 +1180,12 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void WorkOnAddon() {
-		bool b = true;
 		if (rS_.addonID == -1) return;
 		if (!rS_.addonS_) return;
 		
 		float a = 10+(speed/5);
 		a = GetKoordinieren_Speed(a);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == b) a *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) a *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*a*5;
 		
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -1218,13 +1200,12 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void WorkOnFanaktion() {
-		bool b = true;
 		if (rS_.fanaktionID == -1) return;
 		if (!rS_.faS_) return;
 		
 		float a = 3+(speed/20);
 		a = GetKoordinieren_Speed(a);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == b) a *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) a *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*a*5;
 		
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -1239,13 +1220,12 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void WorkOnTraining() {
-		bool f = true;
 		if (rS_.trainingID == -1) return;
 		if (!rS_.atS_) return;
 		
 		float a = 3.5f;
 		a = GetKoordinieren_Speed(a);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == f) a *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) a *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*a*5;
 		
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -1258,7 +1238,7 @@ public class characterScript : MonoBehaviour {
 			
 			// With automatic staff handling on, a character whose course skill has reached 100
 			// leaves the training desk and is sent back to its manual room.
-			if (mS_.mitarbeiterKI == f) {
+			if (mS_.mitarbeiterKI == true) {
 				if (!rS_.atS_) return;
 				
 				if ((rS_.atS_.typ == 0 && programmierung >= 100) ||
@@ -1289,13 +1269,12 @@ public class characterScript : MonoBehaviour {
 	}
 	
 	public virtual void WorkOnMarketing() {
-		bool b = true;
 		if (rS_.marketingID == -1) return;
 		if (!rS_.amS_) return;
 		
 		float a = 10+(speed/10);
 		a = GetKoordinieren_Speed(a);
-		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == b) a *= 0.5f;
+		if (mS_.mitarbeiterBeschwerde > 0 || unzufrieden == true) a *= 0.5f;
 		arbeitsfortschritt += Time.deltaTime*a*10;
 
 		if (arbeitsfortschritt > 100-GetBonusSpeed()) {
@@ -1315,8 +1294,7 @@ public class characterScript : MonoBehaviour {
 	/// free desk in the current room.
 	/// </summary>
 	public virtual void SucheMeinArbeitsplatz() {
-		bool g = true;
-		if (grabbed == g) return;
+		if (grabbed == true) return;
 		
 		if (roomID <= 0) {
 			arbeitsplatzID = -1;
@@ -1349,7 +1327,7 @@ public class characterScript : MonoBehaviour {
 						foreach (objectScript obS_ in rS_.objectScripts) {
 							// Claims the first free desk by writing our ID into it. workerID -1
 							// means a desk is free.
-							if (obS_.isDesk == g && obS_.workerID == -1) {
+							if (obS_.isDesk == true && obS_.workerID == -1) {
 								obS_.workerID = ID;
 								arbeitsplatzID = obS_.ID;
 								oS_ = obS_;
@@ -1366,7 +1344,6 @@ public class characterScript : MonoBehaviour {
 	
 	
 	public void PlaceObject() {
-		bool i = true;
 		
 		// Dropping is ignored while the pointer is over UI or hovering something, so a click meant
 		// for a menu does not place the character.
@@ -1381,13 +1358,13 @@ public class characterScript : MonoBehaviour {
 			p.x = hit.transform.position.x;
 			p.y = hit.transform.position.z;
 			
-			if (mS_.mbLeftUp == i) {
+			if (mS_.mbLeftUp == true) {
 				// roomID is cleared first, so a drop outside an accepted room type leaves the
 				// character without a room.
 				roomID = 0;
 				// A character picked up from the hiring screen returns the player to that screen
 				// after it is dropped.
-				if (mS_.npS_.backToPersonalEinstellen == i) {
+				if (mS_.npS_.backToPersonalEinstellen == true) {
 					mS_.npS_.backToPersonalEinstellen = false;
 					mS_.menuState = 30;
 					mS_.npS_.GUI_NeuesPersonal_Init();
@@ -1491,7 +1468,6 @@ public class characterScript : MonoBehaviour {
 	/// skill's flag is set.
 	/// </summary>
 	public void GainXpSelect(bool b_gamedesign, bool b_programmierung, bool p_grafik, bool b_sound, bool b_speed, bool b_ausdauer, bool b_office) {
-		bool f = true;
 		
 		float amountMin = 0.01f;
 		float amountMax = 0.05f;
@@ -1499,19 +1475,19 @@ public class characterScript : MonoBehaviour {
 		int nr = UnityEngine.Random.Range(0,16);
 		
 		if (nr == 0) {
-			if (b_gamedesign == f) xp_gamedesign = xp_gamedesign + UnityEngine.Random.Range(amountMin, amountMax);
+			if (b_gamedesign == true) xp_gamedesign = xp_gamedesign + UnityEngine.Random.Range(amountMin, amountMax);
 		} else if (nr == 1) {
-			if (b_programmierung == f) xp_programmierung = xp_programmierung + UnityEngine.Random.Range(amountMin, amountMax);
+			if (b_programmierung == true) xp_programmierung = xp_programmierung + UnityEngine.Random.Range(amountMin, amountMax);
 		} else if (nr == 2) {
-			if (p_grafik == f) xp_grafik = xp_grafik + UnityEngine.Random.Range(amountMin, amountMax);
+			if (p_grafik == true) xp_grafik = xp_grafik + UnityEngine.Random.Range(amountMin, amountMax);
 		} else if (nr == 3) {
-			if (b_sound == f) xp_sound = xp_sound + UnityEngine.Random.Range(amountMin, amountMax);
+			if (b_sound == true) xp_sound = xp_sound + UnityEngine.Random.Range(amountMin, amountMax);
 		} else if (nr == 4) {
-			if (b_speed == f) xp_speed = xp_speed + UnityEngine.Random.Range(amountMin, amountMax);
+			if (b_speed == true) xp_speed = xp_speed + UnityEngine.Random.Range(amountMin, amountMax);
 		} else if (nr == 5) {
-			if (b_ausdauer == f) xp_ausdauer = xp_ausdauer + UnityEngine.Random.Range(amountMin, amountMax);
+			if (b_ausdauer == true) xp_ausdauer = xp_ausdauer + UnityEngine.Random.Range(amountMin, amountMax);
 		} else if (nr == 6) {
-			if (b_office == f) xp_office = xp_office + UnityEngine.Random.Range(amountMin, amountMax);
+			if (b_office == true) xp_office = xp_office + UnityEngine.Random.Range(amountMin, amountMax);
 		}
 
 		
@@ -1645,7 +1621,6 @@ public class characterScript : MonoBehaviour {
 	/// and neither the character nor its room is locked.
 	/// </summary>
 	public void KI() {
-		bool s = true;
 		if (mS_.menuState != 0) return;
 		kiTimer += Time.deltaTime;
 		if (kiTimer >= 2.0f) {
@@ -1653,10 +1628,10 @@ public class characterScript : MonoBehaviour {
 		} else return;
 		
 		if (!mS_.mitarbeiterKI) return;
-		if (kiDisable == s) return;
-		if (grabbed == s) return;
+		if (kiDisable == true) return;
+		if (grabbed == true) return;
 		if (!mS_.lS_) return;
-		if (rS_) if (rS_.@lock == s) return;
+		if (rS_) if (rS_.@lock == true) return;
 
 		// wenn ich nicht am AP bin
 		
@@ -1664,13 +1639,13 @@ public class characterScript : MonoBehaviour {
 		if (rS_) {
 			// If there is no desk, or the room is idle or waiting, the character moves to any free
 			// desk in a working, unlocked room.
-			if (arbeitsplatzID == -1 || !rS_.IsOnWork() || rS_.IsGameWaiting() == s) {
+			if (arbeitsplatzID == -1 || !rS_.IsOnWork() || rS_.IsGameWaiting() == true) {
 				// suche AP für Training/Marketing/Fanpage
 				int i = 0;
 				objectScript[] tempScripts = mS_.lS_.scriptObjects;
 				for (int length = tempScripts.Length; i < length; i++) {
-					if (tempScripts[i] && tempScripts[i].rS_ && tempScripts[i].isDesk == s && tempScripts[i].workerID == -1 &&
-					    tempScripts[i].rS_.IsOnWork() == s && !tempScripts[i].rS_.@lock) {
+					if (tempScripts[i] && tempScripts[i].rS_ && tempScripts[i].isDesk == true && tempScripts[i].workerID == -1 &&
+					    tempScripts[i].rS_.IsOnWork() == true && !tempScripts[i].rS_.@lock) {
 						
 						// Types 55-57 are training desks. They are taken only when the course
 						// trains a skill still under 100, so a finished character is not pulled
@@ -1726,7 +1701,7 @@ public class characterScript : MonoBehaviour {
 			int j = 0;
 			objectScript[] tempScripts = mS_.lS_.scriptObjects;
 			for (int length = tempScripts.Length; j < length; j++) {
-				if (tempScripts[j] && tempScripts[j].rS_ && tempScripts[j].isDesk == s && tempScripts[j].workerID == -1 && !tempScripts[j].rS_.@lock && tempScripts[j].typ != 55 && tempScripts[j].typ != 56 && tempScripts[j].typ != 57) {
+				if (tempScripts[j] && tempScripts[j].rS_ && tempScripts[j].isDesk == true && tempScripts[j].workerID == -1 && !tempScripts[j].rS_.@lock && tempScripts[j].typ != 55 && tempScripts[j].typ != 56 && tempScripts[j].typ != 57) {
 					
 					RemoveFromArbeitsplatz();
 					pfS_.RemoveTarget();
@@ -1751,11 +1726,11 @@ public class characterScript : MonoBehaviour {
 			// or waiting and a free desk exists there. The desk is claimed later by
 			// SucheMeinArbeitsplatz.
 			if (roomIDmanuell != -1 && arbeitsplatzID != -1 && roomIDmanuell != roomID) {
-				if (!rS_.IsOnWork() || rS_.IsGameWaiting() == s) {
+				if (!rS_.IsOnWork() || rS_.IsGameWaiting() == true) {
 					int k = 0;
 					objectScript[] tempScripts = mS_.lS_.scriptObjects;
 					for (int length = tempScripts.Length; k < length; k++) {
-						if (tempScripts[k] && tempScripts[k].rS_ && tempScripts[k].isDesk == s && tempScripts[k].workerID == -1 && tempScripts[k].roomID == roomIDmanuell && !tempScripts[k].rS_.@lock && tempScripts[k].typ != 55 && tempScripts[k].typ != 56 && tempScripts[k].typ != 57) {
+						if (tempScripts[k] && tempScripts[k].rS_ && tempScripts[k].isDesk == true && tempScripts[k].workerID == -1 && tempScripts[k].roomID == roomIDmanuell && !tempScripts[k].rS_.@lock && tempScripts[k].typ != 55 && tempScripts[k].typ != 56 && tempScripts[k].typ != 57) {
 							
 							RemoveFromArbeitsplatz();
 							pfS_.RemoveTarget();

@@ -174,11 +174,10 @@ public class devPointUI : MonoBehaviour
 
 	public virtual void DoUpdate()
 	{
-		bool flag = true;
 		// Markers tagged DevPoint_I are never shown or moved here.
 		if ((bool)dpS_ && !(dpS_.gameObject.tag == "DevPoint_I"))
 		{
-			if (mS_.ifS_.invisInterface == flag || mS_.menuState != 0 || mS_.gameSpeed != mS_.gameSpeedOrg || mS_.showRoomOptions == flag)
+			if (mS_.ifS_.invisInterface == true || mS_.menuState != 0 || mS_.gameSpeed != mS_.gameSpeedOrg || mS_.showRoomOptions == true)
 			{
 				((Component)this).transform.localScale = new Vector3(0f, 0f, 0f);
 				return;

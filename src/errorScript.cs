@@ -45,7 +45,6 @@ public class errorScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (!mS_)
 		{
 			FindScripts();
@@ -55,7 +54,7 @@ public class errorScript : MonoBehaviour
 		// disabled, so Update keeps running.
 		if (!MenuStates())
 		{
-			if (isActive == flag)
+			if (isActive == true)
 			{
 				isActive = false;
 				SetActive(isActive);
@@ -71,13 +70,13 @@ public class errorScript : MonoBehaviour
 				firstFocus.Select();
 			}
 			// Appears at full size at once when animation is off or windowAnim is set.
-			if (!animate || mS_.windowAnim == flag)
+			if (!animate || mS_.windowAnim == true)
 			{
 				canvasGroup.alpha = 1f;
 				rectTransform.localScale = new Vector3(1f, 1f, 1f);
 			}
 		}
-		if (animate == flag && !(canvasGroup.alpha >= 1f))
+		if (animate == true && !(canvasGroup.alpha >= 1f))
 		{
 			canvasGroup.alpha += Time.deltaTime * 5f;
 			rectTransform.localScale = new Vector3(canvasGroup.alpha, canvasGroup.alpha, canvasGroup.alpha);

@@ -174,11 +174,10 @@ public class f2pScript : MonoBehaviour
 	/// </summary>
 	public virtual int GetUnbeliebt(gameScript script_)
 	{
-		bool value = true;
 		int num = 0;
 		for (int i = 0; i < 6; i++)
 		{
-			if (script_.f2pFeatures[i] == value)
+			if (script_.f2pFeatures[i] == true)
 			{
 				num += f2p_unbeliebtheit[i];
 			}
@@ -191,11 +190,10 @@ public class f2pScript : MonoBehaviour
 	/// </summary>
 	public virtual float GetUmsatz(gameScript script_)
 	{
-		bool value = true;
 		float num = 0;
 		for (int i = 0; i < 6; i++)
 		{
-			if (script_.f2pFeatures[i] == value)
+			if (script_.f2pFeatures[i] == true)
 			{
 				num += f2p_umsatz[i];
 			}
@@ -209,7 +207,6 @@ public class f2pScript : MonoBehaviour
 	/// </summary>
 	public virtual void GUI_F2P_Select_Init()
 	{
-		bool value = true;
 		mS_.sS_.RemoveAllChilds(GUI_F2P_Select_Objects[0]);
 		Array array = new Array();
 		GameObject[] array2 = default(GameObject[]);
@@ -218,7 +215,7 @@ public class f2pScript : MonoBehaviour
 		foreach (GameObject gameObject in array3)
 		{
 			gameScript gameScript = (gameScript) gameObject.GetComponent(typeof(gameScript));
-			if ((gameScript.veroeffentlicht == value) == true && (gameScript.playerGame == value) == true && gameScript.typ == 2 && (gameScript.verkaufEnde != true) == true)
+			if ((gameScript.veroeffentlicht == true) == true && (gameScript.playerGame == true) == true && gameScript.typ == 2 && (gameScript.verkaufEnde != true) == true)
 			{
 				array.Push(gameScript.jahr);
 			}
@@ -243,7 +240,7 @@ public class f2pScript : MonoBehaviour
 			foreach (GameObject gameObject2 in array3)
 			{
 				gameScript gameScript2 = (gameScript) gameObject2.GetComponent(typeof(gameScript));
-				if ((gameScript2.veroeffentlicht == value && RuntimeServices.EqualityOperator(gameScript2.jahr, obj) && gameScript2.playerGame == value && gameScript2.typ == 2 && (gameScript2.verkaufEnde != true) == true) != true)
+				if ((gameScript2.veroeffentlicht == true && RuntimeServices.EqualityOperator(gameScript2.jahr, obj) && gameScript2.playerGame == true && gameScript2.typ == 2 && (gameScript2.verkaufEnde != true) == true) != true)
 				{
 					continue;
 				}
@@ -299,7 +296,6 @@ public class f2pScript : MonoBehaviour
 	/// </summary>
 	public virtual void GUI_MMO_TO_F2P_Init()
 	{
-		bool value = true;
 		mS_.sS_.RemoveAllChilds(GUI_MMO_TO_F2P_Objects[0]);
 		Array array = new Array();
 		GameObject[] array2 = default(GameObject[]);
@@ -308,7 +304,7 @@ public class f2pScript : MonoBehaviour
 		foreach (GameObject gameObject in array3)
 		{
 			gameScript gameScript = (gameScript) gameObject.GetComponent(typeof(gameScript));
-			if ((gameScript.veroeffentlicht == value) == true && (gameScript.playerGame == value) == true && gameScript.typ == 1)
+			if ((gameScript.veroeffentlicht == true) == true && (gameScript.playerGame == true) == true && gameScript.typ == 1)
 			{
 				array.Push(gameScript.jahr);
 			}
@@ -329,7 +325,7 @@ public class f2pScript : MonoBehaviour
 			foreach (GameObject gameObject2 in array3)
 			{
 				gameScript gameScript2 = (gameScript) gameObject2.GetComponent(typeof(gameScript));
-				if ((gameScript2.veroeffentlicht == value && RuntimeServices.EqualityOperator(gameScript2.jahr, obj) && gameScript2.playerGame == value && gameScript2.typ == 1) != true)
+				if ((gameScript2.veroeffentlicht == true && RuntimeServices.EqualityOperator(gameScript2.jahr, obj) && gameScript2.playerGame == true && gameScript2.typ == 1) != true)
 				{
 					continue;
 				}
@@ -340,7 +336,7 @@ public class f2pScript : MonoBehaviour
 				((Text) ((Text) gameObject3.transform.FindChild("Text_GameName").GetComponent(typeof(Text)))).text = gameScript2.gameName;
 				((Text) ((Text) gameObject3.transform.FindChild("Text_Abos_Num").GetComponent(typeof(Text)))).text = mS_.GetMoney((long) gameScript2.abos);
 				// For games whose sales ended, the subscriber count is replaced by a text entry.
-				if (gameScript2.verkaufEnde == value)
+				if (gameScript2.verkaufEnde == true)
 				{
 					((Text) ((Text) gameObject3.transform.FindChild("Text_Abos_Num").GetComponent(typeof(Text)))).text = tS_.text[708];
 				}
@@ -391,8 +387,7 @@ public class f2pScript : MonoBehaviour
 	/// </summary>
 	public virtual void WandleMMOzuF2P(gameScript gS_)
 	{
-		bool value = true;
-		if ((gS_.verkaufEnde == value) == true)
+		if ((gS_.verkaufEnde == true) == true)
 		{
 			// A game whose sales had ended starts with an empty sales history before it is put
 			// back on sale.

@@ -50,7 +50,6 @@ public class fanaktionScript : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool value = true;
 		if ((mS_.menuState > 0) == true)
 		{
 			return;
@@ -66,7 +65,7 @@ public class fanaktionScript : MonoBehaviour
 			string tooltip = RuntimeServices.op_Addition(RuntimeServices.op_Addition(tS_.text[173], ": "), tS_.fanAktion[typ]);
 			workIcon.tooltip = tooltip;
 			((Image) ((Image) gameObject.transform.FindChild("Image_Icon").GetComponent(typeof(Image)))).sprite = mS_.supS_.spriteFanaktion[typ];
-			if ((autoRepeat == value) == true)
+			if ((autoRepeat == true) == true)
 			{
 				Wiederholen();
 			}

@@ -13,8 +13,7 @@ public class fixScript : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		bool value = true;
-		if ((fixCubeShadow == value) == true)
+		if ((fixCubeShadow == true) == true)
 		{
 			FixCubesNoShadow();
 		}

@@ -32,7 +32,6 @@ public class flyingMoneyUI : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (!fmS_)
 		{
 			UnityEngine.Object.Destroy(gameObject);
@@ -41,7 +40,7 @@ public class flyingMoneyUI : MonoBehaviour
 		// In menu state 226 the label stays visible and keeps its current scale.
 		if (mS_.menuState != 226)
 		{
-			if (mS_.ifS_.invisInterface == flag || mS_.menuState != 0 || mS_.gameSpeed != mS_.gameSpeedOrg || mS_.showRoomOptions == flag)
+			if (mS_.ifS_.invisInterface == true || mS_.menuState != 0 || mS_.gameSpeed != mS_.gameSpeedOrg || mS_.showRoomOptions == true)
 			{
 				((Component)this).transform.localScale = new Vector3(0f, 0f, 0f);
 				return;

@@ -225,11 +225,10 @@ public class forschungScript : MonoBehaviour
 	/// </summary>
 	public virtual int GetNumForschungSonstiges()
 	{
-		bool ok = true;
 		int num = 0;
 		for (int i = 0; i < mS_.anzSonstiges; i++)
 		{
-			if (mS_.forschung_Sonstiges[i] <= 0 && !Exist_AktivForschung(3, i) && SetSchlossOnlyCheck(i) == ok) num++;
+			if (mS_.forschung_Sonstiges[i] <= 0 && !Exist_AktivForschung(3, i) && SetSchlossOnlyCheck(i) == true) num++;
 		}
 		return num;
 	}
@@ -281,7 +280,6 @@ public class forschungScript : MonoBehaviour
 
 	public virtual void GUI_ForschungSonstiges_Init()
 	{
-		bool ok = true;
 		// Clears old rows first. Without this, every open would add a second set of rows.
 		mS_.sS_.RemoveAllChilds(GUI_ForschungSonstiges_Objects[0]);
 		for (int i = 0; i < mS_.anzSonstiges; i++)
@@ -300,7 +298,7 @@ public class forschungScript : MonoBehaviour
 				((Image)go.transform.FindChild("Image_Balken").GetComponent(typeof(Image))).fillAmount = mS_.forschungsPoints_Sonstiges[i] * 0.001f;
 				// Calls SetSchloss, which also removes or shows the lock image, so it must run
 				// once per row.
-				if (SetSchloss(go, i) == ok) ((Button)go.GetComponent(typeof(Button))).interactable = true;
+				if (SetSchloss(go, i) == true) ((Button)go.GetComponent(typeof(Button))).interactable = true;
 				else ((Button)go.GetComponent(typeof(Button))).interactable = false;
 				((tooltipScript)go.GetComponent(typeof(tooltipScript))).c = tS_.hints[13];
 			}
@@ -322,24 +320,22 @@ public class forschungScript : MonoBehaviour
 
 	public virtual int GetNumForschungFeatures()
 	{
-		bool ok = true;
 		int num = 0;
 		for (int i = 0; i < mS_.anzFeatures; i++)
 		{
 			// The *Exist flag filters out entries not available in this game. Without it, the
 			// count and the list would include them.
-			if (mS_.forschung_Features[i] <= 0 && mS_.forschung_FeaturesExist[i] == ok && !Exist_AktivForschung(0, i)) num++;
+			if (mS_.forschung_Features[i] <= 0 && mS_.forschung_FeaturesExist[i] == true && !Exist_AktivForschung(0, i)) num++;
 		}
 		return num;
 	}
 
 	public virtual void GUI_ForschungFeatures_Init()
 	{
-		bool ok = true;
 		mS_.sS_.RemoveAllChilds(GUI_ForschungFeatures_Objects[0]);
 		for (int i = 0; i < mS_.anzFeatures; i++)
 		{
-			if (mS_.forschung_Features[i] <= 0 && mS_.forschung_FeaturesExist[i] == ok && !Exist_AktivForschung(0, i))
+			if (mS_.forschung_Features[i] <= 0 && mS_.forschung_FeaturesExist[i] == true && !Exist_AktivForschung(0, i))
 			{
 				GameObject go = GameObject.Instantiate(mS_.prefabsGUI[43]);
 				go.transform.SetParent(GUI_ForschungFeatures_Objects[0].transform, false);
@@ -370,22 +366,20 @@ public class forschungScript : MonoBehaviour
 
 	public virtual int GetNumForschungGenres()
 	{
-		bool ok = true;
 		int num = 0;
 		for (int i = 0; i < mS_.anzGenres; i++)
 		{
-			if (mS_.forschung_Genre[i] <= 0 && mS_.forschung_GenreExist[i] == ok && !Exist_AktivForschung(1, i)) num++;
+			if (mS_.forschung_Genre[i] <= 0 && mS_.forschung_GenreExist[i] == true && !Exist_AktivForschung(1, i)) num++;
 		}
 		return num;
 	}
 
 	public virtual void GUI_ForschungGenres_Init()
 	{
-		bool ok = true;
 		mS_.sS_.RemoveAllChilds(GUI_ForschungGenres_Objects[0]);
 		for (int i = 0; i < mS_.anzGenres; i++)
 		{
-			if (mS_.forschung_Genre[i] <= 0 && mS_.forschung_GenreExist[i] == ok && !Exist_AktivForschung(1, i))
+			if (mS_.forschung_Genre[i] <= 0 && mS_.forschung_GenreExist[i] == true && !Exist_AktivForschung(1, i))
 			{
 				GameObject go = GameObject.Instantiate(mS_.prefabsGUI[43]);
 				go.transform.SetParent(GUI_ForschungGenres_Objects[0].transform, false);
@@ -415,11 +409,10 @@ public class forschungScript : MonoBehaviour
 
 	public virtual int GetNumForschungKonsole()
 	{
-		bool ok = true;
 		int num = 0;
 		for (int i = 0; i < mS_.anzKonsolenforschung; i++)
 		{
-			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == ok && !Exist_AktivForschung(4, i)) num++;
+			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == true && !Exist_AktivForschung(4, i)) num++;
 		}
 		return num;
 	}
@@ -432,7 +425,6 @@ public class forschungScript : MonoBehaviour
 	/// </summary>
 	public virtual void GUI_ForschungKonsole_Init()
 	{
-		bool ok = true;
 		// The names say "Schloss", but each flag means "an unlocked item or an active research has
 		// already been seen in this pass". Once it is set, later items in that category keep their
 		// lock.
@@ -450,8 +442,8 @@ public class forschungScript : MonoBehaviour
 			// Checked for every index before the category filter. Any console research in progress
 			// at this index or earlier sets the flag, which then locks the remaining items of the
 			// pass.
-			if (Exist_AktivForschung(4, i) == ok) hatSchlossCPU = true;
-			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == ok && !Exist_AktivForschung(4, i) && mS_.kS_.IsCPU(i) == ok)
+			if (Exist_AktivForschung(4, i) == true) hatSchlossCPU = true;
+			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == true && !Exist_AktivForschung(4, i) && mS_.kS_.IsCPU(i) == true)
 			{
 				GameObject go = GameObject.Instantiate(mS_.prefabsGUI[43]);
 				go.transform.SetParent(GUI_ForschungKonsole_Objects[0].transform, false);
@@ -462,7 +454,7 @@ public class forschungScript : MonoBehaviour
 				((Text)go.transform.FindChild("Text_Need_Num").GetComponent(typeof(Text))).text = mS_.GetMoney((long)mS_.forschungsPoints_Konsolen[i]);
 				((Image)go.transform.FindChild("Image_Icon").GetComponent(typeof(Image))).sprite = mS_.spriteKonsolenForschung[i];
 				((Image)go.transform.FindChild("Image_Balken").GetComponent(typeof(Image))).fillAmount = mS_.forschungsPoints_Konsolen[i] * 0.0003f;
-				if (mS_.kS_.IsCPU(i) == ok)
+				if (mS_.kS_.IsCPU(i) == true)
 				{
 					// Index 0 is always unlocked when it is listed, even if the flag is already
 					// set.
@@ -477,8 +469,8 @@ public class forschungScript : MonoBehaviour
 		}
 		for (int i = 0; i < mS_.anzKonsolenforschung; i++)
 		{
-			if (Exist_AktivForschung(4, i) == ok) hatSchlossController = true;
-			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == ok && !Exist_AktivForschung(4, i) && mS_.kS_.IsController(i) == ok)
+			if (Exist_AktivForschung(4, i) == true) hatSchlossController = true;
+			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == true && !Exist_AktivForschung(4, i) && mS_.kS_.IsController(i) == true)
 			{
 				GameObject go = GameObject.Instantiate(mS_.prefabsGUI[43]);
 				go.transform.SetParent(GUI_ForschungKonsole_Objects[0].transform, false);
@@ -489,7 +481,7 @@ public class forschungScript : MonoBehaviour
 				((Text)go.transform.FindChild("Text_Need_Num").GetComponent(typeof(Text))).text = mS_.GetMoney((long)mS_.forschungsPoints_Konsolen[i]);
 				((Image)go.transform.FindChild("Image_Icon").GetComponent(typeof(Image))).sprite = mS_.spriteKonsolenForschung[i];
 				((Image)go.transform.FindChild("Image_Balken").GetComponent(typeof(Image))).fillAmount = mS_.forschungsPoints_Konsolen[i] * 0.0003f;
-				if (mS_.kS_.IsController(i) == ok)
+				if (mS_.kS_.IsController(i) == true)
 				{
 					// The controller category uses 9 as its always-unlocked index. The same
 					// pattern repeats with 15, 21, 26, 44, 49 and 55 in the passes below.
@@ -504,8 +496,8 @@ public class forschungScript : MonoBehaviour
 		}
 		for (int i = 0; i < mS_.anzKonsolenforschung; i++)
 		{
-			if (Exist_AktivForschung(4, i) == ok) hatSchlossMedium = true;
-			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == ok && !Exist_AktivForschung(4, i) && mS_.kS_.IsMedium(i) == ok)
+			if (Exist_AktivForschung(4, i) == true) hatSchlossMedium = true;
+			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == true && !Exist_AktivForschung(4, i) && mS_.kS_.IsMedium(i) == true)
 			{
 				GameObject go = GameObject.Instantiate(mS_.prefabsGUI[43]);
 				go.transform.SetParent(GUI_ForschungKonsole_Objects[0].transform, false);
@@ -516,7 +508,7 @@ public class forschungScript : MonoBehaviour
 				((Text)go.transform.FindChild("Text_Need_Num").GetComponent(typeof(Text))).text = mS_.GetMoney((long)mS_.forschungsPoints_Konsolen[i]);
 				((Image)go.transform.FindChild("Image_Icon").GetComponent(typeof(Image))).sprite = mS_.spriteKonsolenForschung[i];
 				((Image)go.transform.FindChild("Image_Balken").GetComponent(typeof(Image))).fillAmount = mS_.forschungsPoints_Konsolen[i] * 0.0003f;
-				if (mS_.kS_.IsMedium(i) == ok)
+				if (mS_.kS_.IsMedium(i) == true)
 				{
 					if (i == 15 || !hatSchlossMedium)
 					{
@@ -529,8 +521,8 @@ public class forschungScript : MonoBehaviour
 		}
 		for (int i = 0; i < mS_.anzKonsolenforschung; i++)
 		{
-			if (Exist_AktivForschung(4, i) == ok) hatSchlossDesign = true;
-			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == ok && !Exist_AktivForschung(4, i) && mS_.kS_.IsDesign(i) == ok)
+			if (Exist_AktivForschung(4, i) == true) hatSchlossDesign = true;
+			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == true && !Exist_AktivForschung(4, i) && mS_.kS_.IsDesign(i) == true)
 			{
 				GameObject go = GameObject.Instantiate(mS_.prefabsGUI[43]);
 				go.transform.SetParent(GUI_ForschungKonsole_Objects[0].transform, false);
@@ -541,7 +533,7 @@ public class forschungScript : MonoBehaviour
 				((Text)go.transform.FindChild("Text_Need_Num").GetComponent(typeof(Text))).text = mS_.GetMoney((long)mS_.forschungsPoints_Konsolen[i]);
 				((Image)go.transform.FindChild("Image_Icon").GetComponent(typeof(Image))).sprite = mS_.spriteKonsolenForschung[i];
 				((Image)go.transform.FindChild("Image_Balken").GetComponent(typeof(Image))).fillAmount = mS_.forschungsPoints_Konsolen[i] * 0.0003f;
-				if (mS_.kS_.IsDesign(i) == ok)
+				if (mS_.kS_.IsDesign(i) == true)
 				{
 					if (i == 21 || !hatSchlossDesign)
 					{
@@ -554,8 +546,8 @@ public class forschungScript : MonoBehaviour
 		}
 		for (int i = 0; i < mS_.anzKonsolenforschung; i++)
 		{
-			if (Exist_AktivForschung(4, i) == ok) hatSchlossRAM = true;
-			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == ok && !Exist_AktivForschung(4, i) && mS_.kS_.IsRam(i) == ok)
+			if (Exist_AktivForschung(4, i) == true) hatSchlossRAM = true;
+			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == true && !Exist_AktivForschung(4, i) && mS_.kS_.IsRam(i) == true)
 			{
 				GameObject go = GameObject.Instantiate(mS_.prefabsGUI[43]);
 				go.transform.SetParent(GUI_ForschungKonsole_Objects[0].transform, false);
@@ -566,7 +558,7 @@ public class forschungScript : MonoBehaviour
 				((Text)go.transform.FindChild("Text_Need_Num").GetComponent(typeof(Text))).text = mS_.GetMoney((long)mS_.forschungsPoints_Konsolen[i]);
 				((Image)go.transform.FindChild("Image_Icon").GetComponent(typeof(Image))).sprite = mS_.spriteKonsolenForschung[i];
 				((Image)go.transform.FindChild("Image_Balken").GetComponent(typeof(Image))).fillAmount = mS_.forschungsPoints_Konsolen[i] * 0.0003f;
-				if (mS_.kS_.IsRam(i) == ok)
+				if (mS_.kS_.IsRam(i) == true)
 				{
 					if (i == 26 || !hatSchlossRAM)
 					{
@@ -579,8 +571,8 @@ public class forschungScript : MonoBehaviour
 		}
 		for (int i = 0; i < mS_.anzKonsolenforschung; i++)
 		{
-			if (Exist_AktivForschung(4, i) == ok) hatSchlossDesignHandheld = true;
-			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == ok && !Exist_AktivForschung(4, i) && mS_.kS_.IsDesignHandheld(i) == ok)
+			if (Exist_AktivForschung(4, i) == true) hatSchlossDesignHandheld = true;
+			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == true && !Exist_AktivForschung(4, i) && mS_.kS_.IsDesignHandheld(i) == true)
 			{
 				GameObject go = GameObject.Instantiate(mS_.prefabsGUI[43]);
 				go.transform.SetParent(GUI_ForschungKonsole_Objects[0].transform, false);
@@ -591,7 +583,7 @@ public class forschungScript : MonoBehaviour
 				((Text)go.transform.FindChild("Text_Need_Num").GetComponent(typeof(Text))).text = mS_.GetMoney((long)mS_.forschungsPoints_Konsolen[i]);
 				((Image)go.transform.FindChild("Image_Icon").GetComponent(typeof(Image))).sprite = mS_.spriteKonsolenForschung[i];
 				((Image)go.transform.FindChild("Image_Balken").GetComponent(typeof(Image))).fillAmount = mS_.forschungsPoints_Konsolen[i] * 0.0003f;
-				if (mS_.kS_.IsDesignHandheld(i) == ok)
+				if (mS_.kS_.IsDesignHandheld(i) == true)
 				{
 					if (i == 44 || !hatSchlossDesignHandheld)
 					{
@@ -604,8 +596,8 @@ public class forschungScript : MonoBehaviour
 		}
 		for (int i = 0; i < mS_.anzKonsolenforschung; i++)
 		{
-			if (Exist_AktivForschung(4, i) == ok) hatSchlossMediumHandheld = true;
-			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == ok && !Exist_AktivForschung(4, i) && mS_.kS_.IsMediumHandheld(i) == ok)
+			if (Exist_AktivForschung(4, i) == true) hatSchlossMediumHandheld = true;
+			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == true && !Exist_AktivForschung(4, i) && mS_.kS_.IsMediumHandheld(i) == true)
 			{
 				GameObject go = GameObject.Instantiate(mS_.prefabsGUI[43]);
 				go.transform.SetParent(GUI_ForschungKonsole_Objects[0].transform, false);
@@ -616,7 +608,7 @@ public class forschungScript : MonoBehaviour
 				((Text)go.transform.FindChild("Text_Need_Num").GetComponent(typeof(Text))).text = mS_.GetMoney((long)mS_.forschungsPoints_Konsolen[i]);
 				((Image)go.transform.FindChild("Image_Icon").GetComponent(typeof(Image))).sprite = mS_.spriteKonsolenForschung[i];
 				((Image)go.transform.FindChild("Image_Balken").GetComponent(typeof(Image))).fillAmount = mS_.forschungsPoints_Konsolen[i] * 0.0003f;
-				if (mS_.kS_.IsMediumHandheld(i) == ok)
+				if (mS_.kS_.IsMediumHandheld(i) == true)
 				{
 					if (i == 49 || !hatSchlossMediumHandheld)
 					{
@@ -629,8 +621,8 @@ public class forschungScript : MonoBehaviour
 		}
 		for (int i = 0; i < mS_.anzKonsolenforschung; i++)
 		{
-			if (Exist_AktivForschung(4, i) == ok) hatSchlossScreenHandheld = true;
-			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == ok && !Exist_AktivForschung(4, i) && mS_.kS_.IsScreenHandheld(i) == ok)
+			if (Exist_AktivForschung(4, i) == true) hatSchlossScreenHandheld = true;
+			if (mS_.forschung_Konsolen[i] <= 0 && mS_.forschung_KonsolenExist[i] == true && !Exist_AktivForschung(4, i) && mS_.kS_.IsScreenHandheld(i) == true)
 			{
 				GameObject go = GameObject.Instantiate(mS_.prefabsGUI[43]);
 				go.transform.SetParent(GUI_ForschungKonsole_Objects[0].transform, false);
@@ -641,7 +633,7 @@ public class forschungScript : MonoBehaviour
 				((Text)go.transform.FindChild("Text_Need_Num").GetComponent(typeof(Text))).text = mS_.GetMoney((long)mS_.forschungsPoints_Konsolen[i]);
 				((Image)go.transform.FindChild("Image_Icon").GetComponent(typeof(Image))).sprite = mS_.spriteKonsolenForschung[i];
 				((Image)go.transform.FindChild("Image_Balken").GetComponent(typeof(Image))).fillAmount = mS_.forschungsPoints_Konsolen[i] * 0.0003f;
-				if (mS_.kS_.IsScreenHandheld(i) == ok)
+				if (mS_.kS_.IsScreenHandheld(i) == true)
 				{
 					if (i == 55 || !hatSchlossScreenHandheld)
 					{

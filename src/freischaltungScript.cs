@@ -28,7 +28,6 @@ public class freischaltungScript : MonoBehaviour
 	//Freischaltungsfunktion
 	
 	public	void 	CheckFreischaltung (){
-			bool	thisTrue = true;
 		
 			// Checks run only while no menu is open; SetEvent switches to menu 28, so each call
 			// grants at most one notice.
@@ -75,7 +74,7 @@ public class freischaltungScript : MonoBehaviour
 				
 					foreach (gameScript ub in lS_.scriptGames){
 						// Needs any player game that has been released.
-						if(ub.playerGame == thisTrue && ub.veroeffentlicht == thisTrue){
+						if(ub.playerGame == true && ub.veroeffentlicht == true){
 							mS_.freischaltungRoomForschung = true;
 						
 							SetEvent(tS_.freischaltung_Text[0]);
@@ -90,7 +89,7 @@ public class freischaltungScript : MonoBehaviour
 				if(mS_.freischaltungKopierschutz == false){
 				
 					foreach (gameScript uc in lS_.scriptGames){
-						if(uc.playerGame == thisTrue && uc.veroeffentlicht == thisTrue && uc.verkauftInsgesamt_Show >= 10000){
+						if(uc.playerGame == true && uc.veroeffentlicht == true && uc.verkauftInsgesamt_Show >= 10000){
 							mS_.freischaltungKopierschutz = true;
 						
 							SetEvent(tS_.freischaltung_Text[4]);
@@ -109,7 +108,7 @@ public class freischaltungScript : MonoBehaviour
 					foreach (gameScript ud in lS_.scriptGames){
 						// npcID -1 limits this to the player's own games; the points are rounded
 						// before comparing.
-						if(ud.playerGame == thisTrue && Mathf.RoundToInt(ud.pointsBugs) >= 50 && ud.npcID == -1){
+						if(ud.playerGame == true && Mathf.RoundToInt(ud.pointsBugs) >= 50 && ud.npcID == -1){
 							mS_.freischaltungRoomAlphaTesting = true;
 						
 							SetEvent(tS_.freischaltung_Text[16]);
@@ -123,7 +122,7 @@ public class freischaltungScript : MonoBehaviour
 				if(mS_.freischaltungRoomSound == false){
 				
 					foreach (gameScript ue in lS_.scriptGames){
-						if(ue.playerGame == thisTrue && Mathf.RoundToInt(ue.pointsSound) >= 200 && ue.npcID == -1){
+						if(ue.playerGame == true && Mathf.RoundToInt(ue.pointsSound) >= 200 && ue.npcID == -1){
 							mS_.freischaltungRoomSound = true;
 						
 							SetEvent(tS_.freischaltung_Text[17]);
@@ -137,7 +136,7 @@ public class freischaltungScript : MonoBehaviour
 				if(mS_.freischaltungRoomGrafik == false){
 				
 					foreach (gameScript uf in lS_.scriptGames){
-						if(uf.playerGame == thisTrue && Mathf.RoundToInt(uf.pointsGrafik) >= 200 && uf.npcID == -1){
+						if(uf.playerGame == true && Mathf.RoundToInt(uf.pointsGrafik) >= 200 && uf.npcID == -1){
 							mS_.freischaltungRoomGrafik = true;
 						
 							SetEvent(tS_.freischaltung_Text[18]);
@@ -153,7 +152,7 @@ public class freischaltungScript : MonoBehaviour
 				if(mS_.freischaltungNachfolger == false){
 				
 					foreach (gameScript ug in lS_.scriptGames){
-						if(ug.playerGame == thisTrue && ug.veroeffentlicht == thisTrue && ug.review == thisTrue && ug.wertungGesamt >= 70 && ug.npcID == -1){
+						if(ug.playerGame == true && ug.veroeffentlicht == true && ug.review == true && ug.wertungGesamt >= 70 && ug.npcID == -1){
 							mS_.freischaltungNachfolger = true;
 						
 							SetEvent(tS_.freischaltung_Text[2]);
@@ -174,7 +173,7 @@ public class freischaltungScript : MonoBehaviour
 					// Dev Kits is checked first and returns, so Platform 2 follows on a later
 					// call.
 					foreach (gameScript uh in lS_.scriptGames){
-						if(uh.playerGame == thisTrue && uh.veroeffentlicht == thisTrue  && uh.npcID == -1){
+						if(uh.playerGame == true && uh.veroeffentlicht == true  && uh.npcID == -1){
 							x++;
 							if(x >= 2){
 								mS_.freischaltungDevKits = true;
@@ -196,7 +195,7 @@ public class freischaltungScript : MonoBehaviour
 					x = 0;
 							
 					foreach (gameScript ui in lS_.scriptGames){
-						if(ui.playerGame == thisTrue && ui.veroeffentlicht == thisTrue  && ui.npcID == -1){
+						if(ui.playerGame == true && ui.veroeffentlicht == true  && ui.npcID == -1){
 							x++;
 							if(x >= 2){
 								mS_.freischaltungPlatform2 = true;
@@ -216,7 +215,7 @@ public class freischaltungScript : MonoBehaviour
 					x = 0;
 							
 					foreach (gameScript uj in lS_.scriptGames){
-						if(uj.playerGame == thisTrue && uj.veroeffentlicht == thisTrue  && uj.npcID == -1){
+						if(uj.playerGame == true && uj.veroeffentlicht == true  && uj.npcID == -1){
 							x++;
 							if(x >= 5){
 								mS_.freischaltungPlatform3 = true;
@@ -236,7 +235,7 @@ public class freischaltungScript : MonoBehaviour
 					x = 0;
 							
 					foreach (gameScript uk in lS_.scriptGames){
-						if(uk.playerGame == thisTrue && uk.veroeffentlicht == thisTrue  && uk.npcID == -1){
+						if(uk.playerGame == true && uk.veroeffentlicht == true  && uk.npcID == -1){
 							x++;
 							if(x >= 10){
 								mS_.freischaltungPlatform4 = true;									
@@ -411,34 +410,33 @@ public class freischaltungScript : MonoBehaviour
 	/// </summary>
 	public	int 	GetFreischaltungen ()
 	{
-		bool thisTrue = true;
 		
 		int x = 0;
 		
-		if(mS_.freischaltungRoomForschung == thisTrue)			x ++;
-		if(mS_.freischaltungEngine == thisTrue)					x ++;
-		if(mS_.freischaltungNachfolger == thisTrue)				x ++;
-		if(mS_.freischaltungDevKits == thisTrue)				x ++;
-		if(mS_.freischaltungKopierschutz == thisTrue)			x ++;
-		if(mS_.freischaltungUntergenre == thisTrue)				x ++;
+		if(mS_.freischaltungRoomForschung == true)			x ++;
+		if(mS_.freischaltungEngine == true)					x ++;
+		if(mS_.freischaltungNachfolger == true)				x ++;
+		if(mS_.freischaltungDevKits == true)				x ++;
+		if(mS_.freischaltungKopierschutz == true)			x ++;
+		if(mS_.freischaltungUntergenre == true)				x ++;
 		
-		if(mS_.freischaltungLizenz == thisTrue)					x ++;
+		if(mS_.freischaltungLizenz == true)					x ++;
 		
-		if(mS_.freischaltungPlatform2 == thisTrue)				x ++;
-		if(mS_.freischaltungPlatform3 == thisTrue)				x ++;
-		if(mS_.freischaltungPlatform4 == thisTrue)				x ++;
-		if(mS_.freischaltungRoomProduktion == thisTrue)			x ++;
-		if(mS_.freischaltungRoomMarketing == thisTrue)			x ++;
-		if(mS_.freischaltungRoomSupport == thisTrue)			x ++;
-		if(mS_.freischaltungRoomAufenthaltsraum == thisTrue)	x ++;
+		if(mS_.freischaltungPlatform2 == true)				x ++;
+		if(mS_.freischaltungPlatform3 == true)				x ++;
+		if(mS_.freischaltungPlatform4 == true)				x ++;
+		if(mS_.freischaltungRoomProduktion == true)			x ++;
+		if(mS_.freischaltungRoomMarketing == true)			x ++;
+		if(mS_.freischaltungRoomSupport == true)			x ++;
+		if(mS_.freischaltungRoomAufenthaltsraum == true)	x ++;
 		
-		if(mS_.freischaltungRoomMotionCapturing == thisTrue)	x ++;
-		if(mS_.freischaltungRoomServerRaum == thisTrue)			x ++;
-		if(mS_.freischaltungRoomAlphaTesting == thisTrue)		x ++;
-		if(mS_.freischaltungRoomSound == thisTrue)				x ++;
-		if(mS_.freischaltungRoomGrafik == thisTrue)				x ++;
-		if(mS_.freischaltungRoomTraining == thisTrue)			x ++;
-		if(mS_.freischaltungRoomConsole == thisTrue)			x ++;
+		if(mS_.freischaltungRoomMotionCapturing == true)	x ++;
+		if(mS_.freischaltungRoomServerRaum == true)			x ++;
+		if(mS_.freischaltungRoomAlphaTesting == true)		x ++;
+		if(mS_.freischaltungRoomSound == true)				x ++;
+		if(mS_.freischaltungRoomGrafik == true)				x ++;
+		if(mS_.freischaltungRoomTraining == true)			x ++;
+		if(mS_.freischaltungRoomConsole == true)			x ++;
 		
 		return x;
 		

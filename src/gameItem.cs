@@ -33,7 +33,6 @@ public class gameItem : UnityEngine.MonoBehaviour {
         if ((bool)(UnityEngine.Object)mainObject) mS_ = (mainScript)(object)mainObject.GetComponent(typeof(mainScript));
     }
     public virtual void Update() {
-        bool yes = true;
         // Looks for the main script again until it exists, and removes the row once its game
         // object is gone.
         if (!(bool)(UnityEngine.Object)mS_) FindScripts(); else if (!(bool)(UnityEngine.Object)gS_) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject); else {
@@ -49,7 +48,7 @@ public class gameItem : UnityEngine.MonoBehaviour {
             // int; past that the exact long total is used.
             if (gS_.verkauftInsgesamt < 2000000000L) ((UnityEngine.UI.Text)(object)gui_objects[1].GetComponent(typeof(UnityEngine.UI.Text))).text = mS_.GetMoney((long)UnityEngine.Mathf.RoundToInt(gS_.verkauftInsgesamt_Show)); else ((UnityEngine.UI.Text)(object)gui_objects[1].GetComponent(typeof(UnityEngine.UI.Text))).text = mS_.GetMoney(gS_.verkauftInsgesamt);
             // Detail fields are only refreshed while the row is open.
-            if (aufgeklappt == yes) {
+            if (aufgeklappt == true) {
                 ((UnityEngine.UI.Text)(object)gui_objects[2].GetComponent(typeof(UnityEngine.UI.Text))).text = mS_.GetMoney((long)UnityEngine.Mathf.RoundToInt(gS_.verkauftDieseWoche_Show));
                 ((UnityEngine.UI.Text)(object)gui_objects[3].GetComponent(typeof(UnityEngine.UI.Text))).text = gS_.wochenImVerkauf.ToString();
                 long profit = gS_.GetGewinn();
@@ -111,7 +110,7 @@ public class gameItem : UnityEngine.MonoBehaviour {
                 CalcBalken();
             }
             // Runs even while the row is collapsed, so rows for games with sales ended disappear.
-            if (gS_.verkaufEnde == yes) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
+            if (gS_.verkaufEnde == true) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
         }
     }
     /// <summary>

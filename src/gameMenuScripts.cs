@@ -206,7 +206,6 @@ public class gameMenuScripts : MonoBehaviour
 
 	public virtual void GUI_Entwicklungsbericht(string button)
 	{
-		bool flag = true;
 		string text = button;
 		if (text == "JA")
 		{
@@ -242,7 +241,7 @@ public class gameMenuScripts : MonoBehaviour
 		// at least that long.
 		for (num = 0; num < mS_.alphaTestS_.preisImpGameplay.Length; num++)
 		{
-			if (selGameS_.impGameplay[num] == flag)
+			if (selGameS_.impGameplay[num] == true)
 			{
 				((Graphic)(Image)GUI_Entwicklungsbericht_Objects[12 + num].GetComponent(typeof(Image))).color = Color.white;
 			}
@@ -253,7 +252,7 @@ public class gameMenuScripts : MonoBehaviour
 		}
 		for (num = 0; num < mS_.soundstudioS_.preisImpSound.Length; num++)
 		{
-			if (selGameS_.impSound[num] == flag)
+			if (selGameS_.impSound[num] == true)
 			{
 				((Graphic)(Image)GUI_Entwicklungsbericht_Objects[18 + num].GetComponent(typeof(Image))).color = Color.white;
 			}
@@ -264,7 +263,7 @@ public class gameMenuScripts : MonoBehaviour
 		}
 		for (num = 0; num < mS_.grafikstudioS_.preisImpGrafik.Length; num++)
 		{
-			if (selGameS_.impGrafik[num] == flag)
+			if (selGameS_.impGrafik[num] == true)
 			{
 				((Graphic)(Image)GUI_Entwicklungsbericht_Objects[24 + num].GetComponent(typeof(Image))).color = Color.white;
 			}
@@ -278,27 +277,27 @@ public class gameMenuScripts : MonoBehaviour
 		selGameS_.gameName = ((InputField)GUI_Entwicklungsbericht_Objects[3].GetComponent(typeof(InputField))).text;
 		// Motion-capture levels alternate between objects 30 and 31. The last enabled level at
 		// each position decides the sprite, and only levels 0 and 1 set opacity.
-		if (selGameS_.impMotionCapture[0] == flag)
+		if (selGameS_.impMotionCapture[0] == true)
 		{
 			((Image)GUI_Entwicklungsbericht_Objects[30].GetComponent(typeof(Image))).sprite = mS_.mcS_.spriteMotionCapture[0];
 		}
-		if (selGameS_.impMotionCapture[1] == flag)
+		if (selGameS_.impMotionCapture[1] == true)
 		{
 			((Image)GUI_Entwicklungsbericht_Objects[31].GetComponent(typeof(Image))).sprite = mS_.mcS_.spriteMotionCapture[1];
 		}
-		if (selGameS_.impMotionCapture[2] == flag)
+		if (selGameS_.impMotionCapture[2] == true)
 		{
 			((Image)GUI_Entwicklungsbericht_Objects[30].GetComponent(typeof(Image))).sprite = mS_.mcS_.spriteMotionCapture[2];
 		}
-		if (selGameS_.impMotionCapture[3] == flag)
+		if (selGameS_.impMotionCapture[3] == true)
 		{
 			((Image)GUI_Entwicklungsbericht_Objects[31].GetComponent(typeof(Image))).sprite = mS_.mcS_.spriteMotionCapture[3];
 		}
-		if (selGameS_.impMotionCapture[4] == flag)
+		if (selGameS_.impMotionCapture[4] == true)
 		{
 			((Image)GUI_Entwicklungsbericht_Objects[30].GetComponent(typeof(Image))).sprite = mS_.mcS_.spriteMotionCapture[4];
 		}
-		if (selGameS_.impMotionCapture[5] == flag)
+		if (selGameS_.impMotionCapture[5] == true)
 		{
 			((Image)GUI_Entwicklungsbericht_Objects[31].GetComponent(typeof(Image))).sprite = mS_.mcS_.spriteMotionCapture[5];
 		}
@@ -318,7 +317,7 @@ public class gameMenuScripts : MonoBehaviour
 		{
 			((Graphic)(Image)GUI_Entwicklungsbericht_Objects[31].GetComponent(typeof(Image))).color = Color.white;
 		}
-		if (selGameS_.remaster == flag)
+		if (selGameS_.remaster == true)
 		{
 			((Selectable)(InputField)GUI_Entwicklungsbericht_Objects[3].GetComponent(typeof(InputField))).interactable = false;
 		}
@@ -494,10 +493,9 @@ public class gameMenuScripts : MonoBehaviour
 
 	public virtual void GUI_ShowEngineUmsatzbeteiligung(string button)
 	{
-		bool flag = true;
 		// When the engine revenue-share setting is on, the dialog is confirmed automatically on
 		// the same call.
-		if (mS_.engineUmsatzbeteiligung == flag)
+		if (mS_.engineUmsatzbeteiligung == true)
 		{
 			button = "JA";
 		}
@@ -548,7 +546,7 @@ public class gameMenuScripts : MonoBehaviour
 		{
 			((Text)GUI_ShowEngineUmsatzbeteiligung_Objects[5].GetComponent(typeof(Text))).text = tS_.text[251];
 		}
-		if ((bool)engineScript && flag2 == flag)
+		if ((bool)engineScript && flag2 == true)
 		{
 			((Text)GUI_ShowEngineUmsatzbeteiligung_Objects[5].GetComponent(typeof(Text))).text = tS_.text[418];
 		}
@@ -559,7 +557,7 @@ public class gameMenuScripts : MonoBehaviour
 		{
 			((Text)GUI_ShowEngineUmsatzbeteiligung_Objects[9].GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("$", mS_.GetMoney(engineScript.preis));
 		}
-		if ((bool)engineScript && flag2 == flag)
+		if ((bool)engineScript && flag2 == true)
 		{
 			((Text)GUI_ShowEngineUmsatzbeteiligung_Objects[9].GetComponent(typeof(Text))).text = "---";
 		}
@@ -581,7 +579,6 @@ public class gameMenuScripts : MonoBehaviour
 
 	public virtual void GUI_GameVonTochterfirmerFertig(string button)
 	{
-		bool flag = true;
 		// Star count is the overall rating divided by 18, truncated. For example, 90 gives 5, 89
 		// gives 4 and 17 gives 0. The loop at the end lights objects 4..8 for each star.
 		int num2 = (int)(selGameS_.wertungGesamt / 18f);
@@ -603,7 +600,7 @@ public class gameMenuScripts : MonoBehaviour
 		}
 		// A subsidiary set to automatic also overrides the player's choice, because this runs
 		// after the star check and before the button is read.
-		if (npcScript.automatic == flag)
+		if (npcScript.automatic == true)
 		{
 			button = "TOCHTER";
 		}
@@ -862,7 +859,6 @@ public class gameMenuScripts : MonoBehaviour
 
 	public virtual void GUI_GameFertig(string button)
 	{
-		bool flag = true;
 		// At tutorial step 22, discard and distribution are blanked, so only the publisher route
 		// can advance the tutorial.
 		if (mS_.tutS_.step == 22 && button == "VERWERFEN")
@@ -914,7 +910,7 @@ public class gameMenuScripts : MonoBehaviour
 		int num = 0;
 		for (num = 0; num < mS_.alphaTestS_.preisImpGameplay.Length; num++)
 		{
-			if (selGameS_.impGameplay[num] == flag)
+			if (selGameS_.impGameplay[num] == true)
 			{
 				((Graphic)(Image)GUI_GameFertig_Objects[10 + num].GetComponent(typeof(Image))).color = Color.white;
 			}
@@ -925,7 +921,7 @@ public class gameMenuScripts : MonoBehaviour
 		}
 		for (num = 0; num < mS_.soundstudioS_.preisImpSound.Length; num++)
 		{
-			if (selGameS_.impSound[num] == flag)
+			if (selGameS_.impSound[num] == true)
 			{
 				((Graphic)(Image)GUI_GameFertig_Objects[16 + num].GetComponent(typeof(Image))).color = Color.white;
 			}
@@ -936,7 +932,7 @@ public class gameMenuScripts : MonoBehaviour
 		}
 		for (num = 0; num < mS_.grafikstudioS_.preisImpGrafik.Length; num++)
 		{
-			if (selGameS_.impGrafik[num] == flag)
+			if (selGameS_.impGrafik[num] == true)
 			{
 				((Graphic)(Image)GUI_GameFertig_Objects[22 + num].GetComponent(typeof(Image))).color = Color.white;
 			}
@@ -985,27 +981,27 @@ public class gameMenuScripts : MonoBehaviour
 		// Motion-capture levels alternate between two slots: even indices go to one image and odd
 		// to the other. Because the checks run in order, the highest enabled level wins each slot.
 		// Only levels 0 and 1 set full opacity.
-		if (selGameS_.impMotionCapture[0] == flag)
+		if (selGameS_.impMotionCapture[0] == true)
 		{
 			((Image)GUI_GameFertig_Objects[31].GetComponent(typeof(Image))).sprite = mS_.mcS_.spriteMotionCapture[0];
 		}
-		if (selGameS_.impMotionCapture[1] == flag)
+		if (selGameS_.impMotionCapture[1] == true)
 		{
 			((Image)GUI_GameFertig_Objects[32].GetComponent(typeof(Image))).sprite = mS_.mcS_.spriteMotionCapture[1];
 		}
-		if (selGameS_.impMotionCapture[2] == flag)
+		if (selGameS_.impMotionCapture[2] == true)
 		{
 			((Image)GUI_GameFertig_Objects[31].GetComponent(typeof(Image))).sprite = mS_.mcS_.spriteMotionCapture[2];
 		}
-		if (selGameS_.impMotionCapture[3] == flag)
+		if (selGameS_.impMotionCapture[3] == true)
 		{
 			((Image)GUI_GameFertig_Objects[32].GetComponent(typeof(Image))).sprite = mS_.mcS_.spriteMotionCapture[3];
 		}
-		if (selGameS_.impMotionCapture[4] == flag)
+		if (selGameS_.impMotionCapture[4] == true)
 		{
 			((Image)GUI_GameFertig_Objects[31].GetComponent(typeof(Image))).sprite = mS_.mcS_.spriteMotionCapture[4];
 		}
-		if (selGameS_.impMotionCapture[5] == flag)
+		if (selGameS_.impMotionCapture[5] == true)
 		{
 			((Image)GUI_GameFertig_Objects[32].GetComponent(typeof(Image))).sprite = mS_.mcS_.spriteMotionCapture[5];
 		}
@@ -1065,7 +1061,7 @@ public class gameMenuScripts : MonoBehaviour
 		{
 			// Self-distribution requires the production room to be unlocked. Without it the button
 			// is disabled above and this branch does nothing.
-			if (mS_.freischaltungRoomProduktion == flag)
+			if (mS_.freischaltungRoomProduktion == true)
 			{
 				SetGenreList();
 				mS_.menuState = 248;
@@ -1116,10 +1112,9 @@ public class gameMenuScripts : MonoBehaviour
 
 	public virtual void SetGenreList()
 	{
-		bool flag = true;
 		// The genre check applies only to the player's own games that are not sequels
 		// (nachfolgerID -1). Sequels and NPC games never change the genre history or anger fans.
-		if (selGameS_.nachfolgerID == -1 && selGameS_.playerGame == flag)
+		if (selGameS_.nachfolgerID == -1 && selGameS_.playerGame == true)
 		{
 			selGameS_.genreAbzug = mS_.GetGenreAbzug(selGameS_.maingenre, selGameS_.thema);
 			// SetNewGenre runs after GetGenreAbzug has read the old state. Swapping the two would
@@ -1355,14 +1350,13 @@ public class gameMenuScripts : MonoBehaviour
 
 	public virtual void GUI_XP(string button)
 	{
-		bool flag = true;
 		// NPC games, bundles and budget games get no experience screen; the menu simply closes.
-		if (selGameS_.npcID != -1 || selGameS_.bundle == flag || selGameS_.budgetGame == flag)
+		if (selGameS_.npcID != -1 || selGameS_.bundle == true || selGameS_.budgetGame == true)
 		{
 			mS_.menuState = 0;
 			return;
 		}
-		if (mS_.xpVerbergen == flag)
+		if (mS_.xpVerbergen == true)
 		{
 			button = "JA";
 		}
@@ -1523,7 +1517,6 @@ public class gameMenuScripts : MonoBehaviour
 
 	public virtual void GUI_Review(string button)
 	{
-		bool flag = true;
 		bool flag2 = false;
 		// Each call moves the displayed ratings 1% toward the final values, so the scores count up
 		// across repeated calls.
@@ -1584,7 +1577,7 @@ public class gameMenuScripts : MonoBehaviour
 		((Text)GUI_Review_Objects[14].GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(Mathf.RoundToInt(bewSound).ToString(), "%");
 		((Text)GUI_Review_Objects[15].GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(Mathf.RoundToInt(bewSteuerung).ToString(), "%");
 		((Text)GUI_Review_Objects[16].GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(Mathf.RoundToInt(bewGesamt).ToString(), "%");
-		if (flag2 == flag)
+		if (flag2 == true)
 		{
 			// The 80 and 90 award badges both appear at 90 or above. Between 80 and 89 only the
 			// first is shown.
@@ -1624,35 +1617,35 @@ public class gameMenuScripts : MonoBehaviour
 			}
 		}
 		int num2 = 0;
-		if (selGameS_.anleitung_sw == flag)
+		if (selGameS_.anleitung_sw == true)
 		{
 			num2++;
 		}
-		if (selGameS_.anleitung_bunt == flag)
+		if (selGameS_.anleitung_bunt == true)
 		{
 			num2++;
 		}
-		if (selGameS_.tshirt == flag)
+		if (selGameS_.tshirt == true)
 		{
 			num2++;
 		}
-		if (selGameS_.poster == flag)
+		if (selGameS_.poster == true)
 		{
 			num2++;
 		}
-		if (selGameS_.aufkleber == flag)
+		if (selGameS_.aufkleber == true)
 		{
 			num2++;
 		}
-		if (selGameS_.ballon == flag)
+		if (selGameS_.ballon == true)
 		{
 			num2++;
 		}
-		if (selGameS_.karten == flag)
+		if (selGameS_.karten == true)
 		{
 			num2++;
 		}
-		if (selGameS_.kugelschreiber == flag)
+		if (selGameS_.kugelschreiber == true)
 		{
 			num2++;
 		}
@@ -1662,7 +1655,7 @@ public class gameMenuScripts : MonoBehaviour
 		{
 			GUI_Review_Objects[num].SetActive(false);
 		}
-		if (flag2 == flag)
+		if (flag2 == true)
 		{
 			if (selGameS_.guteGenreKombie > 0)
 			{
@@ -1689,7 +1682,7 @@ public class gameMenuScripts : MonoBehaviour
 			{
 				GUI_Review_Objects[5].SetActive(true);
 			}
-			if (selGameS_.bugReview == flag)
+			if (selGameS_.bugReview == true)
 			{
 				GUI_Review_Objects[6].SetActive(true);
 			}
@@ -1699,7 +1692,7 @@ public class gameMenuScripts : MonoBehaviour
 		{
 			// The first CANCEL during the animation snaps all ratings to their final values. A
 			// second CANCEL closes the dialog and resets them to 0 for the next review.
-			if (flag2 == flag)
+			if (flag2 == true)
 			{
 				if (mS_.tutS_.step == 26)
 				{
@@ -1786,7 +1779,6 @@ public class gameMenuScripts : MonoBehaviour
 
 	public virtual void GUI_Packung(string button)
 	{
-		bool flag = true;
 		GameObject gameObject = null;
 		engineScript engineScript = null;
 		if (selGameS_.engine != -1)
@@ -1887,11 +1879,11 @@ public class gameMenuScripts : MonoBehaviour
 			((Text)GUI_Packung_Objects[4].GetComponent(typeof(Text))).text = tS_.text[424];
 			break;
 		}
-		if (!selGameS_.budgetGame || selGameS_.bundle == flag)
+		if (!selGameS_.budgetGame || selGameS_.bundle == true)
 		{
 			((Text)GUI_Packung_Objects[5].GetComponent(typeof(Text))).text = tS_.text[164];
 		}
-		if (selGameS_.budgetGame == flag)
+		if (selGameS_.budgetGame == true)
 		{
 			((Text)GUI_Packung_Objects[5].GetComponent(typeof(Text))).text = tS_.text[427];
 		}
@@ -1901,7 +1893,7 @@ public class gameMenuScripts : MonoBehaviour
 		selGameS_.preis = (int)((Slider)GUI_Packung_Objects[7].GetComponent(typeof(Slider))).value;
 		// Budget games are capped at a price of 19, and the slider is pushed back so it cannot
 		// show a higher value.
-		if (selGameS_.preis > 19 && selGameS_.budgetGame == flag)
+		if (selGameS_.preis > 19 && selGameS_.budgetGame == true)
 		{
 			selGameS_.preis = 19;
 			((Slider)GUI_Packung_Objects[7].GetComponent(typeof(Slider))).value = selGameS_.preis;
@@ -1934,7 +1926,7 @@ public class gameMenuScripts : MonoBehaviour
 		GUI_Packung_Objects[15].SetActive(selGameS_.karten);
 		GUI_Packung_Objects[16].SetActive(selGameS_.kugelschreiber);
 		((Text)GUI_Packung_Objects[29].GetComponent(typeof(Text))).text = selGameS_.gameName;
-		if (selGameS_.anleitung_sw == flag || selGameS_.anleitung_bunt == flag)
+		if (selGameS_.anleitung_sw == true || selGameS_.anleitung_bunt == true)
 		{
 			GUI_Packung_Objects[29].SetActive(true);
 		}

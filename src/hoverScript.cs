@@ -24,8 +24,7 @@ public class hoverScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (tp.on == flag)
+		if (tp.on == true)
 		{
 			// While hovered, the colour moves 20% of the remaining way toward the target each
 			// frame, so the speed depends on frame rate; otherwise the image is fully transparent.

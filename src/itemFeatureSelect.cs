@@ -14,7 +14,6 @@ public class itemFeatureSelect : UnityEngine.MonoBehaviour {
         if ((bool)(UnityEngine.Object)mainObject) mS_ = (mainScript)(object)mainObject.GetComponent(typeof(mainScript));
     }
     public virtual void Action() {
-        bool yes = true;
         if (mS_.menuState == 221) {
             // In the engine editor the feature is toggled; features 20 and 30 are then forced on
             // so they can never be turned off.
@@ -24,7 +23,7 @@ public class itemFeatureSelect : UnityEngine.MonoBehaviour {
             mS_.neS_.eS_.features[30] = true;
             // For an updated engine, a feature the old version had switches straight back on, so
             // features can be added but not removed.
-            if (mS_.neS_.eS_.alteVersionID != -1 && mS_.neS_.orgES_.features[featureID] == yes) mS_.neS_.eS_.features[featureID] = true;
+            if (mS_.neS_.eS_.alteVersionID != -1 && mS_.neS_.orgES_.features[featureID] == true) mS_.neS_.eS_.features[featureID] = true;
             mS_.neS_.GUI_Features_Init();
         } else if (mS_.menuState == 34) {
             // In the new-game menu the game's SetFeature and KillFeature do the toggle instead of

@@ -32,12 +32,11 @@ public class itemSpielbericht : MonoBehaviour
 	/// gSAlt_ is set.
 	/// </summary>
 	public virtual void  Update (){
-		bool b=true;
 		
 		if(!myToggle) return;
 
 		if (gS_) {
-			if (myToggle.isOn == b) {
+			if (myToggle.isOn == true) {
 				gS_.pin_bericht = 1;
 			}
 			else {
@@ -46,7 +45,7 @@ public class itemSpielbericht : MonoBehaviour
 		}
 
 		if (gSAlt_) {
-			if (myToggle.isOn == b) {
+			if (myToggle.isOn == true) {
 				gSAlt_.pin_bericht = 1;
 			}
 			else {

@@ -35,14 +35,13 @@ public class itemUnlock : MonoBehaviour
 	/// every frame, so a changed flag shows without reopening the list.
 	/// </summary>
 	public virtual void  Update (){
-		bool b = true;
 		
 		// FindScripts runs only in Start and is not retried here. If Main is missing, this row
 		// never updates.
 		if (!mS_)  return ;
 		if (!mS_.ifS_)  return ;
 
-		if (((Toggle)mS_.ifS_.interface_Objects[16].GetComponent (typeof(Toggle))).isOn == b) {
+		if (((Toggle)mS_.ifS_.interface_Objects[16].GetComponent (typeof(Toggle))).isOn == true) {
 			((Text)textTitle.GetComponent (typeof(Text))).text = mS_.tS_.freischaltung_Title[id];
 			((Text)textShort.GetComponent (typeof(Text))).text = mS_.tS_.freischaltung_Short[id];
 
@@ -52,7 +51,7 @@ public class itemUnlock : MonoBehaviour
 			// false and shows iconFalse, while the texts are still read at that id.
 			switch(id) {
 			case 0:
-				if (mS_.freischaltungRoomForschung ==b) {
+				if (mS_.freischaltungRoomForschung ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -63,7 +62,7 @@ public class itemUnlock : MonoBehaviour
 				break;
 
 			case 1:
-				if (mS_.freischaltungEngine ==b) {
+				if (mS_.freischaltungEngine ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -74,7 +73,7 @@ public class itemUnlock : MonoBehaviour
 				break;
 
 			case 2:
-				if (mS_.freischaltungNachfolger ==b) {
+				if (mS_.freischaltungNachfolger ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -85,7 +84,7 @@ public class itemUnlock : MonoBehaviour
 				break;
 
 			case 3:
-				if (mS_.freischaltungDevKits ==b) {
+				if (mS_.freischaltungDevKits ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -96,7 +95,7 @@ public class itemUnlock : MonoBehaviour
 				break;
 
 			case 4:
-				if (mS_.freischaltungKopierschutz ==b) {
+				if (mS_.freischaltungKopierschutz ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -107,7 +106,7 @@ public class itemUnlock : MonoBehaviour
 				break;
 
 			case 5:
-				if (mS_.freischaltungUntergenre ==b) {
+				if (mS_.freischaltungUntergenre ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -118,7 +117,7 @@ public class itemUnlock : MonoBehaviour
 				break;
 
 			case 6:
-				if (mS_.freischaltungLizenz ==b) {
+				if (mS_.freischaltungLizenz ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -129,7 +128,7 @@ public class itemUnlock : MonoBehaviour
 				break;
 
 			case 7:
-				if (mS_.freischaltungPlatform2 ==b) {
+				if (mS_.freischaltungPlatform2 ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -140,7 +139,7 @@ public class itemUnlock : MonoBehaviour
 				break;
 				
 			case 8:
-				if (mS_.freischaltungPlatform3 ==b) {
+				if (mS_.freischaltungPlatform3 ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -151,7 +150,7 @@ public class itemUnlock : MonoBehaviour
 				break;		
 				
 			case 9:
-				if (mS_.freischaltungPlatform4 ==b) {
+				if (mS_.freischaltungPlatform4 ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -162,7 +161,7 @@ public class itemUnlock : MonoBehaviour
 				break;		
 				
 			case 10:
-				if (mS_.freischaltungRoomProduktion ==b) {
+				if (mS_.freischaltungRoomProduktion ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -173,7 +172,7 @@ public class itemUnlock : MonoBehaviour
 				break;
 				
 			case 11:
-				if (mS_.freischaltungRoomMarketing ==b) {
+				if (mS_.freischaltungRoomMarketing ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -184,7 +183,7 @@ public class itemUnlock : MonoBehaviour
 				break;		
 				
 			case 12:
-				if (mS_.freischaltungRoomSupport ==b) {
+				if (mS_.freischaltungRoomSupport ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -195,7 +194,7 @@ public class itemUnlock : MonoBehaviour
 				break;		
 				
 			case 13:
-				if (mS_.freischaltungRoomAufenthaltsraum ==b) {
+				if (mS_.freischaltungRoomAufenthaltsraum ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -206,7 +205,7 @@ public class itemUnlock : MonoBehaviour
 				break;		
 				
 			case 14:
-				if (mS_.freischaltungRoomMotionCapturing ==b) {
+				if (mS_.freischaltungRoomMotionCapturing ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -217,7 +216,7 @@ public class itemUnlock : MonoBehaviour
 				break;
 				
 			case 15:
-				if (mS_.freischaltungRoomServerRaum ==b) {
+				if (mS_.freischaltungRoomServerRaum ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -228,7 +227,7 @@ public class itemUnlock : MonoBehaviour
 				break;		
 				
 			case 16:
-				if (mS_.freischaltungRoomAlphaTesting ==b) {
+				if (mS_.freischaltungRoomAlphaTesting ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -239,7 +238,7 @@ public class itemUnlock : MonoBehaviour
 				break;		
 
 			case 17:
-				if (mS_.freischaltungRoomSound ==b) {
+				if (mS_.freischaltungRoomSound ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -250,7 +249,7 @@ public class itemUnlock : MonoBehaviour
 				break;		
 				
 			case 18:
-				if (mS_.freischaltungRoomGrafik ==b) {
+				if (mS_.freischaltungRoomGrafik ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -261,7 +260,7 @@ public class itemUnlock : MonoBehaviour
 				break;
 
 			case 19:
-				if (mS_.freischaltungRoomTraining ==b) {
+				if (mS_.freischaltungRoomTraining ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -272,7 +271,7 @@ public class itemUnlock : MonoBehaviour
 				break;
 
 			case 20:
-				if (mS_.freischaltungRoomConsole ==b) {
+				if (mS_.freischaltungRoomConsole ==true) {
 					freischaltungFreigeschaltet=true;
 				} 
 				
@@ -287,7 +286,7 @@ public class itemUnlock : MonoBehaviour
 			}
 
 			// True shows iconTrue and false shows iconFalse.
-			if (freischaltungFreigeschaltet ==b)
+			if (freischaltungFreigeschaltet ==true)
 				((Image)image.GetComponent (typeof(Image))).sprite = iconTrue;
 			else
 				((Image)image.GetComponent (typeof(Image))).sprite = iconFalse;

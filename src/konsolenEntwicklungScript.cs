@@ -72,7 +72,6 @@ public class konsolenEntwicklungScript : MonoBehaviour
 		{ 
 		
 
-				bool boolHelper = true;
 
 				console_ = (GameObject)Instantiate (mS_.prefabsPlatforms [0], new Vector3 (0, 0, 0), Quaternion.identity); 
 				pS_ = (platformScript)console_.GetComponent (typeof(platformScript));
@@ -114,12 +113,12 @@ public class konsolenEntwicklungScript : MonoBehaviour
 				for (int i=0; i<mS_.anzKonsolenforschung; i++) { 
 			
 						// CPUs
-						if ((mS_.forschung_Konsolen [i] > 0) && (IsCPU (i) == boolHelper)) {
+						if ((mS_.forschung_Konsolen [i] > 0) && (IsCPU (i) == true)) {
 								pS_.chip = i; 
 						}
 
 						// RAM
-						if ((mS_.forschung_Konsolen [i] > 0) && (IsRam (i) == boolHelper)) {
+						if ((mS_.forschung_Konsolen [i] > 0) && (IsRam (i) == true)) {
 								pS_.speicher = i; 
 						}
 			
@@ -128,34 +127,34 @@ public class konsolenEntwicklungScript : MonoBehaviour
 						if (handheld == false) {
 				
 								// Controller
-								if ((mS_.forschung_Konsolen [i] > 0) && (IsController (i) == boolHelper)) {
+								if ((mS_.forschung_Konsolen [i] > 0) && (IsController (i) == true)) {
 										pS_.controller = i; 
 								}
 				
 								// Medium
-								if ((mS_.forschung_Konsolen [i] > 0) && (IsMedium (i) == boolHelper)) {
+								if ((mS_.forschung_Konsolen [i] > 0) && (IsMedium (i) == true)) {
 										pS_.medium = i; 
 								}
 				
 								// Design
-								if ((mS_.forschung_Konsolen [i] > 0) && (IsDesign (i) == boolHelper)) {
+								if ((mS_.forschung_Konsolen [i] > 0) && (IsDesign (i) == true)) {
 										pS_.design = i; 
 								}
 
 						} else { 
 				
 								// Screen 
-								if ((mS_.forschung_Konsolen [i] > 0) && (IsScreenHandheld (i) == boolHelper)) {
+								if ((mS_.forschung_Konsolen [i] > 0) && (IsScreenHandheld (i) == true)) {
 										pS_.controller = i; 
 								}
 				
 								// Medium Handheld 
-								if ((mS_.forschung_Konsolen [i] > 0) && (IsMediumHandheld (i) == boolHelper)) {
+								if ((mS_.forschung_Konsolen [i] > 0) && (IsMediumHandheld (i) == true)) {
 										pS_.medium = i; 
 								}
 				
 								// Design Handheld 
-								if ((mS_.forschung_Konsolen [i] > 0) && (IsDesignHandheld (i) == boolHelper)) {
+								if ((mS_.forschung_Konsolen [i] > 0) && (IsDesignHandheld (i) == true)) {
 										pS_.design = i; 
 								}
 
@@ -204,12 +203,11 @@ public class konsolenEntwicklungScript : MonoBehaviour
 		{ 
 			
 				//Base
-				bool boolHelper = true;
 				mS_.sS_.RemoveAllChilds (GUI_Chipsatz_Objects [0]);
 			
 				//Forschung generieren 
 				for (int i=0; i<mS_.anzKonsolenforschung; i++) { 
-						if ((mS_.forschung_Konsolen [i] > 0) && (IsCPU (i) == boolHelper)) {
+						if ((mS_.forschung_Konsolen [i] > 0) && (IsCPU (i) == true)) {
 								// Each list entry carries its research index in the matching
 								// itemHardware field. The listed price uses the same formula as
 								// GetDevCosts.
@@ -249,12 +247,11 @@ public class konsolenEntwicklungScript : MonoBehaviour
 		{ 
 			
 				//Base
-				bool boolHelper = true;
 				mS_.sS_.RemoveAllChilds (GUI_Controller_Objects [0]);
 			
 				//Forschung generieren 
 				for (int i=0; i<mS_.anzKonsolenforschung; i++) { 
-						if ((mS_.forschung_Konsolen [i] > 0) && (IsController (i) == boolHelper)) {
+						if ((mS_.forschung_Konsolen [i] > 0) && (IsController (i) == true)) {
 
 								GameObject go_list = (GameObject)Instantiate (mS_.prefabsGUI [66]);
 								go_list.transform.SetParent (GUI_Controller_Objects [0].transform, false);
@@ -275,13 +272,12 @@ public class konsolenEntwicklungScript : MonoBehaviour
 		{ 
 			
 				//Base
-				bool boolHelper = true;
 				// The handheld screen list reuses the controller container and controller field.
 				mS_.sS_.RemoveAllChilds (GUI_Controller_Objects [0]);
 			
 				//Forschung generieren 
 				for (int i=0; i<mS_.anzKonsolenforschung; i++) { 
-						if ((mS_.forschung_Konsolen [i] > 0) && (IsScreenHandheld (i) == boolHelper)) {
+						if ((mS_.forschung_Konsolen [i] > 0) && (IsScreenHandheld (i) == true)) {
 								GameObject go_list = (GameObject)Instantiate (mS_.prefabsGUI [66]);
 								go_list.transform.SetParent (GUI_Controller_Objects [0].transform, false);
 				
@@ -323,12 +319,11 @@ public class konsolenEntwicklungScript : MonoBehaviour
 		{ 
 
 				//Base
-				bool boolHelper = true;
 				mS_.sS_.RemoveAllChilds (GUI_RAM_Objects [0]);
 
 				//Forschung generieren 
 				for (int i=0; i<mS_.anzKonsolenforschung; i++) { 
-						if ((mS_.forschung_Konsolen [i] > 0) && (IsRam (i) == boolHelper)) {
+						if ((mS_.forschung_Konsolen [i] > 0) && (IsRam (i) == true)) {
 								GameObject go_list = (GameObject)Instantiate (mS_.prefabsGUI [66]);
 								go_list.transform.SetParent (GUI_RAM_Objects [0].transform, false);
 
@@ -362,12 +357,11 @@ public class konsolenEntwicklungScript : MonoBehaviour
 		{ 
 			
 				//Base
-				bool boolHelper = true;
 				mS_.sS_.RemoveAllChilds (GUI_Medium_Objects [0]);
 			
 				//Forschung generieren 
 				for (int i=0; i<mS_.anzKonsolenforschung; i++) { 
-						if ((mS_.forschung_Konsolen [i] > 0) && (IsMedium (i) == boolHelper)) {
+						if ((mS_.forschung_Konsolen [i] > 0) && (IsMedium (i) == true)) {
 								GameObject go_list = (GameObject)Instantiate (mS_.prefabsGUI [66]);
 								go_list.transform.SetParent (GUI_Medium_Objects [0].transform, false);
 				
@@ -388,12 +382,11 @@ public class konsolenEntwicklungScript : MonoBehaviour
 		{ 
 			
 				//Base
-				bool boolHelper = true;
 				mS_.sS_.RemoveAllChilds (GUI_Medium_Objects [0]);
 			
 				//Forschung generieren 
 				for (int i=0; i<mS_.anzKonsolenforschung; i++) { 
-						if ((mS_.forschung_Konsolen [i] > 0) && (IsMediumHandheld (i) == boolHelper)) {
+						if ((mS_.forschung_Konsolen [i] > 0) && (IsMediumHandheld (i) == true)) {
 								GameObject go_list = (GameObject)Instantiate (mS_.prefabsGUI [66]);
 								go_list.transform.SetParent (GUI_Medium_Objects [0].transform, false);
 				
@@ -616,12 +609,11 @@ public class konsolenEntwicklungScript : MonoBehaviour
 		{ 
 		
 				//Base
-				bool boolHelper = true;
 				mS_.sS_.RemoveAllChilds (GUI_Design_Objects [0]);
 
 				//Forschung generieren 
 				for (int i=0; i<mS_.anzKonsolenforschung; i++) { 
-						if ((mS_.forschung_Konsolen [i] > 0) && (IsDesign (i) == boolHelper)) {
+						if ((mS_.forschung_Konsolen [i] > 0) && (IsDesign (i) == true)) {
 								GameObject go_list = (GameObject)Instantiate (mS_.prefabsGUI [66]);
 								go_list.transform.SetParent (GUI_Design_Objects [0].transform, false);
 				
@@ -641,12 +633,11 @@ public class konsolenEntwicklungScript : MonoBehaviour
 		{ 
 		
 				//Base
-				bool boolHelper = true;
 				mS_.sS_.RemoveAllChilds (GUI_Design_Objects [0]);
 
 				//Forschung generieren 
 				for (int i=0; i<mS_.anzKonsolenforschung; i++) { 
-						if ((mS_.forschung_Konsolen [i] > 0) && (IsDesignHandheld (i) == boolHelper)) {
+						if ((mS_.forschung_Konsolen [i] > 0) && (IsDesignHandheld (i) == true)) {
 								GameObject go_list = (GameObject)Instantiate (mS_.prefabsGUI [66]);
 								go_list.transform.SetParent (GUI_Design_Objects [0].transform, false);
 				

@@ -39,7 +39,6 @@ public class lagerraumScript : MonoBehaviour {
 
 	public virtual void GUI_Wirklich_Spiel_vom_Markt_nehmen ( string button  )   {
 		
-		bool yes = true;
 		GameObject goGame = GameObject.Find("GAME_"+selectedGame);
 		// No game object with that name means nothing to confirm, so the dialog state is left
 		// unchanged.
@@ -50,7 +49,7 @@ public class lagerraumScript : MonoBehaviour {
 		case "JA":	
 			// Marking verkaufEnde is what hides the game from the take-off-market list, whose
 			// filter requires !verkaufEnde.
-			gScript.verkaufEnde = yes;
+			gScript.verkaufEnde = true;
 			mS_.gmS_.selGameS_ = gScript;
 			mS_.menuState = 232; // close to new GAME
 			mS_.sS_.RemoveAllChilds(GUI_Spiel_vom_Markt_nehmen_Objects[0]);
@@ -68,7 +67,6 @@ public class lagerraumScript : MonoBehaviour {
 
 	public virtual void GUI_Spiel_vom_Markt_nehmen_Init ()   {
 		
-		bool yes = true;
 		mS_.sS_.RemoveAllChilds(GUI_Spiel_vom_Markt_nehmen_Objects[0]);
 		
 		var slist = new List<int>();     
@@ -78,7 +76,7 @@ public class lagerraumScript : MonoBehaviour {
 		{
 			var gS_ = go.GetComponent(typeof(gameScript)) as gameScript;
 			// fillin Array
-			if(gS_.playerGame == yes && gS_.veroeffentlicht == yes && gS_.publisherID == -1 && !gS_.verkaufEnde) slist.Add(gS_.jahr);
+			if(gS_.playerGame == true && gS_.veroeffentlicht == true && gS_.publisherID == -1 && !gS_.verkaufEnde) slist.Add(gS_.jahr);
 
 		}//for X
 		// Years are sorted descending so rows come out newest first; duplicates stay in the list
@@ -95,7 +93,7 @@ public class lagerraumScript : MonoBehaviour {
 				var gS_ = go.GetComponent(typeof(gameScript)) as gameScript;
 					// Same filter as the year collection above; if one changes without the other,
 					// years appear with no rows or games are dropped.
-					if(gS_.veroeffentlicht == yes && gS_.jahr == years && gS_.playerGame == yes && gS_.publisherID == -1 && !gS_.verkaufEnde){	
+					if(gS_.veroeffentlicht == true && gS_.jahr == years && gS_.playerGame == true && gS_.publisherID == -1 && !gS_.verkaufEnde){	
 					
 						// Feed it!
 						GameObject GO_nextLine_ = Instantiate(mS_.prefabsGUI[36]);										
@@ -106,9 +104,9 @@ public class lagerraumScript : MonoBehaviour {
 						iV.gS_ = gS_;
 						GO_nextLine_.transform.FindChild("Text_GameName").GetComponent<Text>().text = gS_.gameName;
 						GO_nextLine_.transform.FindChild("Text_Lager").GetComponent<Text>().text = mS_.GetMoney((long)gS_.lagerbestand);
-						if(gS_.npcID != -1 && gS_.playerGame == yes) GO_nextLine_.transform.FindChild("Image_NPC").gameObject.SetActive(true);
-						if(gS_.budgetGame == yes) GO_nextLine_.transform.FindChild("Image_Budget").gameObject.SetActive(true);
-						if(gS_.bundle == yes) GO_nextLine_.transform.FindChild("Image_Bundle").gameObject.SetActive(true);
+						if(gS_.npcID != -1 && gS_.playerGame == true) GO_nextLine_.transform.FindChild("Image_NPC").gameObject.SetActive(true);
+						if(gS_.budgetGame == true) GO_nextLine_.transform.FindChild("Image_Budget").gameObject.SetActive(true);
+						if(gS_.bundle == true) GO_nextLine_.transform.FindChild("Image_Bundle").gameObject.SetActive(true);
 						
 						// Games with typ 2 show a different sprite instead of the stock count.
 						if(gS_.typ == 2) {
@@ -139,7 +137,6 @@ public class lagerraumScript : MonoBehaviour {
 
 	public virtual void GUI_Lagerraum_SelectGame_Init ()   {
 		
-		bool yes = true;
 		mS_.sS_.RemoveAllChilds(GUI_Lagerraum_SelectGame_Objects[0]);
 		
 		var slist = new List<int>();     
@@ -149,7 +146,7 @@ public class lagerraumScript : MonoBehaviour {
 		{
 			var gS_ = go.GetComponent(typeof(gameScript)) as gameScript;
 			// fillin Array
-			if(gS_.playerGame == yes && gS_.veroeffentlicht == yes && gS_.publisherID == -1 && gS_.lagerbestand > 0) slist.Add(gS_.jahr);
+			if(gS_.playerGame == true && gS_.veroeffentlicht == true && gS_.publisherID == -1 && gS_.lagerbestand > 0) slist.Add(gS_.jahr);
 
 		}//for X
 		slist.Sort();
@@ -160,7 +157,7 @@ public class lagerraumScript : MonoBehaviour {
 			if(buffer != years) {
 				foreach( GameObject go in goGames){
 				var gS_ = go.GetComponent(typeof(gameScript)) as gameScript;
-					if(gS_.veroeffentlicht == yes && gS_.jahr == years && gS_.playerGame == yes && gS_.publisherID == -1 && gS_.lagerbestand > 0){	
+					if(gS_.veroeffentlicht == true && gS_.jahr == years && gS_.playerGame == true && gS_.publisherID == -1 && gS_.lagerbestand > 0){	
 					
 						// Feed it!
 						GameObject GO_nextLine_ = Instantiate(mS_.prefabsGUI[35]);										
@@ -172,10 +169,10 @@ public class lagerraumScript : MonoBehaviour {
 						iL.gS_ = gS_;
 						GO_nextLine_.transform.FindChild("Text_GameName").GetComponent<Text>().text = gS_.gameName;
 						GO_nextLine_.transform.FindChild("Text_Lager").GetComponent<Text>().text = mS_.GetMoney((long)gS_.lagerbestand);
-						if(gS_.npcID != -1 && gS_.playerGame == yes) GO_nextLine_.transform.FindChild("Image_NPC").gameObject.SetActive(true);
-						if(gS_.budgetGame == yes) GO_nextLine_.transform.FindChild("Image_Budget").gameObject.SetActive(true);
-						if(gS_.bundle == yes) GO_nextLine_.transform.FindChild("Image_Bundle").gameObject.SetActive(true);
-						if(gS_.verkaufEnde == yes) GO_nextLine_.transform.FindChild("Image_Removed").gameObject.SetActive(true);
+						if(gS_.npcID != -1 && gS_.playerGame == true) GO_nextLine_.transform.FindChild("Image_NPC").gameObject.SetActive(true);
+						if(gS_.budgetGame == true) GO_nextLine_.transform.FindChild("Image_Budget").gameObject.SetActive(true);
+						if(gS_.bundle == true) GO_nextLine_.transform.FindChild("Image_Bundle").gameObject.SetActive(true);
+						if(gS_.verkaufEnde == true) GO_nextLine_.transform.FindChild("Image_Removed").gameObject.SetActive(true);
 					}
 				}
 			} // if buffer != years
@@ -250,13 +247,12 @@ public class lagerraumScript : MonoBehaviour {
 	/// GUI_Lagerraum_SelectGame_Init; returns 0 when no game qualifies.
 	/// </summary>
 	public virtual float CalcWertVonAlleGames ()  {
-		bool yes = true;
 		var zaehler = 0.0f;
 		GameObject[] goGames = null;
 		goGames = GameObject.FindGameObjectsWithTag("Game");
 		foreach( GameObject go in goGames){
 			gameScript gS_ = go.GetComponent(typeof(gameScript)) as gameScript;
-			if(gS_.playerGame == yes && gS_.veroeffentlicht == yes && gS_.publisherID == -1 && gS_.lagerbestand > 0) zaehler += gS_.lagerbestand*1.5f;
+			if(gS_.playerGame == true && gS_.veroeffentlicht == true && gS_.publisherID == -1 && gS_.lagerbestand > 0) zaehler += gS_.lagerbestand*1.5f;
 		
 		
 		}//for
@@ -271,13 +267,12 @@ public class lagerraumScript : MonoBehaviour {
 	/// </summary>
 	public virtual void RemoveAllGamesLagerbestand() {
 		
-		bool yes = true;
 		// for all released Games
 		GameObject[] goGames = null;
 		goGames = GameObject.FindGameObjectsWithTag("Game");
 		foreach( GameObject go in goGames){
 			gameScript gS_ = go.GetComponent(typeof(gameScript)) as gameScript;
-			if(gS_.playerGame == yes && gS_.veroeffentlicht == yes && gS_.publisherID == -1 && gS_.lagerbestand > 0) gS_.lagerbestand = 0;
+			if(gS_.playerGame == true && gS_.veroeffentlicht == true && gS_.publisherID == -1 && gS_.lagerbestand > 0) gS_.lagerbestand = 0;
 		}//for gameS
 		
 	}

@@ -95,7 +95,6 @@ public class logicScript : MonoBehaviour
 	/// array sizes of 16 and 113.
 	/// </summary>
 	public virtual  void  CalcKonkurrenz (){
-		bool ok = true;
 		int i = 0;
 		for (i = 0; i < mS_.anzGenres; i++)
 		{
@@ -110,7 +109,7 @@ public class logicScript : MonoBehaviour
 		gameScript[] tempArray3 = scriptGames;
 		for (int i3 = tempArray3.Length; i2 < i3; i2++)
 		{
-			if (tempArray3[i2] && tempArray3[i2].fertig == ok && tempArray3[i2].veroeffentlicht == ok && !tempArray3[i2].verkaufEnde)
+			if (tempArray3[i2] && tempArray3[i2].fertig == true && tempArray3[i2].veroeffentlicht == true && !tempArray3[i2].verkaufEnde)
 			{
 				if (tempArray3[i2].maingenre != -1)
 				{
@@ -242,7 +241,6 @@ public class logicScript : MonoBehaviour
 	/// added or removed, or the cached arrays go stale.
 	/// </summary>
 	public virtual  void  CreateArrays (){
-		bool ok = true;
 		int i = 0;
 		i = 0;
 		gosGames = GameObject.FindGameObjectsWithTag("Game");
@@ -264,7 +262,7 @@ public class logicScript : MonoBehaviour
 		for (int i5 = tempArray2.Length; i4 < i5; i4++)
 		{
 			scriptRooms[i] = (roomScript)tempArray2[i4].GetComponent(typeof(roomScript));
-			if (scriptRooms[i].showOptions == ok)
+			if (scriptRooms[i].showOptions == true)
 			{
 				mS_.showRoomOptions = true;
 			}
@@ -289,7 +287,7 @@ public class logicScript : MonoBehaviour
 		for (int i9 = tempArray4.Length; i8 < i9; i8++)
 		{
 			scriptObjects[i] = (objectScript)tempArray4[i8].GetComponent(typeof(objectScript));
-			if (scriptObjects[i] && scriptObjects[i].isArzt == ok)
+			if (scriptObjects[i] && scriptObjects[i].isArzt == true)
 			{
 				mS_.amountArztSchrank++;
 			}
@@ -319,7 +317,6 @@ public class logicScript : MonoBehaviour
 	/// over. The first hint shown ends the scan.
 	/// </summary>
 	public virtual  void  GameHinweis (){
-		bool ok = true;
 		mS_.gameHinweisTimer = 0;
 		gameScript uGame = null;
 		int i = 0;
@@ -328,7 +325,7 @@ public class logicScript : MonoBehaviour
 		gameScript[] tempArray = scriptGames;
 		for (int i3 = tempArray.Length; i2 < i3; i2++)
 		{
-			if (tempArray[i2] && tempArray[i2].playerGame == ok && tempArray[i2].veroeffentlicht == ok && !tempArray[i2].verkaufEnde && tempArray[i2].verkauftInsgesamt > 0 && !tempArray[i2].budgetGame && !tempArray[i2].bundle)
+			if (tempArray[i2] && tempArray[i2].playerGame == true && tempArray[i2].veroeffentlicht == true && !tempArray[i2].verkaufEnde && tempArray[i2].verkauftInsgesamt > 0 && !tempArray[i2].budgetGame && !tempArray[i2].bundle)
 			{
 				i = UnityEngine.Random.Range(0,30);
 				if (i == 0)
@@ -440,7 +437,6 @@ public class logicScript : MonoBehaviour
 	/// Example: difficulty 3 rolls 0 to 25, so IDs 0 to 13 are hit more often.
 	/// </summary>
 	public virtual  void  MitarbeiterBeschwerde ( bool check  ){
-		bool ok = true;
 		mS_.mitarbeiterBeschwerdeTimer = 0;
 		float anzRooms = GetAmountRooms();
 		if (!(anzRooms > 2))
@@ -462,7 +458,7 @@ public class logicScript : MonoBehaviour
 			onlineMode = true;
 		}
 		int zahl = 0;
-		if (check == ok)
+		if (check == true)
 		{
 			zahl = mS_.mitarbeiterBeschwerdeID;
 		}
@@ -671,7 +667,6 @@ public class logicScript : MonoBehaviour
 	}
 	
 	public virtual float GetObjectAmountBool ( string t  ){
-		bool ok = true;
 		GameObject[] gos = null;
 		objectScript oS_ = null;
 		float anzahl = 0;
@@ -682,51 +677,51 @@ public class logicScript : MonoBehaviour
 		for (int i2 = tempArray.Length; i < i2; i++)
 		{
 			oS_ = (objectScript)tempArray[i].GetComponent(typeof(objectScript));
-			if (t == "isFeuerloescher" && oS_.isFeuerloescher == ok)
+			if (t == "isFeuerloescher" && oS_.isFeuerloescher == true)
 			{
 				anzahl++;
 			}
-			if (t == "isHeizung" && oS_.isHeizung == ok)
+			if (t == "isHeizung" && oS_.isHeizung == true)
 			{
 				anzahl++;
 			}
-			if (t == "isVentilator" && oS_.isVentilator == ok)
+			if (t == "isVentilator" && oS_.isVentilator == true)
 			{
 				anzahl++;
 			}
-			if (t == "isTrash" && oS_.isTrash == ok)
+			if (t == "isTrash" && oS_.isTrash == true)
 			{
 				anzahl++;
 			}
-			if (t == "isDrink" && oS_.isDrink == ok)
+			if (t == "isDrink" && oS_.isDrink == true)
 			{
 				anzahl++;
 			}
-			if (t == "isSessel" && oS_.isSessel == ok)
+			if (t == "isSessel" && oS_.isSessel == true)
 			{
 				anzahl++;
 			}
-			if (t == "isSchrankHigh" && oS_.isSchrankHigh == ok)
+			if (t == "isSchrankHigh" && oS_.isSchrankHigh == true)
 			{
 				anzahl++;
 			}
-			if (t == "isSchrankLow" && oS_.isSchrankLow == ok)
+			if (t == "isSchrankLow" && oS_.isSchrankLow == true)
 			{
 				anzahl++;
 			}
-			if (t == "isPflanze" && oS_.isPflanze == ok)
+			if (t == "isPflanze" && oS_.isPflanze == true)
 			{
 				anzahl++;
 			}
-			if (t == "isArcade" && oS_.isArcade == ok)
+			if (t == "isArcade" && oS_.isArcade == true)
 			{
 				anzahl++;
 			}
-			if (t == "isFreezer" && oS_.isFreezer == ok)
+			if (t == "isFreezer" && oS_.isFreezer == true)
 			{
 				anzahl++;
 			}
-			if (t == "isWC" && oS_.isWC == ok)
+			if (t == "isWC" && oS_.isWC == true)
 			{
 				anzahl++;
 			}
@@ -754,7 +749,6 @@ public class logicScript : MonoBehaviour
 	/// lagerbestand fills rooms in scriptRooms order.
 	/// </summary>
 	public virtual  void  SetGamesToLager (){
-		bool verkauft = true;
 		roomScript uRoom = null;
 		gameScript uGame = null;
 		int lager = 0;
@@ -773,7 +767,7 @@ public class logicScript : MonoBehaviour
 		gameScript[] tempArray2 = scriptGames;
 		for (int i4 = tempArray2.Length; i3 < i4; i3++)
 		{
-			if (tempArray2[i3] && tempArray2[i3].playerGame == verkauft && tempArray2[i3].lagerbestand > 0)
+			if (tempArray2[i3] && tempArray2[i3].playerGame == true && tempArray2[i3].lagerbestand > 0)
 			{
 				lager = tempArray2[i3].lagerbestand;
 				int i5 = 0;
@@ -832,7 +826,6 @@ public class logicScript : MonoBehaviour
 	/// 3 and salaries are recalculated.
 	/// </summary>
 	public virtual  void  NeuesJahr (){
-		bool alleFreischalten = true;
 		int i = 0;
 		long jahresBilanz = mS_.monS_.GetJahresbilanzResult(0);
 		long jahresBilanz2 = mS_.monS_.GetJahresbilanzResult(1);
@@ -855,7 +848,7 @@ public class logicScript : MonoBehaviour
 			cS_ = (characterScript)tempArray[i2].GetComponent(typeof(characterScript));
 			cS_.CalcGehalt();
 		}
-		if (mS_.GetDemo() == alleFreischalten && mS_.jahr >= 3)
+		if (mS_.GetDemo() == true && mS_.jahr >= 3)
 		{
 			EndDemo();
 		}
@@ -871,7 +864,6 @@ public class logicScript : MonoBehaviour
 	/// 99, which matches the LoadGame flag.
 	/// </summary>
 	public virtual  IEnumerator LoadNewGame ( int i  ){
-		bool alleFreischalten = true;
 		PlayerPrefs.SetInt("LoadGame", 99);
 		mS_.menuState = 57;
 		mS_.newGame = true;
@@ -899,7 +891,7 @@ public class logicScript : MonoBehaviour
 			default:
 				break;
 		}
-		if (mS_.allesFreischalten == alleFreischalten)
+		if (mS_.allesFreischalten == true)
 		{
 			mS_.freischaltungRoomForschung = true;
 			mS_.freischaltungEngine = true;
@@ -1005,7 +997,6 @@ public class logicScript : MonoBehaviour
 	}
 	
 	public virtual  void  UpdateGamesForPlatforms (){
-		bool ok = true;
 		platformScript pS_ = null;
 		gameScript gS_ = null;
 		int i = 0;
@@ -1024,7 +1015,7 @@ public class logicScript : MonoBehaviour
 		gameScript[] tempArray2 = scriptGames;
 		for (int i5 = tempArray2.Length; i4 < i5; i4++)
 		{
-			if (tempArray2[i4] && tempArray2[i4].veroeffentlicht == ok)
+			if (tempArray2[i4] && tempArray2[i4].veroeffentlicht == true)
 			{
 				i = 0;
 				for (i = 0; i < 4; i++)
@@ -1061,7 +1052,6 @@ public class logicScript : MonoBehaviour
 	/// and fifty times the rating, with 500 as the minimum.
 	/// </summary>
 	public virtual  void  PublisherMarketing ( gameScript gS_  ){
-		bool ja = true;
 		if (!gS_.playerGame)
 		{
 			return;
@@ -1074,7 +1064,7 @@ public class logicScript : MonoBehaviour
 		{
 			return;
 		}
-		if (gS_.verkaufEnde == ja || !gS_.veroeffentlicht)
+		if (gS_.verkaufEnde == true || !gS_.veroeffentlicht)
 		{
 			return;
 		}
@@ -1134,14 +1124,13 @@ public class logicScript : MonoBehaviour
 	/// fails the 200000 and 500000 tiers. Fans are clamped at 0.
 	/// </summary>
 	public virtual  void  UpdateFans (){
-		bool ok = true;
 		int i = 0;
 		characterScript uChar = null;
 		int i2 = 0;
 		characterScript[] tempArray = mS_.lS_.scriptChars;
 		for (int i3 = tempArray.Length; i2 < i3; i2++)
 		{
-			if (tempArray[i2] && tempArray[i2].rS_ && tempArray[i2].rS_.typ == 5 && tempArray[i2].isOnWork == ok)
+			if (tempArray[i2] && tempArray[i2].rS_ && tempArray[i2].rS_.typ == 5 && tempArray[i2].isOnWork == true)
 			{
 				i++;
 			}
@@ -1204,7 +1193,6 @@ public class logicScript : MonoBehaviour
 	/// must exist. Closed studios never release.
 	/// </summary>
 	public virtual  void  CreateNPCGame ( int entwicklerID , int platformID  ){
-		bool ja = true;
 		if (!mS_)
 		{
 			mS_ = (mainScript)GetComponent(typeof(mainScript));
@@ -1230,7 +1218,7 @@ public class logicScript : MonoBehaviour
 		{
 			nS_ = (npcScript)GameObject.Find("NPC_" + entwicklerID.ToString()).GetComponent(typeof(npcScript));
 		}
-		if (nS_.closed == ja)
+		if (nS_.closed == true)
 		{
 			return;
 		}
@@ -1252,7 +1240,7 @@ public class logicScript : MonoBehaviour
 		for (count2 = 0; (gS_.maingenre == -1 || count2 > 10000); count2++)
 		{
 			i = UnityEngine.Random.Range(0,mS_.anzGenres);
-			if (mS_.forschung_GenreExist[i] == ja)
+			if (mS_.forschung_GenreExist[i] == true)
 			{
 				gS_.maingenre = i;
 			}
@@ -1305,7 +1293,7 @@ public class logicScript : MonoBehaviour
 			for (count2 = 0; (gS_.subgenre == -1 || count2 > 10000); count2++)
 			{
 				i = UnityEngine.Random.Range(0,mS_.anzGenres);
-				if (mS_.forschung_GenreExist[i] == ja)
+				if (mS_.forschung_GenreExist[i] == true)
 				{
 					gS_.subgenre = i;
 				}
@@ -1443,7 +1431,7 @@ public class logicScript : MonoBehaviour
 				for (i2 = 0; i2 < length; i2++)
 				{
 					eS2_ = (engineScript)tempArray[i2].GetComponent(typeof(engineScript));
-					if (eS2_ && eS2_.fertig == ja && eS2_.engineVerkaufen == ja)
+					if (eS2_ && eS2_.fertig == true && eS2_.engineVerkaufen == true)
 					{
 						if (UnityEngine.Random.Range(0,10) > 5)
 						{
@@ -1498,7 +1486,7 @@ public class logicScript : MonoBehaviour
 						eS2_.anzahlLizenz++;
 					}
 					gS_.typ = 0;
-					if (mS_.jahr > 20 && gS_.features[16] == ja)
+					if (mS_.jahr > 20 && gS_.features[16] == true)
 					{
 						if (UnityEngine.Random.Range(0,10) == 1)
 						{
@@ -1511,7 +1499,7 @@ public class logicScript : MonoBehaviour
 						}
 					}
 				}
-				if (UnityEngine.Random.Range(0,100) > 80 && mS_.freischaltungRoomProduktion == ja)
+				if (UnityEngine.Random.Range(0,100) > 80 && mS_.freischaltungRoomProduktion == true)
 				{
 					gS_.publisherAnteil = UnityEngine.Random.Range(25,50);
 					gS_.veroeffentlicht = false;
@@ -1525,7 +1513,7 @@ public class logicScript : MonoBehaviour
 			eS2_ = (engineScript)tempArray[UnityEngine.Random.Range(0,tempArray.Length)].GetComponent(typeof(engineScript));
 			SetEngineFeaturesToNpcGame(gS_, eS2_);
 			gS_.typ = 0;
-			if (mS_.jahr > 20 && gS_.features[16] == ja)
+			if (mS_.jahr > 20 && gS_.features[16] == true)
 			{
 				if (UnityEngine.Random.Range(0,10) == 1)
 				{
@@ -1560,7 +1548,7 @@ public class logicScript : MonoBehaviour
 			// removed from the PC count. They release only on the player's console and handheld,
 			// packed into the first slots. With neither available, the game object is destroyed
 			// and nothing is released.
-			if (nS_.onlyOwnKonsole == ja)
+			if (nS_.onlyOwnKonsole == true)
 			{
 				RemoveOneGameFromPC();
 				check = true;
@@ -1595,7 +1583,7 @@ public class logicScript : MonoBehaviour
 			for (i3 = 0; i3 < length2; i3++)
 			{
 				pS2_ = (platformScript)tempArray2[i3].GetComponent(typeof(platformScript));
-				if (pS2_.ID != 17 && !pS2_.removed && pS2_.complete == ja)
+				if (pS2_.ID != 17 && !pS2_.removed && pS2_.complete == true)
 				{
 					// Other finished platforms are added at random, and a platform with no games
 					// yet is always tried. Adding stops once all four slots are full.
@@ -1607,24 +1595,24 @@ public class logicScript : MonoBehaviour
 						{
 							break;
 						}
-						if (HatBereitsPlatform(gS_, pS2_.ID) == ja)
+						if (HatBereitsPlatform(gS_, pS2_.ID) == true)
 						{
 							weiter = false;
 						}
 						// Player consoles are skipped unless they are open to third parties.
 						// Expensive dev kits are skipped more often early in the game. A dev kit
 						// is sold to each studio only once.
-						if (pS2_.player == ja && !pS2_.thirdparty)
+						if (pS2_.player == true && !pS2_.thirdparty)
 						{
 							weiter = false;
 						}
-						if (pS2_.player == ja && UnityEngine.Random.Range(0,mS_.jahr * 30000 + 50000) < pS2_.devKitPreis)
+						if (pS2_.player == true && UnityEngine.Random.Range(0,mS_.jahr * 30000 + 50000) < pS2_.devKitPreis)
 						{
 							weiter = false;
 						}
-						if (weiter == ja)
+						if (weiter == true)
 						{
-							if (pS2_.player == ja)
+							if (pS2_.player == true)
 							{
 								if (!mS_.gmS_.HasEntwicklerMyKonsole(pS2_.ID, nS_.ID))
 								{
@@ -1730,7 +1718,6 @@ public class logicScript : MonoBehaviour
 	/// afterwards.
 	/// </summary>
 	public virtual  void  SetEngineFeaturesToNpcGame ( gameScript gS_ , engineScript eS_  ){
-		bool gesetzt = true;
 		if (!gS_)
 		{
 			return;
@@ -1745,7 +1732,7 @@ public class logicScript : MonoBehaviour
 		i = 0;
 		for (i = 0; i < mS_.anzFeatures; i++)
 		{
-			if (eS_.features[i] == gesetzt)
+			if (eS_.features[i] == true)
 			{
 				gS_.SetFeature(i);
 			}
@@ -1779,12 +1766,11 @@ public class logicScript : MonoBehaviour
 	}
 	
 	public virtual  int  GetAnzahlFeaturesAktiv (){
-		bool gesetzt = true;
 		int anzahl = 0;
 		int i = 0;
 		for (i = 0; i < mS_.anzFeatures; i++)
 		{
-			if (mS_.forschung_FeaturesExist[i] == gesetzt)
+			if (mS_.forschung_FeaturesExist[i] == true)
 			{
 				anzahl++;
 			}
@@ -1797,7 +1783,6 @@ public class logicScript : MonoBehaviour
 	/// or production object exists, and pause otherwise.
 	/// </summary>
 	public virtual  void  RenderObjectGUI (){
-		bool ok = true;
 		if (SceneManager.GetActiveScene().name == "sceneMain")
 		{
 			return;
@@ -1815,24 +1800,24 @@ public class logicScript : MonoBehaviour
 			{
 				mS_.roomQualitaet += tempArray[i].quality;
 				ok2 = tempArray[i].RenderGUI();
-				if (ok2 == ok)
+				if (ok2 == true)
 				{
-					if (tempArray[i].isArcade == ok)
+					if (tempArray[i].isArcade == true)
 					{
 						tempboo2 = true;
 					}
-					if (tempArray[i].isProduktion == ok)
+					if (tempArray[i].isProduktion == true)
 					{
 						tempboo = true;
 					}
 				}
 			}
 		}
-		if (!mS_.soundArcade.isPlaying && tempboo2 == ok)
+		if (!mS_.soundArcade.isPlaying && tempboo2 == true)
 		{
 			mS_.soundArcade.Play();
 		}
-		if (!mS_.soundProduktion.isPlaying && tempboo == ok)
+		if (!mS_.soundProduktion.isPlaying && tempboo == true)
 		{
 			mS_.soundProduktion.Play();
 		}
@@ -1852,7 +1837,6 @@ public class logicScript : MonoBehaviour
 	/// only when more than one person is grabbed or shown, and it holds 7 entries at most.
 	/// </summary>
 	public virtual  void  RenderCharacterStatsGUI (){
-		bool ok = true;
 		if (SceneManager.GetActiveScene().name == "sceneMain")
 		{
 			return;
@@ -1871,18 +1855,18 @@ public class logicScript : MonoBehaviour
 		foreach (characterScript cS_2 in scriptChars)
 		{
 			cS_ = cS_2;
-			if (cS_.grabbed == ok || cS_.showGrabGUI == ok)
+			if (cS_.grabbed == true || cS_.showGrabGUI == true)
 			{
 				i++;
 			}
-			if (cS_.grabbed == ok)
+			if (cS_.grabbed == true)
 			{
 				i2++;
 			}
 		}
 		if (i == 0 || i > 1)
 		{
-			if (mS_.ifS_.personal_Objects[0].activeSelf == ok)
+			if (mS_.ifS_.personal_Objects[0].activeSelf == true)
 			{
 				mS_.ifS_.personal_Objects[0].SetActive(false);
 			}
@@ -1965,7 +1949,7 @@ public class logicScript : MonoBehaviour
 				foreach (characterScript cS_2 in scriptChars)
 				{
 					cS_ = cS_2;
-					if (cS_ && cS_.grabbed == ok)
+					if (cS_ && cS_.grabbed == true)
 					{
 						cS_.group = -1;
 					}
@@ -2031,7 +2015,7 @@ public class logicScript : MonoBehaviour
 					foreach (characterScript cS_2 in scriptChars)
 					{
 						cS_ = cS_2;
-						if (cS_ && cS_.grabbed == ok)
+						if (cS_ && cS_.grabbed == true)
 						{
 							cS_.group = i3;
 						}
@@ -2041,7 +2025,7 @@ public class logicScript : MonoBehaviour
 		}
 		else
 		{
-			if (mS_.ifS_.interface_Objects[74].activeSelf == ok)
+			if (mS_.ifS_.interface_Objects[74].activeSelf == true)
 			{
 				mS_.ifS_.interface_Objects[74].SetActive(false);
 			}
@@ -2053,7 +2037,7 @@ public class logicScript : MonoBehaviour
 			foreach (characterScript cS_2 in scriptChars)
 			{
 				cS_ = cS_2;
-				if (cS_ && cS_.grabbed == ok)
+				if (cS_ && cS_.grabbed == true)
 				{
 					GameObject newObj = null;
 					newObj = UnityEngine.Object.Instantiate(mS_.prefabsGUI[62]);
@@ -2300,7 +2284,6 @@ public class logicScript : MonoBehaviour
 	/// was opened from there.
 	/// </summary>
 	public virtual  void  CharacterEntlassen (){
-		bool hasThisPerson = true;
 		if (!cS_Entlassen_)
 		{
 			return;
@@ -2308,7 +2291,7 @@ public class logicScript : MonoBehaviour
 		if (cS_Entlassen_.ID != 1)
 		{
 			mS_.menuState = 0;
-			if (mS_.npS_.backToPersonalEinstellen == hasThisPerson)
+			if (mS_.npS_.backToPersonalEinstellen == true)
 			{
 				mS_.menuState = 30;
 				mS_.npS_.backToPersonalEinstellen = false;

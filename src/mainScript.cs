@@ -686,7 +686,6 @@ public partial class mainScript : MonoBehaviour
 
 	public void Start()
 	{
-		bool TO_NEW_GAME = true;
 
 		Debug.Log("START");
 
@@ -1135,7 +1134,7 @@ public partial class mainScript : MonoBehaviour
 
 			// newGame is true unless LoadBuffer has restored a save that cleared it. Only a fresh
 			// game gets initialised here.
-			if (newGame == TO_NEW_GAME)
+			if (newGame == true)
 				InitNewGame();
 
 			GameObject obj = (GameObject)Instantiate(prefabs[15], new Vector3(0, 0, 0), Quaternion.Euler(45, 45,0));
@@ -1267,7 +1266,6 @@ public partial class mainScript : MonoBehaviour
 
 	public IEnumerator StartAfterOneFrame()
 	{
-		bool TRUE = true;
 
 		yield return null;
 
@@ -1281,7 +1279,7 @@ public partial class mainScript : MonoBehaviour
 				background = true;
 
 			GameObject goBG = GameObject.Find("Background_MGT");
-			if (goBG && background == TRUE)
+			if (goBG && background == true)
 				goBG.GetComponent<Renderer>().enabled = false;
 			if (goBG && background == false)
 				goBG.GetComponent<Renderer>().enabled = true;
@@ -1456,14 +1454,13 @@ public partial class mainScript : MonoBehaviour
 
 	public void Update()
 	{
-		bool TRUE = true;
 
 		// In windowed mode, vSync is forced off and the frame rate is capped at 60 with focus or
 		// 30 without. This overrides the vsync setting every frame.
 		if (!fullscreen)
 		{
 			QualitySettings.vSyncCount = 0;
-			if(focus == TRUE)
+			if(focus == true)
 				Application.targetFrameRate = 60;
 			else
 				Application.targetFrameRate = 30;
@@ -1472,7 +1469,7 @@ public partial class mainScript : MonoBehaviour
 		// Tooltip() sets tooltipOn during the frame. Here the flag is consumed, and the tooltip is
 		// hidden only if no caller asked for it since the last frame. That makes tooltips last
 		// exactly as long as the pointer keeps requesting them.
-		if (tooltipOn == TRUE)
+		if (tooltipOn == true)
 			tooltipOn = false;
 		else
 		{
@@ -1481,7 +1478,7 @@ public partial class mainScript : MonoBehaviour
 		}
 
 		// mouseOff clears on the first frame in which the left button is not being released.
-		if (mouseOff == TRUE && !Input.GetMouseButtonUp(0))
+		if (mouseOff == true && !Input.GetMouseButtonUp(0))
 			mouseOff = false;
 
 		MouseInput();
@@ -1534,11 +1531,10 @@ public partial class mainScript : MonoBehaviour
 
 	public void MouseInput()
 	{
-		bool TRUE = true;
 
 		// After mbBlock is set, the click flags stay cleared until a frame arrives without a fresh
 		// press. This swallows the click that caused the block.
-		if (mbBlock == TRUE)
+		if (mbBlock == true)
 		{
 			mbLeftDown = false;
 			mbLeftUp = false;
@@ -1553,12 +1549,12 @@ public partial class mainScript : MonoBehaviour
 		// it lasts for a single frame.
 		if (Input.GetMouseButtonDown(0))
 			mbLeftDown = true;
-		else if (Input.GetMouseButtonUp(0) && mbLeftDown == TRUE)
+		else if (Input.GetMouseButtonUp(0) && mbLeftDown == true)
 		{
 			mbLeftDown = false;
 			mbLeftUp = true;
 		}
-		else if (mbLeftUp == TRUE)
+		else if (mbLeftUp == true)
 			mbLeftUp = false;
 
 	}
@@ -1587,7 +1583,6 @@ public partial class mainScript : MonoBehaviour
 
 	public void UpdateBlur()
 	{
-		bool TRUE = true;
 
 		if (SceneManager.GetActiveScene().name == "sceneMain")
 			return;
@@ -1599,7 +1594,7 @@ public partial class mainScript : MonoBehaviour
 		// state has lasted more than 3 frames, which avoids flicker when states change quickly.
 		if (menuState <= 0 || menuState == 23 || menuState == 182 || menuState == 222 || menuState == 223 || menuState == 224 || menuState == 226 || menuState == 227 || menuState == 289 || menuState == 290 || menuState == 319 || menuState == 320 || menuState == 331)
 		{
-			if (blurScript_.enabled == TRUE)
+			if (blurScript_.enabled == true)
 			{
 				blurScript_.enabled = false;
 				blurTimer = 0;
@@ -1803,12 +1798,11 @@ public partial class mainScript : MonoBehaviour
 
 	public void OnGUI_Update()
 	{
-		bool TRUE = true;
 
 		// gameSpeed is rebuilt from gameSpeedOrg every frame, so showing room options only pauses
 		// the game while the options are open.
 		gameSpeed = gameSpeedOrg;
-		if (showRoomOptions == TRUE)
+		if (showRoomOptions == true)
 			gameSpeed = 0;
 
 		RenderMainInterface();
@@ -2193,7 +2187,6 @@ public partial class mainScript : MonoBehaviour
 
 	public void UpdateTimer()
 	{
-		bool TRUE = true;
 
 		if (SceneManager.GetActiveScene().name == "sceneMain")
 			return;
@@ -2243,7 +2236,7 @@ public partial class mainScript : MonoBehaviour
 			quadScale = Mathf.Lerp(quadScale, 1, 0.2f);
 
 		//WindowAnim
-		if (windowAnim == TRUE)
+		if (windowAnim == true)
 		{
 			sideScale = 1f;
 			quadScale = 1f;
@@ -2341,13 +2334,12 @@ public partial class mainScript : MonoBehaviour
 
 	public void RenderMyGames()
 	{
-		bool TRUE = true;
 
 		if (!myPanel_RenderMyGames) return;
 
 		// The game panel slides 500 units off-screen while any window, the room options or a speed
 		// change is active. Locking pins it in place.
-		if (ifS_.invisInterface == TRUE || menuState != 0 || gameSpeed != gameSpeedOrg || showRoomOptions == TRUE)
+		if (ifS_.invisInterface == true || menuState != 0 || gameSpeed != gameSpeedOrg || showRoomOptions == true)
 		{
 			if(!lockGames)
 				RenderMyGames_pos.x = Mathf.Lerp(RenderMyGames_pos.x, 500, 0.1f);
@@ -2355,7 +2347,7 @@ public partial class mainScript : MonoBehaviour
 		else
 			RenderMyGames_pos.x = Mathf.Lerp(RenderMyGames_pos.x, 0, 0.1f);
 
-		if (lockGames == TRUE)
+		if (lockGames == true)
 			RenderMyGames_pos.x = 0;
 
 		// The offset is applied relative to the anchored x that was recorded in Start.
@@ -2407,10 +2399,9 @@ public partial class mainScript : MonoBehaviour
 
 	public void PlaySound(string g)
 	{
-		bool TRUE = true;
 
 		// The fanfare is muted whenever work-done icons are enabled.
-		if (g == "SoundFanfare" && workDoneIcons == TRUE)
+		if (g == "SoundFanfare" && workDoneIcons == true)
 			return;
 
 		GameObject SoundGO = GameObject.Find(g);
@@ -2427,9 +2418,8 @@ public partial class mainScript : MonoBehaviour
 
 	public void PlaySoundSoundGamePoint()
 	{
-		bool TRUE = true;
 
-		if (devPointDisabled == TRUE)
+		if (devPointDisabled == true)
 			return;
 
 		// Like the click sound, the first call only finds the source, and overlapping plays are
@@ -2452,9 +2442,8 @@ public partial class mainScript : MonoBehaviour
 
 	public void PlaySoundSoundBug()
 	{
-		bool TRUE = true;
 
-		if (devPointDisabled == TRUE)
+		if (devPointDisabled == true)
 			return;
 
 		if (!soundBug)
@@ -2746,27 +2735,26 @@ public partial class mainScript : MonoBehaviour
 
 	public void UpdateRain(bool force)
 	{
-		bool TRUE = true;
 
 		rainTimer -= Time.deltaTime;
 		// Rain lasts 30 to 59 seconds, and dry spells last 180 to 359 seconds.
 		if (rainTimer < 0)
 		{
 			rain = !rain;
-			if (rain == TRUE)
+			if (rain == true)
 				rainTimer = UnityEngine.Random.Range(30, 60);
 			else
 				rainTimer = UnityEngine.Random.Range(180, 360);
 		}
 
 		// A forced call flips the weather immediately, on top of any timer change.
-		if (force == TRUE)
+		if (force == true)
 			rain = !rain;
 
-		if (background == TRUE)
+		if (background == true)
 			rain = false;
 
-		if (disableRain == TRUE)
+		if (disableRain == true)
 			rain = false;
 
 		if (!rainEmitter)
@@ -2798,7 +2786,7 @@ public partial class mainScript : MonoBehaviour
 			{
 				rainSound.volume = volumeAmbience;
 
-				if (rain == TRUE)
+				if (rain == true)
 				{
 					// The sky darkens by 5% of the remaining gap each frame while it rains, and
 					// the sunlight follows it.
@@ -2817,7 +2805,7 @@ public partial class mainScript : MonoBehaviour
 					skyMaterial.color = Color.Lerp(skyMaterial.color, new Color(0.9f, 0.9f, 0.9f, 1), 0.05f);
 					mySunlight.color = Color.Lerp(skyMaterial.color, Color.white, 0.05f);
 
-					if (rainEmitter.activeSelf == TRUE)
+					if (rainEmitter.activeSelf == true)
 					{
 						rainEmitter.SetActive(false);
 						rainSound.Stop();
@@ -2830,7 +2818,6 @@ public partial class mainScript : MonoBehaviour
 
 	public void UpdateSnow(bool force)
 	{
-		bool TRUE = true;
 
 		snowTimer -= Time.deltaTime;
 		if (snowTimer < 0)
@@ -2838,19 +2825,19 @@ public partial class mainScript : MonoBehaviour
 			snow = !snow;
 			// Snow lasts 30 to 59 seconds and pauses for 60 to 119 seconds, but only shows in
 			// months 12, 1 and 2.
-			if (snow == TRUE)
+			if (snow == true)
 				snowTimer = UnityEngine.Random.Range(30, 60);
 			else
 				snowTimer = UnityEngine.Random.Range(60, 120);
 		}
 
-		if (force == TRUE)
+		if (force == true)
 			snow = !snow;
 
-		if (background == TRUE)
+		if (background == true)
 			snow = false;
 
-		if (disableRain == TRUE)
+		if (disableRain == true)
 			snow = false;
 
 		if (monat == 12 || monat == 1 || monat == 2)
@@ -2862,18 +2849,18 @@ public partial class mainScript : MonoBehaviour
 			snowEmitter = GameObject.Find("DAX_SoftSnow");
 		else
 		{
-			if (snow == TRUE)
+			if (snow == true)
 			{
 				if (!snowEmitter.activeSelf)
 					snowEmitter.SetActive(true);
 			}
 			else
 			{
-				if (snowEmitter.activeSelf == TRUE)
+				if (snowEmitter.activeSelf == true)
 					snowEmitter.SetActive(false);
 			}
 
-			if (snow == TRUE)
+			if (snow == true)
 			{
 				// The snow blend fades in or out over about one second and is clamped to the range
 				// 0 to 1.

@@ -68,7 +68,6 @@ public class marketingScript : MonoBehaviour
 	/// </summary>
 	public virtual void AutoSelect()
 	{
-		bool yes = true;
 		GameObject[] gameObjectArray = null;
 		gameObjectArray = GameObject.FindGameObjectsWithTag("Game");
 		GameObject[] array = gameObjectArray;
@@ -78,7 +77,7 @@ public class marketingScript : MonoBehaviour
 		for (int length = array2.Length; index < length; index++)
 		{
 			gameScript = (gameScript) array2[index].GetComponent(typeof(gameScript));
-			if ((gameScript.playerGame == yes) && (!gameScript.verkaufEnde) && (!gameScript.auftrag))
+			if ((gameScript.playerGame == true) && (!gameScript.verkaufEnde) && (!gameScript.auftrag))
 			{
 				selectedGame = gameScript.ID;
 				break;
@@ -92,7 +91,6 @@ public class marketingScript : MonoBehaviour
 	/// </summary>
 	public virtual void AutoSelectKonsole()
 	{
-		bool yes = true;
 		GameObject[] gameObjectArray = null;
 		gameObjectArray = GameObject.FindGameObjectsWithTag("Platform");
 		// Joins the in-work platforms onto the finished ones, so consoles under development can be
@@ -108,7 +106,7 @@ public class marketingScript : MonoBehaviour
 		for (int length = array2.Length; index < length; index++)
 		{
 			platformScript = (platformScript) array2[index].GetComponent(typeof(platformScript));
-			if ((platformScript.player == yes) && (!platformScript.removed))
+			if ((platformScript.player == true) && (!platformScript.removed))
 			{
 				selectedKonsole = platformScript.ID;
 				break;
@@ -118,7 +116,6 @@ public class marketingScript : MonoBehaviour
 
 	public virtual void GUI_Marketing_SelectGame_Init()
 	{
-		bool yes = true;
 		mS_.sS_.RemoveAllChilds(GUI_Marketing_SelectGame_Objects[0]);
 		Array array = new Array();
 		GameObject[] gameObjectArray = null;
@@ -136,7 +133,7 @@ public class marketingScript : MonoBehaviour
 		{
 			gameScript = (gameScript) array3[index].GetComponent(typeof(gameScript));
 			// Only player games that are still selling and are not contract work are listed.
-			if ((!gameScript.verkaufEnde) && (!gameScript.auftrag) && (gameScript.playerGame == yes))
+			if ((!gameScript.verkaufEnde) && (!gameScript.auftrag) && (gameScript.playerGame == true))
 				array.Push(gameScript.jahr);
 		}
 
@@ -161,7 +158,7 @@ public class marketingScript : MonoBehaviour
 					gameScript = (gameScript) array4[index2].GetComponent(typeof(gameScript));
 					if ((gameScript.verkaufEnde == false) && (!gameScript.auftrag) &&
 					    (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gameScript.jahr, year)) &&
-					    (gameScript.playerGame == yes))
+					    (gameScript.playerGame == true))
 					{
 						instantiated = Instantiate(mS_.prefabsGUI[44]);
 						instantiated.transform.SetParent(GUI_Marketing_SelectGame_Objects[0].transform, false);
@@ -172,11 +169,11 @@ public class marketingScript : MonoBehaviour
 							.text = gameScript.gameName;
 						((Text) ((Component) instantiated.transform.FindChild("Text_Datum")).GetComponent(typeof(Text)))
 							.text = mS_.GetDatum(gameScript.jahr, gameScript.monat, gameScript.woche);
-						if ((gameScript.npcID != -1) && (gameScript.playerGame == yes))
+						if ((gameScript.npcID != -1) && (gameScript.playerGame == true))
 							((Component) instantiated.transform.FindChild("Image_NPC")).gameObject.SetActive(true);
-						if (gameScript.budgetGame == yes)
+						if (gameScript.budgetGame == true)
 							((Component) instantiated.transform.FindChild("Image_Budget")).gameObject.SetActive(true);
-						if (gameScript.bundle == yes)
+						if (gameScript.bundle == true)
 							((Component) instantiated.transform.FindChild("Image_Bundle")).gameObject.SetActive(true);
 						// Unreleased games show a status text in place of a date.
 						if (gameScript.veroeffentlicht == false)
@@ -210,7 +207,6 @@ public class marketingScript : MonoBehaviour
 
 	public virtual void GUI_Marketing_SelectKonsole_Init()
 	{
-		bool yes = true;
 		mS_.sS_.RemoveAllChilds(GUI_Marketing_SelectKonsole_Objects[0]);
 		Array array = new Array();
 		GameObject[] gameObjectArray = null;
@@ -231,7 +227,7 @@ public class marketingScript : MonoBehaviour
 		for (int length = array3.Length; index < length; index++)
 		{
 			platformScript = (platformScript) array3[index].GetComponent(typeof(platformScript));
-			if ((platformScript.player == yes) && (!platformScript.removed)) array.Push(platformScript.jahr);
+			if ((platformScript.player == true) && (!platformScript.removed)) array.Push(platformScript.jahr);
 		}
 
 		array.Sort();
@@ -250,7 +246,7 @@ public class marketingScript : MonoBehaviour
 				for (int length2 = array4.Length; index2 < length2; index2++)
 				{
 					platformScript = (platformScript) array4[index2].GetComponent(typeof(platformScript));
-					if ((platformScript.player == yes) && (!platformScript.removed) &&
+					if ((platformScript.player == true) && (!platformScript.removed) &&
 					    Boo.Lang.Runtime.RuntimeServices.EqualityOperator(platformScript.jahr, year))
 					{
 						instantiated = Instantiate(mS_.prefabsGUI[44]);
@@ -441,7 +437,6 @@ public class marketingScript : MonoBehaviour
 
 	public virtual void SetMarketing(int i, bool repeat, bool maxHype)
 	{
-		bool yes = true;
 		if (selectedRoomID == -1) return;
 		if (selectedGame == -1) return;
 		GameObject instantiated;
@@ -449,7 +444,7 @@ public class marketingScript : MonoBehaviour
 		float percent;
 		// The stop-at-maximum-hype check only runs when both repeat and max hype are on. A target
 		// already at 40000 marketing or more (percent of 100 or more) gets no new campaign.
-		if ((repeat == yes) && (maxHype == yes))
+		if ((repeat == true) && (maxHype == true))
 		{
 			instantiated =
 				GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("GAME_", selectedGame.ToString()));
@@ -501,7 +496,6 @@ public class marketingScript : MonoBehaviour
 
 	public virtual void SetMarketingKonsole(int i, bool repeat, bool maxHype)
 	{
-		bool yes = true;
 		if (selectedRoomID == -1) return;
 		if (selectedKonsole == -1) return;
 		GameObject instantiated;
@@ -509,7 +503,7 @@ public class marketingScript : MonoBehaviour
 		float percent;
 		// Same rule as for games: with repeat and max hype both on, a console already at 40000
 		// marketing or more is not given a new campaign.
-		if ((repeat == yes) && (maxHype == yes))
+		if ((repeat == true) && (maxHype == true))
 		{
 			instantiated =
 				GameObject.Find(

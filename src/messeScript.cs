@@ -66,9 +66,8 @@ public class messeScript : MonoBehaviour{
 	/// carry over. selectedKonsole is not cleared here.
 	/// </summary>
 	public virtual void  CheckMesse (){
-		var buffer_MadGamesConvention = true;
 		if(!mS_){return;}
-		if(mS_.madGamesConvention == buffer_MadGamesConvention){return;}
+		if(mS_.madGamesConvention == true){return;}
 		if(mS_.monat == 6 && mS_.woche == 3){
 			mS_.menuState = 119;
 			mS_.PlaySound("SoundFanfare");
@@ -218,22 +217,21 @@ public class messeScript : MonoBehaviour{
 	/// same game cannot fill two slots. Games still in development are offered but marked.
 	/// </summary>
 	public virtual void  GUI_GameAwards_SelectGame_Init (){
-		var buffer_playerGame = true;
 		mS_.sS_.RemoveAllChilds(GUI_GameAwards_SelectGame_Objects[0]);
 
 		GameObject[] buffer_gameObject = null;
 		buffer_gameObject = GameObject.FindGameObjectsWithTag("Game");
 		foreach(GameObject buffer_gObjective in buffer_gameObject){
 			var buffer_gS_ = buffer_gObjective.GetComponent<gameScript>();
-			if(buffer_gS_.playerGame == buffer_playerGame && !buffer_gS_.verkaufEnde && selectedGame1 != buffer_gS_.ID && selectedGame2 != buffer_gS_.ID && selectedGame3 != buffer_gS_.ID){
+			if(buffer_gS_.playerGame == true && !buffer_gS_.verkaufEnde && selectedGame1 != buffer_gS_.ID && selectedGame2 != buffer_gS_.ID && selectedGame3 != buffer_gS_.ID){
 				var buffer_gameGUI = Instantiate(mS_.prefabsGUI[51]);
 				buffer_gameGUI.transform.SetParent(GUI_GameAwards_SelectGame_Objects[0].transform, false);
 				var buffer_iM_ = buffer_gameGUI.GetComponent<itemMesse>();
 				buffer_iM_.gS_ = buffer_gS_;
 				buffer_gameGUI.transform.Find("Text_GameName").GetComponent<Text>().text = buffer_gS_.gameName;
-				if(buffer_gS_.npcID != -1 && buffer_gS_.playerGame == buffer_playerGame){buffer_gameGUI.transform.Find("Image_NPC").gameObject.SetActive(true);}
-				if(buffer_gS_.budgetGame == buffer_playerGame){buffer_gameGUI.transform.Find("Image_Budget").gameObject.SetActive(true);}
-				if(buffer_gS_.bundle == buffer_playerGame){buffer_gameGUI.transform.Find("Image_Bundle").gameObject.SetActive(true);}
+				if(buffer_gS_.npcID != -1 && buffer_gS_.playerGame == true){buffer_gameGUI.transform.Find("Image_NPC").gameObject.SetActive(true);}
+				if(buffer_gS_.budgetGame == true){buffer_gameGUI.transform.Find("Image_Budget").gameObject.SetActive(true);}
+				if(buffer_gS_.bundle == true){buffer_gameGUI.transform.Find("Image_Bundle").gameObject.SetActive(true);}
 				if(buffer_gS_.veroeffentlicht == false){buffer_gameGUI.transform.Find("Text_InDev").gameObject.SetActive(true);}
 			}
 		}//end foreach
@@ -242,7 +240,6 @@ public class messeScript : MonoBehaviour{
 	}
 
 	public virtual void  GUI_GameAwards_SelectKonsole_Init (){
-		var buffer_playerGame = true;
 		mS_.sS_.RemoveAllChilds(GUI_GameAwards_SelectGame_Objects[0]);
 		
 		GameObject[] buffer_platformObject = null;
@@ -252,7 +249,7 @@ public class messeScript : MonoBehaviour{
 		buffer_platformObject = buffer_platformObject.Concat(GameObject.FindGameObjectsWithTag("Platform_InWork")).ToArray();
 		foreach(GameObject buffer_pObjective in buffer_platformObject){
 			var buffer_pS_ = buffer_pObjective.GetComponent<platformScript>();
-			if(buffer_pS_.player == buffer_playerGame && !buffer_pS_.removed){
+			if(buffer_pS_.player == true && !buffer_pS_.removed){
 				var buffer_gameGUI = Instantiate(mS_.prefabsGUI[51]);
 				buffer_gameGUI.transform.SetParent(GUI_GameAwards_SelectGame_Objects[0].transform, false);
 				var buffer_iM_ = buffer_gameGUI.GetComponent<itemMesse>();

@@ -45,7 +45,6 @@ public class mmoScript : MonoBehaviour{
 	/// first.
 	/// </summary>
 	public virtual void  GUI_AboPreis_Init (){
-		var buffer_playerGame = true;
 		mS_.sS_.RemoveAllChilds(GUI_AboPreis_Objects[0]);
 		
 		var buffer_jahre = new UnityScript.Lang.Array();
@@ -53,7 +52,7 @@ public class mmoScript : MonoBehaviour{
 		buffer_gameObject = GameObject.FindGameObjectsWithTag("Game");
 		foreach(GameObject buffer_gObjective in buffer_gameObject){
 			var buffer_gS_ = buffer_gObjective.GetComponent<gameScript>();
-			if(buffer_gS_.veroeffentlicht == true && buffer_gS_.playerGame == buffer_playerGame && buffer_gS_.typ == 1 && !buffer_gS_.verkaufEnde){
+			if(buffer_gS_.veroeffentlicht == true && buffer_gS_.playerGame == true && buffer_gS_.typ == 1 && !buffer_gS_.verkaufEnde){
 				buffer_jahre.Push(buffer_gS_.jahr);
 			}
 		}
@@ -67,7 +66,7 @@ public class mmoScript : MonoBehaviour{
 			if(buffer_ergebnis != i){
 				foreach(GameObject buffer_gObjective in buffer_gameObject){
 					var buffer_gS_2 = buffer_gObjective.GetComponent<gameScript>();
-					if(buffer_gS_2.veroeffentlicht == true && buffer_gS_2.jahr == i && buffer_gS_2.playerGame == buffer_playerGame && buffer_gS_2.typ == 1 && !buffer_gS_2.verkaufEnde){
+					if(buffer_gS_2.veroeffentlicht == true && buffer_gS_2.jahr == i && buffer_gS_2.playerGame == true && buffer_gS_2.typ == 1 && !buffer_gS_2.verkaufEnde){
 						GameObject buffer_item = Instantiate(mS_.prefabsGUI[56]);
 						buffer_item.transform.SetParent(GUI_AboPreis_Objects[0].transform, false);
 						var buffer_iAP_ = buffer_item.GetComponent<itemAboPreis>();

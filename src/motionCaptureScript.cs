@@ -27,7 +27,6 @@ public class motionCaptureScript : MonoBehaviour {
     }
 	
 	public void AutoSelect(){
-		bool playerGame_ = true;
 		int f_;
 		for(f_=0;f_<6;f_++)check[f_]=false;
 		
@@ -35,7 +34,7 @@ public class motionCaptureScript : MonoBehaviour {
 		allGames = GameObject.FindGameObjectsWithTag("Game"); 
 		foreach(GameObject a_ in allGames){
 			gameScript gS_ = a_.GetComponent<gameScript>();
-			if(gS_.playerGame==playerGame_ && !gS_.veroeffentlicht){
+			if(gS_.playerGame==true && !gS_.veroeffentlicht){
 				selectedGame=gS_.ID;
 				break;
 			}
@@ -43,12 +42,11 @@ public class motionCaptureScript : MonoBehaviour {
 	}
 	
 	public void ButtonNothing(int i){
-		bool false_ = true;
-		if(i==0&&check[0]==false_){
+		if(i==0&&check[0]==true){
 			check[0]=false;
 			check[2]=false;
 			check[4]=false;
-		}else if(i==1&&check[1]==false_){
+		}else if(i==1&&check[1]==true){
 			check[1]=false;
 			check[3]=false;
 			check[5]=false;
@@ -56,7 +54,6 @@ public class motionCaptureScript : MonoBehaviour {
 	}
 	
 	public void ButtonMotionCapture(int i){
-		bool true_ = true;
 		if(selectedRoomID==-1)return;
 		if(selectedGame==-1)return;
 		
@@ -66,7 +63,7 @@ public class motionCaptureScript : MonoBehaviour {
 			gameObj = GameObject.Find("GAME_"+selectedGame);
 			if(gameObj){
 				gS_ = gameObj.GetComponent<gameScript>();
-				if(gS_.veroeffentlicht==true_){
+				if(gS_.veroeffentlicht==true){
 					selectedGame=-1;
 					gS_=null;
 				}
@@ -146,7 +143,6 @@ public class motionCaptureScript : MonoBehaviour {
 	}
 	
 	public void SetMotionCaptureNew(gameScript gS_){
-		bool true_ = true;
 		GameObject motObj = Instantiate(mS_.prefabs[23],new Vector3(9999,9999,9999), Quaternion.identity) as GameObject;
 		aktiveMotionCapture aMC_ = motObj.GetComponent<aktiveMotionCapture>();
 		
@@ -154,14 +150,14 @@ public class motionCaptureScript : MonoBehaviour {
 		// queued again.
 		for(int f_=0;f_<6;f_++){
 			aMC_.check[f_]=check[f_];
-			if(gS_.impMotionCapture[f_]==true_)aMC_.check[f_]=false;
+			if(gS_.impMotionCapture[f_]==true)aMC_.check[f_]=false;
 		}
 		
 		aMC_.gameID = selectedGame;
 		// Only the lowest checked tier becomes the active type, and it is then unchecked; the
 		// other checked tiers stay in aMC_.check and mark what is still queued.
 		for(int f_=0;f_<6;f_++){
-			if(aMC_.check[f_]==true_ && !gS_.impMotionCapture[f_]){
+			if(aMC_.check[f_]==true && !gS_.impMotionCapture[f_]){
 				aMC_.check[f_]=false;
 				aMC_.typ=f_;
 				// The point target grows with the tier index: 5 features at type 2 gives 5 * 3 =
@@ -195,13 +191,12 @@ public class motionCaptureScript : MonoBehaviour {
 	public void GUI_MotionCapture(string button){
 		gameScript gS_=null;
 		
-		bool true_ = true;
 		GameObject gameObj;
 		if(selectedGame!=-1){
 			gameObj = GameObject.Find("GAME_"+selectedGame);
 			if(gameObj){
 				gS_ = gameObj.GetComponent<gameScript>();
-				if(gS_.veroeffentlicht==true_){
+				if(gS_.veroeffentlicht==true){
 					selectedGame=-1;
 					gS_=null;
 				}
@@ -227,11 +222,11 @@ public class motionCaptureScript : MonoBehaviour {
 				GUI_MotionCapture_Objects[0+i_].GetComponent<Button>().interactable = false;
 				check[i_]=false;
 			}else GUI_MotionCapture_Objects[14+i_].SetActive(false);
-			if(check[i_]==true_)GUI_MotionCapture_Objects[32+i_].GetComponent<Image>().color=Color.white;
+			if(check[i_]==true)GUI_MotionCapture_Objects[32+i_].GetComponent<Image>().color=Color.white;
 			else GUI_MotionCapture_Objects[32+i_].GetComponent<Image>().color=Color.black;
 			// Tiers the game already owns are shown as done and forced to checked, so the
 			// dependency pass below still counts them toward the higher tiers.
-			if(gS_)if(gS_.impMotionCapture[i_]==true_){
+			if(gS_)if(gS_.impMotionCapture[i_]==true){
 				GUI_MotionCapture_Objects[20+i_].SetActive(true);
 				GUI_MotionCapture_Objects[0+i_].GetComponent<Button>().interactable = false;
 				check[i_]=true;
@@ -274,13 +269,13 @@ public class motionCaptureScript : MonoBehaviour {
 		for(int i_=0;i_<6;i_++)GUI_MotionCapture_Objects[26+i_].SetActive(false);
 		
 		//RESOLVE DEPENDENCY
-		if(check[2]==true_)check[0]=true;
-		if(check[3]==true_)check[1]=true;
-		if(check[4]==true_){
+		if(check[2]==true)check[0]=true;
+		if(check[3]==true)check[1]=true;
+		if(check[4]==true){
 			check[0]=true;
 			check[2]=true;
 		}
-		if(check[5]==true_){
+		if(check[5]==true){
 			check[1]=true;
 			check[3]=true;
 		}
@@ -295,7 +290,7 @@ public class motionCaptureScript : MonoBehaviour {
 		// Owned tiers are checked but cost nothing: if tiers 0 and 2 are checked and 0 is owned,
 		// only preisImpMotionCapture[2] is added.
 		if(gS_){
-			for(int i_=0;i_<6;i_++)if(check[i_]==true_ && !gS_.impMotionCapture[i_]){
+			for(int i_=0;i_<6;i_++)if(check[i_]==true && !gS_.impMotionCapture[i_]){
 				tmp+=preisImpMotionCapture[i_];
 				
 				switch(i_){
@@ -345,7 +340,6 @@ public class motionCaptureScript : MonoBehaviour {
 	}
 
 	bool IsInWork(int gameID,int typ){
-		bool true_ = true;
 		GameObject[] allMotions;
 		allMotions = GameObject.FindGameObjectsWithTag("MotionCapture"); 
 		foreach(GameObject a_ in allMotions){
@@ -354,7 +348,7 @@ public class motionCaptureScript : MonoBehaviour {
 				// A game counts as in work for a type when a job holds that type as active or
 				// still has it queued in its check flags.
 				if(aMC_.gameID==gameID){
-					if((aMC_.check[typ]==true_ || aMC_.typ==typ))return true;
+					if((aMC_.check[typ]==true || aMC_.typ==typ))return true;
 				}
 			}
 		}
@@ -362,8 +356,6 @@ public class motionCaptureScript : MonoBehaviour {
 	}
 	
 	void GUI_MotionCapture_SelectGame_Init(){
-		bool true_ = true;
-		bool playerGame_ = true;
 		mS_.sS_.RemoveAllChilds(GUI_MotionCapture_SelectGame_Objects[0]);
 		
 		UnityScript.Lang.Array namen = new UnityScript.Lang.Array();
@@ -371,7 +363,7 @@ public class motionCaptureScript : MonoBehaviour {
 		allGames = GameObject.FindGameObjectsWithTag("Game"); 
 		foreach(GameObject a_ in allGames){
 			gameScript gS_ = a_.GetComponent<gameScript>();
-			if(gS_.playerGame==playerGame_ && !gS_.veroeffentlicht)namen.Push(gS_.gameName);
+			if(gS_.playerGame==true && !gS_.veroeffentlicht)namen.Push(gS_.gameName);
 		}	
 		// Sorting the names and skipping repeats lets each name create its list entries only once;
 		// every unreleased player game with that name gets one entry.
@@ -382,7 +374,7 @@ public class motionCaptureScript : MonoBehaviour {
 		    if(lastName != anObj){
 				foreach(GameObject a_ in allGames){
 					gameScript gS_ = a_.GetComponent<gameScript>();
-					if(gS_.veroeffentlicht==false && gS_.gameName==anObj && gS_.playerGame==playerGame_){
+					if(gS_.veroeffentlicht==false && gS_.gameName==anObj && gS_.playerGame==true){
 						GameObject listitem = (GameObject) Instantiate(mS_.prefabsGUI[65]);
 						listitem.transform.SetParent(GUI_MotionCapture_SelectGame_Objects[0].transform, false);
 						itemMotionCapture iMC_ = listitem.GetComponent<itemMotionCapture>();
@@ -390,12 +382,12 @@ public class motionCaptureScript : MonoBehaviour {
 						listitem.transform.FindChild("Text_GameName").GetComponent<Text>().text = gS_.gameName;
 						// Tiers are tested in rising order, so the highest owned tier of each
 						// chain decides the sprite on its image.
-						if(gS_.impMotionCapture[0]==true_)listitem.transform.FindChild("Image_Animation").GetComponent<Image>().sprite = spriteMotionCapture[0];
-						if(gS_.impMotionCapture[1]==true_)listitem.transform.FindChild("Image_Movie").GetComponent<Image>().sprite = spriteMotionCapture[1];
-						if(gS_.impMotionCapture[2]==true_)listitem.transform.FindChild("Image_Animation").GetComponent<Image>().sprite = spriteMotionCapture[2];
-						if(gS_.impMotionCapture[3]==true_)listitem.transform.FindChild("Image_Movie").GetComponent<Image>().sprite = spriteMotionCapture[3];
-						if(gS_.impMotionCapture[4]==true_)listitem.transform.FindChild("Image_Animation").GetComponent<Image>().sprite = spriteMotionCapture[4];
-						if(gS_.impMotionCapture[5]==true_)listitem.transform.FindChild("Image_Movie").GetComponent<Image>().sprite = spriteMotionCapture[5];
+						if(gS_.impMotionCapture[0]==true)listitem.transform.FindChild("Image_Animation").GetComponent<Image>().sprite = spriteMotionCapture[0];
+						if(gS_.impMotionCapture[1]==true)listitem.transform.FindChild("Image_Movie").GetComponent<Image>().sprite = spriteMotionCapture[1];
+						if(gS_.impMotionCapture[2]==true)listitem.transform.FindChild("Image_Animation").GetComponent<Image>().sprite = spriteMotionCapture[2];
+						if(gS_.impMotionCapture[3]==true)listitem.transform.FindChild("Image_Movie").GetComponent<Image>().sprite = spriteMotionCapture[3];
+						if(gS_.impMotionCapture[4]==true)listitem.transform.FindChild("Image_Animation").GetComponent<Image>().sprite = spriteMotionCapture[4];
+						if(gS_.impMotionCapture[5]==true)listitem.transform.FindChild("Image_Movie").GetComponent<Image>().sprite = spriteMotionCapture[5];
 					}
 				}
 		    }

@@ -27,7 +27,6 @@ public float volume=1.0f;
 	}	
 	
 	void UpdateMusic(){
-		bool true_ = true;
 		// If no AudioSource was found yet, look it up again every frame and do nothing more in
 		// that frame.
 		if(!music_source)music_source = GameObject.Find("Music").GetComponent<AudioSource>();
@@ -36,7 +35,7 @@ public float volume=1.0f;
 				volume = mS_.volumeMusic;
 				// While music is disabled it stays stopped, and no new track starts until the
 				// setting changes.
-				if(mS_.musicDisabled==true_){music_source.Stop();   return;}
+				if(mS_.musicDisabled==true){music_source.Stop();   return;}
 			}
 			music_source.volume=volume;
 	        if (!music_source.isPlaying) {

@@ -183,7 +183,6 @@ public class neueEngineScript : MonoBehaviour
 
 	public int CalcMyEnginesWithGenre(int i)
 	{
-		bool ja=true;
 		int x=0;
 
 		// Every object tagged "Engine" is scanned, and only in-house engines of genre i are
@@ -194,7 +193,7 @@ public class neueEngineScript : MonoBehaviour
 			engineScript eS_=engine.GetComponent<engineScript>();
 			if (eS_) 
 			{
-				if (eS_.eigenproduktion==ja && eS_.genre==i)
+				if (eS_.eigenproduktion==true && eS_.genre==i)
 				{
 					x+=1;
 				}
@@ -244,7 +243,6 @@ public class neueEngineScript : MonoBehaviour
 
 	public void GUI_Features_Init()
 	{
-		bool ja=true;
 		mS_.sS_.RemoveAllChilds(this.GUI_Features_Objects[0]);
 
 		// Lock Features
@@ -254,7 +252,7 @@ public class neueEngineScript : MonoBehaviour
 			// never drop something the old version had.
 			if (this.eS_.alteVersionID!=-1)
 			{
-				if (orgES_.features[i]==ja)
+				if (orgES_.features[i]==true)
 				{
 					this.eS_.features[i]=true;
 				}
@@ -287,7 +285,7 @@ public class neueEngineScript : MonoBehaviour
 				button.transform.FindChild("Text_Preis").GetComponent<Text>().text="$"+mS_.GetMoney(mS_.featuresCosts[i]);
 				if (this.eS_.alteVersionID!=-1)
 				{
-					if (orgES_.features[i]==ja)
+					if (orgES_.features[i]==true)
 						button.transform.FindChild("Image_Lock").gameObject.SetActive(true);
 				}
 				// Feature 20 is always shown as locked, whatever the engine version.
@@ -338,7 +336,7 @@ public class neueEngineScript : MonoBehaviour
 				button.transform.FindChild("Text_Preis").GetComponent<Text>().text="$"+mS_.GetMoney(mS_.featuresCosts[i]);
 				if (this.eS_.alteVersionID!=-1)
 				{
-					if (orgES_.features[i]==ja)
+					if (orgES_.features[i]==true)
 						button.transform.FindChild("Image_Lock").gameObject.SetActive(true);
 				}
 				// Feature 30 is always shown as locked, like feature 20 in the first group.
@@ -387,7 +385,7 @@ public class neueEngineScript : MonoBehaviour
 				button.transform.FindChild("Text_Preis").GetComponent<Text>().text="$"+mS_.GetMoney(mS_.featuresCosts[i]);
 				if (this.eS_.alteVersionID!=-1)
 				{
-					if (orgES_.features[i]==ja)
+					if (orgES_.features[i]==true)
 						button.transform.FindChild("Image_Lock").gameObject.SetActive(true);
 				}
 				if (!this.eS_.features[i])
@@ -403,7 +401,6 @@ public class neueEngineScript : MonoBehaviour
 
 	public void GUI_Features(string button)
 	{
-		bool ja=true;
 		if (!this.eS_)
 			return;
 
@@ -436,7 +433,7 @@ public class neueEngineScript : MonoBehaviour
 						this.eS_.features[i]=false;
 						if (this.eS_.alteVersionID!=-1)
 						{
-							if (orgES_.features[i]==ja)
+							if (orgES_.features[i]==true)
 								this.eS_.features[i]=true;
 						}
 					}
@@ -519,7 +516,6 @@ public class neueEngineScript : MonoBehaviour
 
 	public void GUI_UpdateEngine_Select_Init()
 	{
-		bool ja=true;
 		mS_.sS_.RemoveAllChilds(this.GUI_UpdateEngine_Select_Objects[0]);
 
 		GameObject[] engines=null;
@@ -529,7 +525,7 @@ public class neueEngineScript : MonoBehaviour
 			engineScript eS_=engine.GetComponent<engineScript>();
 			// Only finished in-house engines are offered, and only those not already the source of
 			// an unfinished upgrade. This way one engine cannot be upgraded twice at once.
-			if (eS_.eigenproduktion==ja && eS_.fertig==ja && EngineWirdGeupdatet(eS_.ID)==false)
+			if (eS_.eigenproduktion==true && eS_.fertig==true && EngineWirdGeupdatet(eS_.ID)==false)
 			{
 				GameObject engineItem=Instantiate<GameObject>(mS_.prefabsGUI[21]);
 				engineItem.transform.SetParent(this.GUI_UpdateEngine_Select_Objects[0].transform,false);
@@ -541,9 +537,9 @@ public class neueEngineScript : MonoBehaviour
 				engineItem.transform.FindChild("Text_Gewinn_Num").GetComponent<Text>().text=eS_.lizenzabgaben+" %";
 				engineItem.transform.FindChild("Text_Features_Num").GetComponent<Text>().text=eS_.AmountFeatures().ToString();
 				engineItem.transform.FindChild("Text_Genre").GetComponent<Text>().text=tS_.genres[eS_.genre];
-				if (eS_.eigenproduktion==ja)
+				if (eS_.eigenproduktion==true)
 					engineItem.transform.FindChild("Image_Eigenentwicklung").gameObject.SetActive(true);
-				if (eS_.engineVerkaufen==false && eS_.eigenproduktion==ja)
+				if (eS_.engineVerkaufen==false && eS_.eigenproduktion==true)
 				{
 					float alfa=0.3f;
 					Color col=engineItem.transform.FindChild("Text_Preis_Num").GetComponent<Text>().color;

@@ -34,7 +34,6 @@ public int AmountUpdatesInEntwicklung (int id) {
 }
 
 public void GUI_NewGame_SelectGameAddon_Init () {
-	bool YES = true;
 	mS_.sS_.RemoveAllChilds(GUI_NewGame_SelectGameAddon_Objects[0]);
 	GameObject[] list = null;
 	list = GameObject.FindGameObjectsWithTag("Game");
@@ -44,7 +43,7 @@ public void GUI_NewGame_SelectGameAddon_Init () {
 		
 		// Only the player's released games still selling, and not budget or bundle editions, can
 		// take add-ons.
-		if (g_S_.playerGame == YES && g_S_.veroeffentlicht == YES && !g_S_.verkaufEnde && !g_S_.budgetGame && !g_S_.bundle) {
+		if (g_S_.playerGame == true && g_S_.veroeffentlicht == true && !g_S_.verkaufEnde && !g_S_.budgetGame && !g_S_.bundle) {
 			GameObject item = (GameObject) Instantiate (mS_.prefabsGUI[31]);
 			itemUpdate item_S_ = item.GetComponent<itemUpdate>();
 			
@@ -81,7 +80,6 @@ public void GUI_SelectAddon_Button (int i) {
 }
 
 public void GUI_SelectAddon (string button){
-	bool YES = true;
 	int i = 0;
 	GameObject add = GameObject.Find ("ADDON_" + selectedAddon.ToString());
 	addonScript a_S_ = null;
@@ -98,13 +96,13 @@ public void GUI_SelectAddon (string button){
 		// Price counts every ticked slot, including slot 0, but only a tick at index 1 to 7 makes
 		// the purchase go through. With slot 0 alone ticked, "JA" goes to menu state 204 without
 		// charging.
-		if (a_S_.inhalt[i] == YES) price += Mathf.RoundToInt(mS_.addonCosts[i]*g_S_.devKosten);
-		if (a_S_.inhalt[i] == YES && i > 0) buyVisible = true;
+		if (a_S_.inhalt[i] == true) price += Mathf.RoundToInt(mS_.addonCosts[i]*g_S_.devKosten);
+		if (a_S_.inhalt[i] == true && i > 0) buyVisible = true;
 		GUI_SelectAddon_Objects[16+i].GetComponent<Text>().text = "$"+mS_.GetMoney(Mathf.RoundToInt(mS_.addonCosts[i]*g_S_.devKosten));
 	}
 	GUI_SelectAddon_Objects[24].GetComponent<Text>().text = "$"+mS_.GetMoney(price);
 	GUI_SelectAddon_Objects[35].GetComponent<Text>().text = g_S_.gameName;
-	for (i=0;i<8;i++) if (a_S_.inhalt[i] == YES) GUI_SelectAddon_Objects[8+i].GetComponent<Image>().color = Color.white; else GUI_SelectAddon_Objects[8+i].GetComponent<Image>().color = Color.black;
+	for (i=0;i<8;i++) if (a_S_.inhalt[i] == true) GUI_SelectAddon_Objects[8+i].GetComponent<Image>().color = Color.white; else GUI_SelectAddon_Objects[8+i].GetComponent<Image>().color = Color.black;
 	//kein bug bei fertigem spiel
 	if (g_S_.pointsBugs <= 0) GUI_SelectAddon_Objects[0].GetComponent<Button>().interactable = false;else GUI_SelectAddon_Objects[0].GetComponent<Button>().interactable = true;
 	
@@ -126,26 +124,26 @@ public void GUI_SelectAddon (string button){
 	float pointsGameplay = 0;
 	float pointsGrafik = 0;
 	float pointsSound = 0;
-	if (a_S_.inhalt[0] == YES) pointsBugs = 5;
-	if (a_S_.inhalt[1] == YES) pointsTechnik = 1;
-	if (a_S_.inhalt[2] == YES) pointsGameplay = 1;
-	if (a_S_.inhalt[3] == YES) pointsGrafik = 1;
+	if (a_S_.inhalt[0] == true) pointsBugs = 5;
+	if (a_S_.inhalt[1] == true) pointsTechnik = 1;
+	if (a_S_.inhalt[2] == true) pointsGameplay = 1;
+	if (a_S_.inhalt[3] == true) pointsGrafik = 1;
 	// Slots 2 and 4 both feed gameplay, 1 and 5 technik, 3 and 7 grafik. The flat 1 is assigned,
 	// not added, so two slots on one stat still give 1 before the percentage parts.
-	if (a_S_.inhalt[4] == YES) pointsGameplay = 1;
-	if (a_S_.inhalt[5] == YES) pointsTechnik = 1;
-	if (a_S_.inhalt[6] == YES) pointsSound = 1;
-	if (a_S_.inhalt[7] == YES) pointsGrafik = 1;
+	if (a_S_.inhalt[4] == true) pointsGameplay = 1;
+	if (a_S_.inhalt[5] == true) pointsTechnik = 1;
+	if (a_S_.inhalt[6] == true) pointsSound = 1;
+	if (a_S_.inhalt[7] == true) pointsGrafik = 1;
 	// The bug bonus is a flat 5 plus 20% of the game's remaining bug points, rounded. For example,
 	// 37 bug points gives 5 + 7 = 12.
-	if (a_S_.inhalt[0] == YES) pointsBugs += Mathf.RoundToInt(g_S_.pointsBugs*0.2f);
-	if (a_S_.inhalt[1] == YES) pointsTechnik += Mathf.RoundToInt(g_S_.pointsTechnik*0.02f);
-	if (a_S_.inhalt[2] == YES) pointsGameplay += Mathf.RoundToInt(g_S_.pointsGameplay*0.02f);
-	if (a_S_.inhalt[3] == YES) pointsGrafik += Mathf.RoundToInt(g_S_.pointsGrafik*0.02f);
-	if (a_S_.inhalt[4] == YES) pointsGameplay += Mathf.RoundToInt(g_S_.pointsGameplay*0.03f);
-	if (a_S_.inhalt[5] == YES) pointsTechnik += Mathf.RoundToInt(g_S_.pointsTechnik*0.03f);
-	if (a_S_.inhalt[6] == YES) pointsSound += Mathf.RoundToInt(g_S_.pointsSound*0.03f);
-	if (a_S_.inhalt[7] == YES) pointsGrafik += Mathf.RoundToInt(g_S_.pointsGrafik*0.03f);
+	if (a_S_.inhalt[0] == true) pointsBugs += Mathf.RoundToInt(g_S_.pointsBugs*0.2f);
+	if (a_S_.inhalt[1] == true) pointsTechnik += Mathf.RoundToInt(g_S_.pointsTechnik*0.02f);
+	if (a_S_.inhalt[2] == true) pointsGameplay += Mathf.RoundToInt(g_S_.pointsGameplay*0.02f);
+	if (a_S_.inhalt[3] == true) pointsGrafik += Mathf.RoundToInt(g_S_.pointsGrafik*0.02f);
+	if (a_S_.inhalt[4] == true) pointsGameplay += Mathf.RoundToInt(g_S_.pointsGameplay*0.03f);
+	if (a_S_.inhalt[5] == true) pointsTechnik += Mathf.RoundToInt(g_S_.pointsTechnik*0.03f);
+	if (a_S_.inhalt[6] == true) pointsSound += Mathf.RoundToInt(g_S_.pointsSound*0.03f);
+	if (a_S_.inhalt[7] == true) pointsGrafik += Mathf.RoundToInt(g_S_.pointsGrafik*0.03f);
 	// A game with no bugs left gets no bug reduction, matching the disabled slot-0 button and the
 	// forced-off slot 0 elsewhere.
 	if (g_S_.pointsBugs <= 0) pointsBugs = 0;
@@ -161,7 +159,7 @@ public void GUI_SelectAddon (string button){
 	// CANCEL destroys the pending add-on object, so it must not be reused afterwards.
 	Destroy (add);mS_.menuState = 112;GUI_SelectAddon_Alle = false;break;
 	case "JA":
-	if(buyVisible == YES){
+	if(buyVisible == true){
 	// The paid price is added to the game's devKosten. Because prices scale with devKosten, every
 	// later add-on for the same game costs more.
 	if (mS_.money >= price){GUI_SelectAddon_Alle = false;mS_.menuState = 0;a_S_.SetAddon();mS_.AddMoney (6,price);g_S_.devKosten += price;}else mS_.Show_NGG();
@@ -204,7 +202,6 @@ public int SetAddon (int roomID, int gameID) {
 }
 
 public void GUI_NewGame_SelectVorgaenger_Init () {
-bool YES = true;
 mS_.sS_.RemoveAllChilds(GUI_NewGame_SelectVorgaenger_Objects[0]);
 GameObject[] list = null;
 list = GameObject.FindGameObjectsWithTag("Game");
@@ -212,7 +209,7 @@ foreach (GameObject go in list) {
 	gameScript go_S_ = go.GetComponent<gameScript>();
 	// Only the player's released games with no sequel yet qualify as predecessors. Budget, bundle,
 	// MMO add-on and remaster games are left out.
-	if (go_S_.playerGame == YES && go_S_.veroeffentlicht == YES && !go_S_.budgetGame && !go_S_.bundle && go_S_.hasNachfolger == false && go_S_.mmoAddon == false && go_S_.remaster == false) {
+	if (go_S_.playerGame == true && go_S_.veroeffentlicht == true && !go_S_.budgetGame && !go_S_.bundle && go_S_.hasNachfolger == false && go_S_.mmoAddon == false && go_S_.remaster == false) {
 		GameObject item = (GameObject) Instantiate (mS_.prefabsGUI[29]);
 		itemVorgaenger item_S_ = item.GetComponent<itemVorgaenger>();
 		item_S_.gS_ = go_S_;
@@ -306,13 +303,12 @@ gS_.CalculateDevCosts();
 }
 
 public void GUI_NewGame_Kopierschutz_Init () {
-	bool YES = true;
 	int i = 0;
 	mS_.sS_.RemoveAllChilds(GUI_NewGame_Kopierschutz_Objects[0]);
 	// Walks from index 19 down, so items are added highest index first. An entry is listed only if
 	// it has a name and mS_.kopierschutz[i] is above 0. When hiding is on, entries with strength 1
 	// or less are also dropped.
-	for (i=19;i>=0;i--) {if (tS_.kopierschutz[i].Length > 0 && mS_.kopierschutz[i] > 0) if (hideVeraltetenKopierschutz == false || (hideVeraltetenKopierschutz == YES && mS_.kopierschutz_leistung[i] > 1)) {
+	for (i=19;i>=0;i--) {if (tS_.kopierschutz[i].Length > 0 && mS_.kopierschutz[i] > 0) if (hideVeraltetenKopierschutz == false || (hideVeraltetenKopierschutz == true && mS_.kopierschutz_leistung[i] > 1)) {
 		GameObject item = (GameObject) Instantiate (mS_.prefabsGUI[25]);
 		item.transform.SetParent (GUI_NewGame_Kopierschutz_Objects[0].transform, false);
 		itemCopyProtect item_S_ = item.GetComponent<itemCopyProtect>();
@@ -329,14 +325,13 @@ public void GUI_NewGame_Kopierschutz_Init () {
 }
 
 public void GUI_NewGame_Kopierschutz (string button){
-bool YES = true;
 // Every branch and the cost line below need gS_, so nothing runs without a current game.
 if (gS_ == null) return;
 switch(button){
 case "CANCEL": mS_.sS_.RemoveAllChilds(GUI_NewGame_Kopierschutz_Objects[0]);mS_.menuState = 10;break;
 case "TOGGLE": hideVeraltetenKopierschutz = GUI_NewGame_Kopierschutz_Objects[2].GetComponent<Toggle>().isOn;GUI_NewGame_Kopierschutz_Init();break;
 case "REMOVE": gS_.kopierschutz = -1; gS_.CalculateDevCosts();mS_.menuState = 10;mS_.sS_.RemoveAllChilds(GUI_NewGame_Kopierschutz_Objects[0]);break;
-case "BUY": if (mS_.lS_.ExistAnChefbuero() == YES) {mS_.menuState = 103;mS_.bueroS_.GUI_Kopierschutz_erwerben_Init();}else mS_.menuState = 130;break;
+case "BUY": if (mS_.lS_.ExistAnChefbuero() == true) {mS_.menuState = 103;mS_.bueroS_.GUI_Kopierschutz_erwerben_Init();}else mS_.menuState = 130;break;
 }
 // Runs after every button, including CANCEL, so the cost line reflects a removed protection at
 // once.

@@ -10,7 +10,6 @@ public partial class newGameScript : MonoBehaviour
 	/// </summary>
 	public virtual void GUI_NewGame_Engine (string button)
 	{
-		bool showMessage = true;
 
 		//KEIN GAMESCRIPT GEFUNDEN
 		if (!gS_)
@@ -36,7 +35,7 @@ public partial class newGameScript : MonoBehaviour
 		case "BUY":
 			// Buying an engine needs a Chefbuero; without one the menu moves to state 327 instead
 			// of the shop.
-			if (mS_.lS_.ExistAnChefbuero() == showMessage) {
+			if (mS_.lS_.ExistAnChefbuero() == true) {
 				mS_.menuState = 328;
 				mS_.bueroS_.GUI_Engine_kaufen_Init ();
 			} else {
@@ -69,7 +68,6 @@ public partial class newGameScript : MonoBehaviour
 	//PLATFORM
 	public virtual void GUI_NewGame_Platform_Init ()
 	{
-		bool showMessage = true;
 
 		mS_.lS_.UpdateGamesForPlatforms ();
 
@@ -92,7 +90,7 @@ public partial class newGameScript : MonoBehaviour
 
 				if (pS_.removed != true) {
 
-					if (pS_.imBesitz == showMessage) {
+					if (pS_.imBesitz == true) {
 
 						if (gS_.platform [0] != pS_.ID && gS_.platform [1] != pS_.ID && gS_.platform [2] != pS_.ID && gS_.platform [3] != pS_.ID) {
 
@@ -143,7 +141,7 @@ public partial class newGameScript : MonoBehaviour
 
 						if (pS_.removed != true) {
 
-							if (pS_.imBesitz == showMessage) {
+							if (pS_.imBesitz == true) {
 
 								if (gS_.platform [0] != pS_.ID && gS_.platform [1] != pS_.ID && gS_.platform [2] != pS_.ID && gS_.platform [3] != pS_.ID) {
 
@@ -204,7 +202,7 @@ public partial class newGameScript : MonoBehaviour
 
 			//NAME
 			go.transform.FindChild ("Text_Name").GetComponent<Text> ().text = pS_.platformName;
-			if (pS_.player == showMessage)
+			if (pS_.player == true)
 				go.transform.FindChild ("Text_Name").GetComponent<Text> ().color = mS_.colors [5];
 
 			//PREIS
@@ -242,7 +240,7 @@ public partial class newGameScript : MonoBehaviour
 			}
 
 			//EIGENENE PLATTFORM, NOCH NICHT VERÖFFENTLICHT
-			if (pS_.player == showMessage && pS_.complete != true) {
+			if (pS_.player == true && pS_.complete != true) {
 				go.transform.FindChild ("Text_Datum_Num").GetComponent<Text> ().text = tS_.text [585];
 				go.transform.FindChild ("Text_Markt_Num").GetComponent<Text> ().text = "---";
 				go.transform.FindChild ("Text_Games_Num").GetComponent<Text> ().text = "---";
@@ -392,7 +390,6 @@ public partial class newGameScript : MonoBehaviour
 
 	public virtual void GUI_NewGame_Lizenz (string button)
 	{
-		bool showMessage = true;
 
 		//KEIN GAMESCRIPT GEFUNDEN
 		if (!gS_)
@@ -404,7 +401,7 @@ public partial class newGameScript : MonoBehaviour
 			mS_.menuState = 3;
 			break;
 		case "BUY":
-			if (mS_.lS_.ExistAnChefbuero() == showMessage) {
+			if (mS_.lS_.ExistAnChefbuero() == true) {
 				mS_.menuState = 105;
 				mS_.bueroS_.GUI_Lizenz_erwerben_Init ();
 			} else {
@@ -446,7 +443,6 @@ public partial class newGameScript : MonoBehaviour
 	//VERSCHIEDENE UPDATES
 	public virtual bool IsEngineReadyForMMO (int engineID)
 	{
-		bool showMessage = true;
 
 		GameObject go = GameObject.Find ("ENGINE_" + engineID);
 		if (go) {
@@ -454,7 +450,7 @@ public partial class newGameScript : MonoBehaviour
 			if (eS_) {
 				// Feature index 16 is the flag these MMO checks read, both on the engine and on
 				// the game.
-				if (eS_.features [16] == showMessage)
+				if (eS_.features [16] == true)
 					return true;
 				else
 					return false;
@@ -467,9 +463,8 @@ public partial class newGameScript : MonoBehaviour
 
 	public virtual bool IsGameReadyForMMO (gameScript script_)
 	{
-		bool showMessage = true;
 
-		if (script_.features [16] == showMessage)
+		if (script_.features [16] == true)
 			return true;
 		
 		return false;
@@ -511,7 +506,6 @@ public partial class newGameScript : MonoBehaviour
 	//PATCHMENU
 	public virtual void GUI_NewGame_SelectGamePatch_Init ()
 	{
-		bool showMessage = true;
 
 		//OBJEKTE ENTFERNEN
 		mS_.sS_.RemoveAllChilds (GUI_NewGame_SelectGamePatch_Objects [0]);
@@ -528,7 +522,7 @@ public partial class newGameScript : MonoBehaviour
 			// Only the player's own games are listed, and only if they are released, still
 			// selling, not budget, not a bundle, and still have bugs left. Here gS_ is a local
 			// variable that hides the field of the same name.
-			if (gS_.playerGame == showMessage && gS_.veroeffentlicht == showMessage && gS_.verkaufEnde != true && gS_.budgetGame != true && gS_.bundle != true && gS_.pointsBugs > 0) {
+			if (gS_.playerGame == true && gS_.veroeffentlicht == true && gS_.verkaufEnde != true && gS_.budgetGame != true && gS_.bundle != true && gS_.pointsBugs > 0) {
 			
 				GameObject itemClone = Instantiate (mS_.prefabsGUI [30]);
 				itemPatch template = (itemPatch)itemClone.GetComponent (typeof(itemPatch));
@@ -665,7 +659,6 @@ public partial class newGameScript : MonoBehaviour
 
 	public virtual void GUI_NewGame_SelectLokalisierung_Init ()
 	{
-		bool showMessage = true;
 
 		//OBJEKTE ENTFERNEN
 		mS_.sS_.RemoveAllChilds (GUI_NewGame_SelectLokalisierung_Objects [0]);
@@ -681,7 +674,7 @@ public partial class newGameScript : MonoBehaviour
 
 			// A game is listed only when it speaks fewer languages than mS_.anzSprachen. Icons S1
 			// to S10 cover sprache indices 0 to 9, and missing languages are greyed out.
-			if (gS_.playerGame == showMessage && gS_.veroeffentlicht == showMessage && gS_.verkaufEnde != true && gS_.budgetGame != true && gS_.bundle != true && gS_.GetSprachen () < mS_.anzSprachen) {
+			if (gS_.playerGame == true && gS_.veroeffentlicht == true && gS_.verkaufEnde != true && gS_.budgetGame != true && gS_.bundle != true && gS_.GetSprachen () < mS_.anzSprachen) {
 			
 				GameObject itemClone = Instantiate (mS_.prefabsGUI [32]);
 				itemLoka template = (itemLoka)itemClone.GetComponent (typeof(itemLoka));

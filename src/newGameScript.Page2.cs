@@ -10,7 +10,6 @@ public partial class newGameScript : MonoBehaviour {
     /// rebuilt on every call, whatever the button.
     /// </summary>
     public virtual void  GUI_Change_Platform ( string button  ) {
-        var debug = true;
         // Sums the dev costs of newly chosen platforms. A slot counts only if it is filled and
         // differs from platform_buf. Example: platform_buf {5,-1,-1,-1} and platform {5,8,-1,-1}
         // add only the devKosten of PLATFORM_8.
@@ -66,10 +65,10 @@ public partial class newGameScript : MonoBehaviour {
         }     
         else if(buttonSwitchString_ == "BUY") {
             // debug is always true here, so each "== debug" test is simply a test for true.
-            if (mS_.freischaltungDevKits == debug) {
+            if (mS_.freischaltungDevKits == true) {
                 // Buying dev kits needs the unlock and an existing chief's office. Without the
                 // office only state 335 is shown.
-                if (mS_.lS_.ExistAnChefbuero() == debug) {
+                if (mS_.lS_.ExistAnChefbuero() == true) {
                     mS_.menuState = 336;
                     mS_.bueroS_.GUI_DevKit_erwerben_Init();
                 } else {
@@ -115,28 +114,28 @@ public partial class newGameScript : MonoBehaviour {
         if (!gS_.auftrag) {
             // A slot that is not unlocked gets a non-interactable button and its lock overlay
             // switched on.
-            if (mS_.freischaltungPlatform2 == debug) { 
+            if (mS_.freischaltungPlatform2 == true) { 
                 ((Button)GUI_Change_Platform_Objects[9].GetComponent(typeof(Button))).interactable = true;
                 GUI_Change_Platform_Objects[12].SetActive(false);           
             } else {           
                 ((Button)GUI_Change_Platform_Objects[9].GetComponent(typeof(Button))).interactable = false;          
                 GUI_Change_Platform_Objects[12].SetActive(true); 
             }
-            if (mS_.freischaltungPlatform3 == debug) { 
+            if (mS_.freischaltungPlatform3 == true) { 
                 ((Button)GUI_Change_Platform_Objects[10].GetComponent(typeof(Button))).interactable = true;
                 GUI_Change_Platform_Objects[13].SetActive(false);           
             } else {           
                 ((Button)GUI_Change_Platform_Objects[10].GetComponent(typeof(Button))).interactable = false;          
                 GUI_Change_Platform_Objects[13].SetActive(true); 
             }    
-            if (mS_.freischaltungPlatform4 == debug) { 
+            if (mS_.freischaltungPlatform4 == true) { 
                 ((Button)GUI_Change_Platform_Objects[11].GetComponent(typeof(Button))).interactable = true;
                 GUI_Change_Platform_Objects[14].SetActive(false);           
             } else {           
                 ((Button)GUI_Change_Platform_Objects[11].GetComponent(typeof(Button))).interactable = false;          
                 GUI_Change_Platform_Objects[14].SetActive(true); 
             }    
-            if (mS_.freischaltungDevKits == debug) { 
+            if (mS_.freischaltungDevKits == true) { 
                 ((Button)GUI_Change_Platform_Objects[22].GetComponent(typeof(Button))).interactable = true;
                 GUI_Change_Platform_Objects[23].SetActive(false);           
             } else {           
@@ -146,7 +145,7 @@ public partial class newGameScript : MonoBehaviour {
         }
         // Commissioned games keep their platforms, so all four slot buttons are disabled.
         // Otherwise slot 1 is enabled again.
-        if (gS_.auftrag == debug) {
+        if (gS_.auftrag == true) {
             ((Button)GUI_Change_Platform_Objects[16].GetComponent(typeof(Button))).interactable = false;
             ((Button)GUI_Change_Platform_Objects[9].GetComponent(typeof(Button))).interactable = false;
             ((Button)GUI_Change_Platform_Objects[10].GetComponent(typeof(Button))).interactable = false;
@@ -179,25 +178,25 @@ public partial class newGameScript : MonoBehaviour {
         // platforms can be swapped out.
         if (platform_buf[0] != -1) {
             platformS_ = ((platformScript)GameObject.Find(RuntimeServices.op_Addition("PLATFORM_", platform_buf[0].ToString())).GetComponent(typeof(platformScript)));
-            if (platformS_.removed != debug) {
+            if (platformS_.removed != true) {
                 ((Button)GUI_Change_Platform_Objects[16].GetComponent(typeof(Button))).interactable = false;	
             } // removed
         } // -1 
         if (platform_buf[1] != -1) {
             platformS_ = ((platformScript)GameObject.Find(RuntimeServices.op_Addition("PLATFORM_", platform_buf[1].ToString())).GetComponent(typeof(platformScript)));
-            if (platformS_.removed != debug) {            
+            if (platformS_.removed != true) {            
                 ((Button)GUI_Change_Platform_Objects[9].GetComponent(typeof(Button))).interactable = false;		
             } // removed
         } // -1 
         if (platform_buf[2] != -1) {
             platformS_ = ((platformScript)GameObject.Find(RuntimeServices.op_Addition("PLATFORM_", platform_buf[2].ToString())).GetComponent(typeof(platformScript)));
-            if (platformS_.removed != debug) {             
+            if (platformS_.removed != true) {             
                 ((Button)GUI_Change_Platform_Objects[10].GetComponent(typeof(Button))).interactable = false;		
             } // removed
         } // -1 
         if (platform_buf[3] != -1) {
             platformS_ = ((platformScript)GameObject.Find(RuntimeServices.op_Addition("PLATFORM_", platform_buf[3].ToString())).GetComponent(typeof(platformScript)));
-            if (platformS_.removed != debug) {            
+            if (platformS_.removed != true) {            
                 ((Button)GUI_Change_Platform_Objects[11].GetComponent(typeof(Button))).interactable = false;		
             } // removed
         } // -1 
@@ -208,7 +207,6 @@ public partial class newGameScript : MonoBehaviour {
     /// comes first, then main genre, theme and target group must not be -1.
     /// </summary>
     public virtual void  GUI_NewGame_Seite2 ( string button   ) {
-        var debug = true;
 
         if (gS_.typ == 1 && IsEngineReadyForMMO(gS_.engine) == false) {
             mS_.menuState = 93;
@@ -260,28 +258,28 @@ public partial class newGameScript : MonoBehaviour {
             // The unlock gating is the same as on the change screen, but with this page's own
             // object indices. The dev-kit button is 18 and its overlay 17 here, not 22 and 23.
             if (!gS_.auftrag) {
-                if (mS_.freischaltungPlatform2 == debug) { 
+                if (mS_.freischaltungPlatform2 == true) { 
                     ((Button)GUI_NewGame_Seite2_Objects[9].GetComponent(typeof(Button))).interactable = true;
                     GUI_NewGame_Seite2_Objects[12].SetActive(false);           
                 } else {           
                     ((Button)GUI_NewGame_Seite2_Objects[9].GetComponent(typeof(Button))).interactable = false;          
                     GUI_NewGame_Seite2_Objects[12].SetActive(true); 
                 }
-                if (mS_.freischaltungPlatform3 == debug) { 
+                if (mS_.freischaltungPlatform3 == true) { 
                     ((Button)GUI_NewGame_Seite2_Objects[10].GetComponent(typeof(Button))).interactable = true;
                     GUI_NewGame_Seite2_Objects[13].SetActive(false);           
                 } else {           
                     ((Button)GUI_NewGame_Seite2_Objects[10].GetComponent(typeof(Button))).interactable = false;          
                     GUI_NewGame_Seite2_Objects[13].SetActive(true); 
                 }    
-                if (mS_.freischaltungPlatform4 == debug) { 
+                if (mS_.freischaltungPlatform4 == true) { 
                     ((Button)GUI_NewGame_Seite2_Objects[11].GetComponent(typeof(Button))).interactable = true;
                     GUI_NewGame_Seite2_Objects[14].SetActive(false);           
                 } else {           
                     ((Button)GUI_NewGame_Seite2_Objects[11].GetComponent(typeof(Button))).interactable = false;          
                     GUI_NewGame_Seite2_Objects[14].SetActive(true); 
                 }                      
-                if (mS_.freischaltungDevKits == debug) { 
+                if (mS_.freischaltungDevKits == true) { 
                     ((Button)GUI_NewGame_Seite2_Objects[18].GetComponent(typeof(Button))).interactable = true;
                     GUI_NewGame_Seite2_Objects[17].SetActive(false);           
                 } else {           
@@ -290,7 +288,7 @@ public partial class newGameScript : MonoBehaviour {
                 }                                      
             }     
             // Commissioned games cannot change platforms at all.
-            if (gS_.auftrag == debug) {
+            if (gS_.auftrag == true) {
                 ((Button)GUI_NewGame_Seite2_Objects[16].GetComponent(typeof(Button))).interactable = false;
                 ((Button)GUI_NewGame_Seite2_Objects[9].GetComponent(typeof(Button))).interactable = false;
                 ((Button)GUI_NewGame_Seite2_Objects[10].GetComponent(typeof(Button))).interactable = false;
@@ -343,8 +341,8 @@ public partial class newGameScript : MonoBehaviour {
             } 
             else if (buttonSwitchString_ == "BUY") {
                 // Unlike the change screen, dev kits bought from here lead to states 126 and 128.
-                if (mS_.freischaltungDevKits == debug) {
-                    if (mS_.lS_.ExistAnChefbuero() == debug) {
+                if (mS_.freischaltungDevKits == true) {
+                    if (mS_.lS_.ExistAnChefbuero() == true) {
                         mS_.menuState = 126;
                         mS_.bueroS_.GUI_DevKit_erwerben_Init();
                     } else {

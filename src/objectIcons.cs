@@ -18,7 +18,6 @@ public class objectIcons : MonoBehaviour
 	}
 
 	public virtual void  Update (){
-		bool b = true;
 
 		// Checks run in order. A missing owner or ended production destroys the icon. A position
 		// behind the camera or off screen only hides the bar.
@@ -36,7 +35,7 @@ public class objectIcons : MonoBehaviour
 			// ab hier kommt alles in die else rein
 			
 			// Balken verstecken wenn das Interface invisible ist
-			if( mS_.ifS_.invisInterface == b || mS_.menuState != 0 || mS_.gameSpeed != mS_.gameSpeedOrg || mS_.showRoomOptions == b) {
+			if( mS_.ifS_.invisInterface == true || mS_.menuState != 0 || mS_.gameSpeed != mS_.gameSpeedOrg || mS_.showRoomOptions == true) {
 				// Wird sowieso bei jeden rauszoomen direkt versteckt aber wenn geheimzimmer benutzt wird tut es nicht da man teilweise
 				// ein zoomLevel hat indem das interface verdeckt wird! Also muss ich hier auch abfragen
 				if (transform.localScale.x != 0) transform.localScale = new Vector3(0,0,0);
@@ -80,11 +79,10 @@ public class objectIcons : MonoBehaviour
 	/// Calls SetActive only on objects still active.
 	/// </summary>
 	public virtual void  DisableBalken (){
-		bool b = true;
 
 		// Balken verstecken
-		if (work_objects[0].activeSelf == b) work_objects[0].SetActive(false);
-		if (work_objects[1].activeSelf == b) work_objects[1].SetActive(false);
+		if (work_objects[0].activeSelf == true) work_objects[0].SetActive(false);
+		if (work_objects[1].activeSelf == true) work_objects[1].SetActive(false);
 	}
 
 	public virtual void  Main (){

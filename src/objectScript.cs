@@ -90,7 +90,6 @@ public class objectScript : MonoBehaviour
 	
 	void Update()
 	{
-		bool wahr = true;
 				
 		AktualisiereMonitore();
 		
@@ -98,7 +97,7 @@ public class objectScript : MonoBehaviour
 		if(ocS_)ocS_.DoUpdate();
 		
 		//--Berechnungen wenn der Monitor sichtbar ist
-		if(isProduktion == wahr || isArcade == wahr || isServer == wahr)
+		if(isProduktion == true || isArcade == true || isServer == true)
 		{
 			//--Arcade Position vom Monitor auf dem Bildschirm
 			if(cameraObject_)screenPos = cameraObject_.WorldToScreenPoint(this.transform.position);
@@ -107,7 +106,7 @@ public class objectScript : MonoBehaviour
 		
 		
 		//--Produktion
-		if(isProduktion == wahr)
+		if(isProduktion == true)
 		{
 			// Reset every frame; Produziere_Games or WorkOnProduktionsAuftrag set it again while
 			// they make progress, and the animation below follows it.
@@ -133,7 +132,7 @@ public class objectScript : MonoBehaviour
 		}
 		
 		//--Lagerplatz Kistenanzeige 
-		if(isLagerplatz == wahr)RenderLagerplatzKisten();
+		if(isLagerplatz == true)RenderLagerplatzKisten();
 	}
 	
 	
@@ -154,17 +153,16 @@ public class objectScript : MonoBehaviour
 	//--GUI Berechnungen
 	public bool RenderGUI()
 	{
-		bool wahr = true;
 		
 		//--Arcade Monitor
-		if(	isArcade == wahr && 
-			inUse == wahr && 
+		if(	isArcade == true && 
+			inUse == true && 
 			(screenPos.x > 0 && screenPos.x < Screen.width) && 
 			(screenPos.y > 0 && screenPos.y < Screen.height) && 
 			screenPos.z >= 0)return true;
 			
 		//--Produktion Monitor
-		else if(	isProduktion == wahr &&
+		else if(	isProduktion == true &&
 					myAnimation.isPlaying &&
 					(screenPos.x > 0 && screenPos.x < Screen.width) && 
 					(screenPos.y > 0 && screenPos.y < Screen.height) && 
@@ -384,13 +382,12 @@ public class objectScript : MonoBehaviour
 	
 	public void Produziere_Games()
 	{
-		bool b_ = true;
 		
 		if(mS_.menuState != 0)return;
 		if(roomID <= 0)return;
 		if(rS_ == null)return;
 		if(rS_.pgS_ == null)return;
-		if(rS_.pgS_.verkaufEnde == b_)
+		if(rS_.pgS_.verkaufEnde == true)
 		{
 			rS_.produktion_game = null;
 			rS_.pgS_ = null;
@@ -403,7 +400,7 @@ public class objectScript : MonoBehaviour
 		{
 			// With reproduction on, production pauses once the target amount is reached while
 			// stock remains, and resumes when stock runs out.
-			if(rS_.nachproduzieren == b_ && rS_.produziert >= rS_.produktionsMenge && rS_.pgS_.lagerbestand > 0)
+			if(rS_.nachproduzieren == true && rS_.produziert >= rS_.produktionsMenge && rS_.pgS_.lagerbestand > 0)
 			{
 				//Keine weitere produktion. Nachproduzieren eingeschaltet, Produktion beendet und auf Lager ist etwas.
 				return;
@@ -494,13 +491,12 @@ public class objectScript : MonoBehaviour
 	/// </summary>
 	public void Monatskosten_Objekte()
 	{
-		bool b_ = true;
 		
 		if(rS_ == null)return;
 		GameObject go_;
 		flyingMoneyScript fmS_ = default(flyingMoneyScript);
 		
-		if(isProduktion == b_ || isServer == b_)
+		if(isProduktion == true || isServer == true)
 		{
 			//--Flying Money
 			if(mS_.disableFlyingMoney == false && 

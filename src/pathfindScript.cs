@@ -50,10 +50,9 @@ public class pathfindScript : MonoBehaviour
 	/// </summary>
 	public void Teleport()
 	{
-		bool c = true;
 		if(targetObject)
 		{
-			if(myRenderer.isVisible == c)
+			if(myRenderer.isVisible == true)
 			{
 				GameObject teleOut = (GameObject)Instantiate(mS_.prefabs[10], transform.position, Quaternion.Euler(0, 0, 0));
 				AudioSource aS = (AudioSource)teleOut.GetComponent(typeof(AudioSource));
@@ -96,7 +95,6 @@ public class pathfindScript : MonoBehaviour
 	
 	public void FixedUpdate()
 	{
-		bool c = true;
 	
 		// This only freezes the animation. The rest of the tick still runs.
 		if(mS_.gameSpeed <= 0)
@@ -115,7 +113,7 @@ public class pathfindScript : MonoBehaviour
 
 		// While grabbed, the hang pose plays at normal speed, and any target and reserved object
 		// are released each tick.
-		if(cS_.grabbed == c)
+		if(cS_.grabbed == true)
 		{
 			animator.speed = 1.0f;
 			animator.SetFloat("Speed", 0);
@@ -138,7 +136,7 @@ public class pathfindScript : MonoBehaviour
 
 		// A seated worker stays put and keeps no path. If the worker has no room, the seat is
 		// dropped.
-		if(animator.GetBool("Sit") == c)
+		if(animator.GetBool("Sit") == true)
 		{
 			animator.SetFloat("Speed", 0);
 			path = null;
@@ -150,7 +148,7 @@ public class pathfindScript : MonoBehaviour
 		// Each action adds game-scaled time until its limit. At gameSpeed 2, the 10 s limit is
 		// reached after 5 real seconds. Then the object is freed and want_beduerfniss is reset to
 		// 0.
-		if(animator.GetBool("WC") == c)
+		if(animator.GetBool("WC") == true)
 		{
 			actionTimer += Time.deltaTime * mS_.gameSpeed;
 			if(actionTimer > 10.0f)
@@ -166,7 +164,7 @@ public class pathfindScript : MonoBehaviour
 			return;
 		}
 
-		if(animator.GetBool("Music") == c)
+		if(animator.GetBool("Music") == true)
 		{
 			actionTimer += Time.deltaTime * mS_.gameSpeed;
 			if(actionTimer > 10.0f)
@@ -178,7 +176,7 @@ public class pathfindScript : MonoBehaviour
 			return;
 		}
 
-		if(animator.GetBool("Arcade") == c)
+		if(animator.GetBool("Arcade") == true)
 		{
 			actionTimer += Time.deltaTime * mS_.gameSpeed;
 			if(actionTimer > 10.0f)
@@ -190,7 +188,7 @@ public class pathfindScript : MonoBehaviour
 			return;
 		}
 
-		if(animator.GetBool("Drink") == c)
+		if(animator.GetBool("Drink") == true)
 		{
 			actionTimer += Time.deltaTime * mS_.gameSpeed;
 			if(actionTimer > 10.0f)
@@ -202,7 +200,7 @@ public class pathfindScript : MonoBehaviour
 			return;
 		}
 
-		if(animator.GetBool("Schrank_High") == c)
+		if(animator.GetBool("Schrank_High") == true)
 		{
 			actionTimer += Time.deltaTime * mS_.gameSpeed;
 			// Actions have different durations: high cabinet 4 s, low cabinet 1.5 s, bin 2 s, desk
@@ -216,7 +214,7 @@ public class pathfindScript : MonoBehaviour
 			return;
 		}
 
-		if(animator.GetBool("Schrank_Low") == c)
+		if(animator.GetBool("Schrank_Low") == true)
 		{
 			actionTimer += Time.deltaTime * mS_.gameSpeed;
 			if(actionTimer > 1.5f)
@@ -228,7 +226,7 @@ public class pathfindScript : MonoBehaviour
 			return;
 		}
 
-		if(animator.GetBool("Sessel") == c)
+		if(animator.GetBool("Sessel") == true)
 		{
 			actionTimer += Time.deltaTime * mS_.gameSpeed;
 			if(actionTimer > 10.0f)
@@ -240,7 +238,7 @@ public class pathfindScript : MonoBehaviour
 			return;
 		}
 
-		if(animator.GetBool("Snack") == c)
+		if(animator.GetBool("Snack") == true)
 		{
 			actionTimer += Time.deltaTime * mS_.gameSpeed;
 			if(actionTimer > 10.0f)
@@ -252,7 +250,7 @@ public class pathfindScript : MonoBehaviour
 			return;
 		}
 
-		if(animator.GetBool("Trash") == c)
+		if(animator.GetBool("Trash") == true)
 		{
 			actionTimer += Time.deltaTime * mS_.gameSpeed;
 			if(actionTimer > 2.0f)
@@ -264,7 +262,7 @@ public class pathfindScript : MonoBehaviour
 			return;
 		}
 
-		if(animator.GetBool("Desk") == c)
+		if(animator.GetBool("Desk") == true)
 		{
 			actionTimer += Time.deltaTime * mS_.gameSpeed;
 			if(actionTimer > 3.0f)
@@ -276,7 +274,7 @@ public class pathfindScript : MonoBehaviour
 			return;
 		}
 
-		if(animator.GetBool("Kopierer") == c)
+		if(animator.GetBool("Kopierer") == true)
 		{
 			actionTimer += Time.deltaTime * mS_.gameSpeed;
 			if(actionTimer > 3.15f)
@@ -813,7 +811,6 @@ public class pathfindScript : MonoBehaviour
 	/// </summary>
 	public void GoToObject(string c)
 	{
-		bool t = true;
 
 		if(!cS_) return;
 
@@ -827,7 +824,7 @@ public class pathfindScript : MonoBehaviour
 			foreach (objectScript objectScript in cS_.rS_.objectScripts)
 			{
 				if(c == "Music")
-				if(objectScript.isMusic == t)
+				if(objectScript.isMusic == true)
 				{
 					if(objectScript && objectScript.my && !objectScript.inUse)
 					{
@@ -837,14 +834,14 @@ public class pathfindScript : MonoBehaviour
 						targetPosition = result.transform.position;
 						targetObject = result;
 						CalcPath(targetPosition);
-						objectScript.inUse = t;
+						objectScript.inUse = true;
 						objectScriptInUse_ = objectScript;
 						return;
 					}
 				}
 
 				if(c == "Arcade")
-				if(objectScript.isArcade == t)
+				if(objectScript.isArcade == true)
 				{
 					if(objectScript && objectScript.my && !objectScript.inUse)
 					{
@@ -854,14 +851,14 @@ public class pathfindScript : MonoBehaviour
 						targetPosition = result.transform.position;
 						targetObject = result;
 						CalcPath(targetPosition);
-						objectScript.inUse = t;
+						objectScript.inUse = true;
 						objectScriptInUse_ = objectScript;
 						return;
 					}
 				}
 
 				if(c == "Drink")
-				if(objectScript.isDrink == t)
+				if(objectScript.isDrink == true)
 				{
 					if(objectScript && objectScript.my && !objectScript.inUse)
 					{
@@ -871,7 +868,7 @@ public class pathfindScript : MonoBehaviour
 						targetPosition = result.transform.position;
 						targetObject = result;
 						CalcPath(targetPosition);
-						objectScript.inUse = t;
+						objectScript.inUse = true;
 						objectScriptInUse_ = objectScript;
 
 						return;
@@ -879,7 +876,7 @@ public class pathfindScript : MonoBehaviour
 				}
 
 				if(c == "Schrank_High")
-				if(objectScript.isSchrankHigh == t)
+				if(objectScript.isSchrankHigh == true)
 				{
 					if(objectScript && objectScript.my && !objectScript.inUse)
 					{
@@ -889,7 +886,7 @@ public class pathfindScript : MonoBehaviour
 						targetPosition = result.transform.position;
 						targetObject = result;
 						CalcPath(targetPosition);
-						objectScript.inUse = t;
+						objectScript.inUse = true;
 						objectScriptInUse_ = objectScript;
 
 						return;
@@ -897,7 +894,7 @@ public class pathfindScript : MonoBehaviour
 				}
 
 				if(c == "Schrank_Low")
-				if(objectScript.isSchrankLow == t)
+				if(objectScript.isSchrankLow == true)
 				{
 					if(objectScript && objectScript.my && !objectScript.inUse)
 					{
@@ -907,7 +904,7 @@ public class pathfindScript : MonoBehaviour
 						targetPosition = result.transform.position;
 						targetObject = result;
 						CalcPath(targetPosition);
-						objectScript.inUse = t;
+						objectScript.inUse = true;
 						objectScriptInUse_ = objectScript;
 
 						return;
@@ -915,7 +912,7 @@ public class pathfindScript : MonoBehaviour
 				}
 
 				if(c == "Sessel")
-				if(objectScript.isSessel == t)
+				if(objectScript.isSessel == true)
 				{
 					if(objectScript && objectScript.my && !objectScript.inUse)
 					{
@@ -925,7 +922,7 @@ public class pathfindScript : MonoBehaviour
 						targetPosition = result.transform.position;
 						targetObject = result;
 						CalcPath(targetPosition);
-						objectScript.inUse = t;
+						objectScript.inUse = true;
 						objectScriptInUse_ = objectScript;
 
 						return;
@@ -933,7 +930,7 @@ public class pathfindScript : MonoBehaviour
 				}
 
 				if(c == "Snack")
-				if(objectScript.isSnack == t)
+				if(objectScript.isSnack == true)
 				{
 					if(objectScript && objectScript.my && !objectScript.inUse)
 					{
@@ -943,7 +940,7 @@ public class pathfindScript : MonoBehaviour
 						targetPosition = result.transform.position;
 						targetObject = result;
 						CalcPath(targetPosition);
-						objectScript.inUse = t;
+						objectScript.inUse = true;
 						objectScriptInUse_ = objectScript;
 
 						return;
@@ -951,7 +948,7 @@ public class pathfindScript : MonoBehaviour
 				}
 
 				if(c == "Trash")
-				if(objectScript.isTrash == t)
+				if(objectScript.isTrash == true)
 				{
 					if(objectScript && objectScript.my && !objectScript.inUse)
 					{
@@ -961,7 +958,7 @@ public class pathfindScript : MonoBehaviour
 						targetPosition = result.transform.position;
 						targetObject = result;
 						CalcPath(targetPosition);
-						objectScript.inUse = t;
+						objectScript.inUse = true;
 						objectScriptInUse_ = objectScript;
 
 						return;
@@ -969,7 +966,7 @@ public class pathfindScript : MonoBehaviour
 				}
 
 				if(c == "Desk")
-				if(objectScript.isDesk == t)
+				if(objectScript.isDesk == true)
 				{
 					if(objectScript && objectScript.my && !objectScript.inUse)
 					{
@@ -979,7 +976,7 @@ public class pathfindScript : MonoBehaviour
 						targetPosition = result.transform.position;
 						targetObject = result;
 						CalcPath(targetPosition);
-						objectScript.inUse = t;
+						objectScript.inUse = true;
 						objectScriptInUse_ = objectScript;
 
 						return;
@@ -987,7 +984,7 @@ public class pathfindScript : MonoBehaviour
 				}
 
 				if(c == "Kopierer")
-				if(objectScript.isKopierer == t)
+				if(objectScript.isKopierer == true)
 				{
 					if(objectScript && objectScript.my && !objectScript.inUse)
 					{
@@ -997,7 +994,7 @@ public class pathfindScript : MonoBehaviour
 						targetPosition = result.transform.position;
 						targetObject = result;
 						CalcPath(targetPosition);
-						objectScript.inUse = t;
+						objectScript.inUse = true;
 						objectScriptInUse_ = objectScript;
 
 						return;
@@ -1006,7 +1003,7 @@ public class pathfindScript : MonoBehaviour
 
 
 				if(c == "WC")
-				if(objectScript.isWC == t)
+				if(objectScript.isWC == true)
 				{
 					if(objectScript && objectScript.my && !objectScript.inUse)
 					{
@@ -1016,7 +1013,7 @@ public class pathfindScript : MonoBehaviour
 						targetPosition = result.transform.position;
 						targetObject = result;
 						CalcPath(targetPosition);
-						objectScript.inUse = t;
+						objectScript.inUse = true;
 						objectScriptInUse_ = objectScript;
 
 						return;
@@ -1032,7 +1029,7 @@ public class pathfindScript : MonoBehaviour
 			if(!gos) continue;
 
 			if(c == "Music")			
-			if(gos.isMusic == t)
+			if(gos.isMusic == true)
 			{
 				if(gos)
 				{
@@ -1051,7 +1048,7 @@ public class pathfindScript : MonoBehaviour
 							targetPosition = result.transform.position;
 							targetObject = result;
 							CalcPath(targetPosition);
-							gos.inUse = t;
+							gos.inUse = true;
 							objectScriptInUse_ = gos;
 							break;
 						}
@@ -1060,7 +1057,7 @@ public class pathfindScript : MonoBehaviour
 			}
 
 			if(c == "Arcade")
-			if(gos.isArcade == t)
+			if(gos.isArcade == true)
 			{
 				if(gos)
 				{
@@ -1075,7 +1072,7 @@ public class pathfindScript : MonoBehaviour
 							targetPosition = result.transform.position;
 							targetObject = result;
 							CalcPath(targetPosition);
-							gos.inUse = t;
+							gos.inUse = true;
 							objectScriptInUse_ = gos;
 							break;
 						}
@@ -1084,7 +1081,7 @@ public class pathfindScript : MonoBehaviour
 			}
 
 			if(c == "Drink")
-			if(gos.isDrink == t)
+			if(gos.isDrink == true)
 			{
 				if(gos)
 				{
@@ -1099,7 +1096,7 @@ public class pathfindScript : MonoBehaviour
 							targetPosition = result.transform.position;
 							targetObject = result;
 							CalcPath(targetPosition);
-							gos.inUse = t;
+							gos.inUse = true;
 							objectScriptInUse_ = gos;
 							break;
 						}
@@ -1108,7 +1105,7 @@ public class pathfindScript : MonoBehaviour
 			}
 
 			if(c == "Schrank_High")
-			if(gos.isSchrankHigh == t)
+			if(gos.isSchrankHigh == true)
 			{
 				if(gos)
 				{
@@ -1123,7 +1120,7 @@ public class pathfindScript : MonoBehaviour
 							targetPosition = result.transform.position;
 							targetObject = result;
 							CalcPath(targetPosition);
-							gos.inUse = t;
+							gos.inUse = true;
 							objectScriptInUse_ = gos;
 							break;
 						}
@@ -1132,7 +1129,7 @@ public class pathfindScript : MonoBehaviour
 			}
 
 			if(c == "Schrank_Low")
-			if(gos.isSchrankLow == t)
+			if(gos.isSchrankLow == true)
 			{
 				if(gos)
 				{
@@ -1147,7 +1144,7 @@ public class pathfindScript : MonoBehaviour
 							targetPosition = result.transform.position;
 							targetObject = result;
 							CalcPath(targetPosition);
-							gos.inUse = t;
+							gos.inUse = true;
 							objectScriptInUse_ = gos;
 							break;
 						}
@@ -1156,7 +1153,7 @@ public class pathfindScript : MonoBehaviour
 			}
 
 			if(c == "Sessel")
-			if(gos.isSessel == t)
+			if(gos.isSessel == true)
 			{
 				if(gos)
 				{
@@ -1171,7 +1168,7 @@ public class pathfindScript : MonoBehaviour
 							targetPosition = result.transform.position;
 							targetObject = result;
 							CalcPath(targetPosition);
-							gos.inUse = t;
+							gos.inUse = true;
 							objectScriptInUse_ = gos;
 							break;
 						}
@@ -1180,7 +1177,7 @@ public class pathfindScript : MonoBehaviour
 			}
 
 			if(c == "Snack")
-			if(gos.isSnack == t)
+			if(gos.isSnack == true)
 			{
 				if(gos)
 				{
@@ -1195,7 +1192,7 @@ public class pathfindScript : MonoBehaviour
 							targetPosition = result.transform.position;
 							targetObject = result;
 							CalcPath(targetPosition);
-							gos.inUse = t;
+							gos.inUse = true;
 							objectScriptInUse_ = gos;
 							break;
 						}
@@ -1204,7 +1201,7 @@ public class pathfindScript : MonoBehaviour
 			}
 
 			if(c == "Trash")
-			if(gos.isTrash == t)
+			if(gos.isTrash == true)
 			{
 				if(gos)
 				{
@@ -1219,7 +1216,7 @@ public class pathfindScript : MonoBehaviour
 							targetPosition = result.transform.position;
 							targetObject = result;
 							CalcPath(targetPosition);
-							gos.inUse = t;
+							gos.inUse = true;
 							objectScriptInUse_ = gos;
 							break;
 						}
@@ -1228,7 +1225,7 @@ public class pathfindScript : MonoBehaviour
 			}
 
 			if(c == "Desk")
-			if(gos.isDesk == t)
+			if(gos.isDesk == true)
 			{
 				if(gos)
 				{
@@ -1243,7 +1240,7 @@ public class pathfindScript : MonoBehaviour
 							targetPosition = result.transform.position;
 							targetObject = result;
 							CalcPath(targetPosition);
-							gos.inUse = t;
+							gos.inUse = true;
 							objectScriptInUse_ = gos;
 							break;
 						}
@@ -1252,7 +1249,7 @@ public class pathfindScript : MonoBehaviour
 			}
 
 			if(c == "Kopierer")
-			if(gos.isKopierer == t)
+			if(gos.isKopierer == true)
 			{
 				if(gos)
 				{
@@ -1267,7 +1264,7 @@ public class pathfindScript : MonoBehaviour
 							targetPosition = result.transform.position;
 							targetObject = result;
 							CalcPath(targetPosition);
-							gos.inUse = t;
+							gos.inUse = true;
 							objectScriptInUse_ = gos;
 							break;
 						}
@@ -1276,7 +1273,7 @@ public class pathfindScript : MonoBehaviour
 			}
 
 			if(c == "WC")
-			if(gos.isWC == t)
+			if(gos.isWC == true)
 			{
 				if(gos)
 				{
@@ -1291,7 +1288,7 @@ public class pathfindScript : MonoBehaviour
 							targetPosition = result.transform.position;
 							targetObject = result;
 							CalcPath(targetPosition);
-							gos.inUse = t;
+							gos.inUse = true;
 							objectScriptInUse_ = gos;
 							break;
 						}

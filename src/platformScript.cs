@@ -69,7 +69,6 @@ public class platformScript : MonoBehaviour {
 		}
 	}
 	public virtual void Start() {
-		bool flag = true;
 		if (!mS_) mS_ = (mainScript)GameObject.Find("Main").GetComponent(typeof(mainScript));
 		if (!tS_) tS_ = (textScript)GameObject.Find("Main").GetComponent(typeof(textScript));
 		// The name must stay "PLATFORM_" + ID; Update finds the player's earlier consoles by this
@@ -81,12 +80,11 @@ public class platformScript : MonoBehaviour {
 			jahr = mS_.jahr;
 			monat = mS_.monat;
 			woche = mS_.woche;
-			if (mS_.platformZufall == flag) verkaufteEinheitenOriginal = 1000000 * UnityEngine.Random.Range(1, 200);
+			if (mS_.platformZufall == true) verkaufteEinheitenOriginal = 1000000 * UnityEngine.Random.Range(1, 200);
 		}
 	}
 	public virtual void UpdateVerkauf(bool spielstart) {
-		bool flag = true;
-		if (removed == flag) return;
+		if (removed == true) return;
 		if (!mS_) return;
 		if (!player) {
 			if (UnityEngine.Random.Range(0, 10) > 7 && devKitPreis > 5000) devKitPreis -= 500;
@@ -113,7 +111,7 @@ public class platformScript : MonoBehaviour {
 		}
 		// Auto price rounds cost+25 down to a multiple of ten and subtracts one: a cost of 100
 		// gives 119.
-		if (autoPreis == flag) {
+		if (autoPreis == true) {
 			preis = produktionsKosten + 25;
 			preis /= 10;
 			preis = preis * 10 - 1;
@@ -464,8 +462,7 @@ public class platformScript : MonoBehaviour {
 	/// giving a fraction in 0-1 rather than a percentage.
 	/// </summary>
 	public virtual void GetMarketshare() {
-		bool flag = true;
-		if (removed == flag) {
+		if (removed == true) {
 			marketshare = 0f;
 			return;
 		}
@@ -515,11 +512,10 @@ public class platformScript : MonoBehaviour {
 		return num;
 	}
 	public virtual void Update() {
-		bool flag = true;
 		if (!player) return;
 		// A player console without a room claims the first free room of type 15 and links it by
 		// ID.
-		if (mS_.menuState == 0 && player == flag && roomID == -1 && !complete) {
+		if (mS_.menuState == 0 && player == true && roomID == -1 && !complete) {
 			int i = 0;
 			roomScript[] scriptRooms = mS_.lS_.scriptRooms;
 			int length = scriptRooms.Length;
@@ -533,7 +529,7 @@ public class platformScript : MonoBehaviour {
 		// Completion runs once, only in the normal menu state, after the build points are met.
 		if (complete || mS_.menuState != 0 || punkte < punkteMax) return;
 		// If the room has been demolished, the unfinished console is destroyed and not completed.
-		if (IsRoomRemoved() == flag) {
+		if (IsRoomRemoved() == true) {
 			UnityEngine.Object.Destroy(gameObject);
 			return;
 		}

@@ -107,7 +107,6 @@ public class produktionScript : MonoBehaviour
     /// </summary>
     public void GUI_SelectProduktion_Init()
     {
-        bool boo = true;
         mS_.sS_.RemoveAllChilds(GUI_SelectProduktion_Objects[0]);
 
         //Filter: Prio first games by lagerbestand
@@ -118,7 +117,7 @@ public class produktionScript : MonoBehaviour
         foreach (GameObject r in rooms)
         {
             gameScript gsGame = (gameScript)r.GetComponent(typeof(gameScript));
-            if (gsGame.veroeffentlicht == boo && gsGame.playerGame == boo && gsGame.publisherID == -1 && !gsGame.verkaufEnde && gsGame.typ != 2)
+            if (gsGame.veroeffentlicht == true && gsGame.playerGame == true && gsGame.publisherID == -1 && !gsGame.verkaufEnde && gsGame.typ != 2)
             {
                 // Only stock values are collected here; the second pass below matches games back
                 // to these values.
@@ -140,7 +139,7 @@ public class produktionScript : MonoBehaviour
                 foreach (GameObject r in rooms)
                 {
                     gameScript gsGame = (gameScript)r.GetComponent(typeof(gameScript));
-                    if (gsGame.veroeffentlicht == boo && gsGame.lagerbestand == not_used && gsGame.playerGame == boo && gsGame.publisherID == -1 && !gsGame.verkaufEnde && gsGame.typ != 2)
+                    if (gsGame.veroeffentlicht == true && gsGame.lagerbestand == not_used && gsGame.playerGame == true && gsGame.publisherID == -1 && !gsGame.verkaufEnde && gsGame.typ != 2)
                     {
                         GameObject item = Instantiate(mS_.prefabsGUI[27]);
                         item.transform.SetParent(GUI_SelectProduktion_Objects[0].transform, false);
@@ -152,13 +151,13 @@ public class produktionScript : MonoBehaviour
 
                         item.transform.FindChild("Text_Lager").GetComponent<UnityEngine.UI.Text>().text = mS_.GetMoney(gsGame.lagerbestand);
 
-                        if (gsGame.npcID != -1 && gsGame.playerGame == boo)
+                        if (gsGame.npcID != -1 && gsGame.playerGame == true)
                             item.transform.FindChild("Image_NPC").gameObject.SetActive(true);
 
-                        if (gsGame.budgetGame == boo)
+                        if (gsGame.budgetGame == true)
                             item.transform.FindChild("Image_Budget").gameObject.SetActive(true);
 
-                        if (gsGame.bundle == boo)
+                        if (gsGame.bundle == true)
                             item.transform.FindChild("Image_Bundle").gameObject.SetActive(true);
                     }
                 }
@@ -190,7 +189,6 @@ public class produktionScript : MonoBehaviour
     /// </summary>
     public void GUI_SelectPreis_Init()
     {
-        bool boo = true;
         mS_.sS_.RemoveAllChilds(GUI_SelectPreis_Objects[0]);
 
         //Filter: Prio first games by lagerbestand
@@ -201,7 +199,7 @@ public class produktionScript : MonoBehaviour
         foreach (GameObject r in rooms)
         {
             gameScript gsGame = (gameScript)r.GetComponent(typeof(gameScript));
-            if (gsGame.veroeffentlicht == boo && gsGame.playerGame == boo && gsGame.publisherID == -1 && !gsGame.verkaufEnde && gsGame.typ != 2)
+            if (gsGame.veroeffentlicht == true && gsGame.playerGame == true && gsGame.publisherID == -1 && !gsGame.verkaufEnde && gsGame.typ != 2)
             {
                 sorted.Push(gsGame.lagerbestand);
             }
@@ -217,7 +215,7 @@ public class produktionScript : MonoBehaviour
                 foreach (GameObject r in rooms)
                 {
                     gameScript gsGame = (gameScript)r.GetComponent(typeof(gameScript));
-                    if (gsGame.veroeffentlicht == boo && gsGame.lagerbestand == not_used && gsGame.playerGame == boo && gsGame.publisherID == -1 && !gsGame.verkaufEnde && gsGame.typ != 2)
+                    if (gsGame.veroeffentlicht == true && gsGame.lagerbestand == not_used && gsGame.playerGame == true && gsGame.publisherID == -1 && !gsGame.verkaufEnde && gsGame.typ != 2)
                     {
                         GameObject item = Instantiate(mS_.prefabsGUI[28]);
                         item.transform.SetParent(GUI_SelectPreis_Objects[0].transform, false);
@@ -229,13 +227,13 @@ public class produktionScript : MonoBehaviour
 
                         item.transform.FindChild("Text_Preis").GetComponent<UnityEngine.UI.Text>().text = "$" + mS_.GetMoney(gsGame.preis);
 
-                        if (gsGame.npcID != -1 && gsGame.playerGame == boo)
+                        if (gsGame.npcID != -1 && gsGame.playerGame == true)
                             item.transform.FindChild("Image_NPC").gameObject.SetActive(true);
 
-                        if (gsGame.budgetGame == boo)
+                        if (gsGame.budgetGame == true)
                             item.transform.FindChild("Image_Budget").gameObject.SetActive(true);
 
-                        if (gsGame.bundle == boo)
+                        if (gsGame.bundle == true)
                             item.transform.FindChild("Image_Bundle").gameObject.SetActive(true);
                     }
                 }

@@ -79,17 +79,16 @@ public class produktionsAuftragScript : MonoBehaviour
     // Update is called once per frame
     public void Update()
     {
-        bool boo = true;
 
         // Payout and penalty wait while any main menu is open, so the popups do not overlap.
         if (mS_.menuState > 0) return;
 
         // A finished contract is settled once here and then destroyed.
-        if (menuState == 0 && !showGUI && fertig == boo)
+        if (menuState == 0 && !showGUI && fertig == true)
         {
             // If its room was demolished the contract is removed without the payout, fanfare or
             // icon.
-            if (IsRoomRemoved() == boo) { Destroy(gameObject); }
+            if (IsRoomRemoved() == true) { Destroy(gameObject); }
             else
             {
                 mS_.PlaySound("SoundFanfare");
@@ -104,7 +103,7 @@ public class produktionsAuftragScript : MonoBehaviour
                 wIScript.rS_ = (roomScript)GameObject.Find("ROOM_" + roomID).GetComponent(typeof(roomScript));
 
                 // Runs before Destroy so the next free contract is handed to the same room.
-                if (automatic == boo) Automatic();
+                if (automatic == true) Automatic();
 
                 //Imagefaktor
                 mS_.auftragsFame = mS_.auftragsFame + 0.25f;

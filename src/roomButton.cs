@@ -186,16 +186,15 @@ public class roomButton : MonoBehaviour
     }
 
     public virtual void  Update (){
-        var geht = true;
-        if(mS_.showRoomOptions == geht) { //Arbeitsplatzoptionen
-            if(workGame[0] != null && workGame[0].activeSelf == geht) workGame[0].SetActive(false);
-            if(workStandard[0] != null && workStandard[0].activeSelf == geht) workStandard[0].SetActive(false);
-            if(workLager[0] != null && workLager[0].activeSelf == geht) workLager[0].SetActive(false);
-            if(workContract[0] != null && workContract[0].activeSelf == geht) workContract[0].SetActive(false);
-            if(workProduction[0] != null && workProduction[0].activeSelf == geht) workProduction[0].SetActive(false);
-            if(workServer[0] != null && workServer[0].activeSelf == geht) workServer[0].SetActive(false);
-            if(workMMOAddon[0] != null && workMMOAddon[0].activeSelf == geht) workMMOAddon[0].SetActive(false);
-            if(workKonsole[0] != null && workKonsole[0].activeSelf == geht) workKonsole[0].SetActive(false);
+        if(mS_.showRoomOptions == true) { //Arbeitsplatzoptionen
+            if(workGame[0] != null && workGame[0].activeSelf == true) workGame[0].SetActive(false);
+            if(workStandard[0] != null && workStandard[0].activeSelf == true) workStandard[0].SetActive(false);
+            if(workLager[0] != null && workLager[0].activeSelf == true) workLager[0].SetActive(false);
+            if(workContract[0] != null && workContract[0].activeSelf == true) workContract[0].SetActive(false);
+            if(workProduction[0] != null && workProduction[0].activeSelf == true) workProduction[0].SetActive(false);
+            if(workServer[0] != null && workServer[0].activeSelf == true) workServer[0].SetActive(false);
+            if(workMMOAddon[0] != null && workMMOAddon[0].activeSelf == true) workMMOAddon[0].SetActive(false);
+            if(workKonsole[0] != null && workKonsole[0].activeSelf == true) workKonsole[0].SetActive(false);
         }
 
 
@@ -204,18 +203,18 @@ public class roomButton : MonoBehaviour
         else { //solange der Raum noch da ist
             // Moving the panel to the end of its siblings draws the open options above the
             // neighbouring room panels. This runs every frame while options are shown.
-            if(rS_.showOptions == geht) (((Component)this).transform).SetAsLastSibling(); //Wird nur die geöffneten Option bei mehreren Räumen als letztes Element geschoben, damit die Optionen auf dem Räumen liegen und nicht andersrum
+            if(rS_.showOptions == true) (((Component)this).transform).SetAsLastSibling(); //Wird nur die geöffneten Option bei mehreren Räumen als letztes Element geschoben, damit die Optionen auf dem Räumen liegen und nicht andersrum
             // The assign button appears only during the four assignment states (182, 319, 320,
             // 331). The main room button is disabled during those states so a click can't open
             // options at the same time.
-            if(mS_.menuState != 182 && mS_.menuState != 319 && mS_.menuState != 320 && mS_.menuState != 331 && gui_objects[5].activeSelf == geht) gui_objects[5].SetActive(false); //die Assistentbutton deaktivieren, falls der Assistent nicht geöffnet sein sollte
+            if(mS_.menuState != 182 && mS_.menuState != 319 && mS_.menuState != 320 && mS_.menuState != 331 && gui_objects[5].activeSelf == true) gui_objects[5].SetActive(false); //die Assistentbutton deaktivieren, falls der Assistent nicht geöffnet sein sollte
             if(mS_.menuState == 182 || mS_.menuState == 319 || mS_.menuState == 320 || mS_.menuState == 331) button.interactable = false;
             else if(button.interactable == false) button.interactable = true;
 
-            if(gui_objects[6].activeSelf == geht) gui_objects[6].SetActive(false); //Arbeitsplatzanzahl deaktivieren
+            if(gui_objects[6].activeSelf == true) gui_objects[6].SetActive(false); //Arbeitsplatzanzahl deaktivieren
             // The timerSec check makes the dimmed pause colour show only during part of a cycle,
             // which appears to give a blink. Otherwise the colour stays white.
-            if(rS_.pause == geht && mS_.timerSec > 0.5f) {    //falls der Raum pausiert dann
+            if(rS_.pause == true && mS_.timerSec > 0.5f) {    //falls der Raum pausiert dann
                 var pauseColors = button.colors;
                 pauseColors.normalColor = new Color(1,1,1, 0.4f);
                 button.colors = pauseColors;
@@ -300,7 +299,7 @@ public class roomButton : MonoBehaviour
                 if(!mS_.sS_.suppDevelopment_Room) return;
                 // A room can lend to development only when it is the same type, a different room,
                 // currently working, and not already supporting another room (suppDev == -1).
-                if(mS_.sS_.suppDevelopment_Room.typ == rS_.typ && mS_.sS_.suppDevelopment_Room.ID != rS_.ID && rS_.IsOnWork() == geht && rS_.suppDev == -1) gui_objects[5].SetActive(true);
+                if(mS_.sS_.suppDevelopment_Room.typ == rS_.typ && mS_.sS_.suppDevelopment_Room.ID != rS_.ID && rS_.IsOnWork() == true && rS_.suppDev == -1) gui_objects[5].SetActive(true);
                 else gui_objects[5].SetActive(false);
                 rS_.showOptions = false;
             }
@@ -348,8 +347,7 @@ public class roomButton : MonoBehaviour
      }
 
     public virtual void DisableArbeitsplaetze(){
-        var geht = true;
-        if(gui_objects[8] != null && gui_objects[8].activeSelf == geht) gui_objects[8].SetActive(false); //GUI Manager aus bei manchen Räumen
+        if(gui_objects[8] != null && gui_objects[8].activeSelf == true) gui_objects[8].SetActive(false); //GUI Manager aus bei manchen Räumen
     }
 
     /// <summary>
@@ -362,7 +360,6 @@ public class roomButton : MonoBehaviour
     }
 
     public virtual void  Arbeitsplaetze (){
-        var geht = true;
         var numObjects = rS_.numArbeitsplaetze;
         var warnungMini = 0;
 
@@ -375,7 +372,7 @@ public class roomButton : MonoBehaviour
         // is skipped, so the sprites and counters keep their last state. rS_.numArbeitsplaetze
         // caches the count for other readers.
         foreach (objectScript i in rS_.objectScripts) { //wenn objectScript auf geht gesetzt ist, dann +1 im Arbeitsplatz
-            if(i != null) if(i.isDesk == geht) numObjects += 1; 
+            if(i != null) if(i.isDesk == true) numObjects += 1; 
         }
         rS_.numArbeitsplaetze = numObjects; //anfängliche Speicherung
     
@@ -431,7 +428,6 @@ public class roomButton : MonoBehaviour
     }
 
     public virtual void  RoomOptions (){
-        var geht = true;
         if(rS_.showOptions == false) { //optioen disablen
             DisableRoomOptions(UnityScript.Lang.Extensions.get_length(roomOptions));
         }
@@ -510,7 +506,7 @@ public class roomButton : MonoBehaviour
 
                 // Raising the count to 3 adds an "end real-time mode" option as the third slot.
                 // That slot is filled after the two already set.
-                if(rS_.aS_ != null && rS_.aS_.automatic == geht) {
+                if(rS_.aS_ != null && rS_.aS_.automatic == true) {
                     ActiveRoomOptions(3);
                     (((UnityEngine.UI.Text) roomOptionsText[2].GetComponent(typeof(UnityEngine.UI.Text))).text) = mS_.tS_.text[723]; //Sprachtext "Echtzeitmodus beenden"
                                 roomOptionScript[2].actionString = "EndAuto";
@@ -639,7 +635,7 @@ public class roomButton : MonoBehaviour
                 (((UnityEngine.UI.Text) roomOptionsText[1].GetComponent(typeof(UnityEngine.UI.Text))).text) = mS_.tS_.text[700]; //Sprachtext "Verschieben"
                 roomOptionScript[1].actionString = "Verschieben";
 
-                if(rS_.afS_ != null && rS_.afS_.automatic == geht) {
+                if(rS_.afS_ != null && rS_.afS_.automatic == true) {
                     ActiveRoomOptions(3);
                     (((UnityEngine.UI.Text) roomOptionsText[2].GetComponent(typeof(UnityEngine.UI.Text))).text) = mS_.tS_.text[723]; //Sprachtext "Echtzeitmodus beenden"
                     roomOptionScript[2].actionString = "EndAuto";
@@ -663,7 +659,7 @@ public class roomButton : MonoBehaviour
                 (((UnityEngine.UI.Text) roomOptionsText[1].GetComponent(typeof(UnityEngine.UI.Text))).text) = mS_.tS_.text[700]; //Sprachtext "Verschieben"
                 roomOptionScript[1].actionString = "Verschieben";
 
-                if(rS_.faS_ != null && rS_.faS_.autoRepeat == geht) {
+                if(rS_.faS_ != null && rS_.faS_.autoRepeat == true) {
                     ActiveRoomOptions(3);
                     (((UnityEngine.UI.Text) roomOptionsText[2].GetComponent(typeof(UnityEngine.UI.Text))).text) = mS_.tS_.text[723]; //Sprachtext "Echtzeitmodus beenden"
                     roomOptionScript[2].actionString = "EndAuto";
@@ -719,7 +715,7 @@ public class roomButton : MonoBehaviour
                 (((UnityEngine.UI.Text) roomOptionsText[1].GetComponent(typeof(UnityEngine.UI.Text))).text) = mS_.tS_.text[700]; //Sprachtext "Verschieben"
                 roomOptionScript[1].actionString = "Verschieben";
 
-                if(rS_.amS_ != null && rS_.amS_.autoRepeat == geht) {
+                if(rS_.amS_ != null && rS_.amS_.autoRepeat == true) {
                     ActiveRoomOptions(3);
                     (((UnityEngine.UI.Text) roomOptionsText[2].GetComponent(typeof(UnityEngine.UI.Text))).text) = mS_.tS_.text[723]; //Sprachtext "Echtzeitmodus beenden"
                     roomOptionScript[2].actionString = "EndAuto";
@@ -763,7 +759,7 @@ public class roomButton : MonoBehaviour
                 (((UnityEngine.UI.Text) roomOptionsText[1].GetComponent(typeof(UnityEngine.UI.Text))).text) = mS_.tS_.text[700]; //Sprachtext "Verschieben"
                 roomOptionScript[1].actionString = "Verschieben";
 
-                if(rS_.atS_ != null && rS_.atS_.automatic == geht) {
+                if(rS_.atS_ != null && rS_.atS_.automatic == true) {
                     ActiveRoomOptions(3);
                     (((UnityEngine.UI.Text) roomOptionsText[2].GetComponent(typeof(UnityEngine.UI.Text))).text) = mS_.tS_.text[723]; //Sprachtext "Echtzeitmodus beenden"
                     roomOptionScript[2].actionString = "EndAuto";
@@ -823,7 +819,7 @@ public class roomButton : MonoBehaviour
 
                 // Here the real-time option is offered only for a running game report, not for
                 // alpha or gameplay tests.
-                if(rS_.asS_ != null && rS_.spielberichtID != -1 && rS_.asS_.automatic == geht) {
+                if(rS_.asS_ != null && rS_.spielberichtID != -1 && rS_.asS_.automatic == true) {
                     ActiveRoomOptions(3);
                     (((UnityEngine.UI.Text) roomOptionsText[2].GetComponent(typeof(UnityEngine.UI.Text))).text) = mS_.tS_.text[723]; //Sprachtext "Echtzeitmodus beenden"
                     roomOptionScript[2].actionString = "EndAuto";
@@ -921,7 +917,7 @@ public class roomButton : MonoBehaviour
                     (((UnityEngine.UI.Text) roomOptionsText[3].GetComponent(typeof(UnityEngine.UI.Text))).text) = mS_.tS_.text[422]; //Produktionsbudget
                 roomOptionScript[3].actionString = "Budget";
 
-                if(rS_.paS_ != null && rS_.paS_.automatic == geht) {
+                if(rS_.paS_ != null && rS_.paS_.automatic == true) {
                     ActiveRoomOptions(5);
                     (((UnityEngine.UI.Text) roomOptionsText[4].GetComponent(typeof(UnityEngine.UI.Text))).text) = mS_.tS_.text[723]; //Sprachtext "Echtzeitmodus beenden"
                                 roomOptionScript[4].actionString = "EndAuto";
@@ -937,7 +933,6 @@ public class roomButton : MonoBehaviour
     /// lock button.
     /// </summary>
     public virtual void  EnableSmallRoomOption (bool rename, bool abreissen, bool resize, bool personal, bool pause){
-        var geht = true;
         (((UnityEngine.UI.Button) gui_objects[17].GetComponent(typeof(UnityEngine.UI.Button))).interactable) = rename;//Rename button Interactable
         (((UnityEngine.UI.Button) gui_objects[18].GetComponent(typeof(UnityEngine.UI.Button))).interactable) = abreissen; //Abreissen button Interactable
         (((UnityEngine.UI.Button) gui_objects[19].GetComponent(typeof(UnityEngine.UI.Button))).interactable) = resize; //Resize button Interactable
@@ -947,7 +942,7 @@ public class roomButton : MonoBehaviour
 
         var lockButton = (UnityEngine.UI.Button) gui_objects[21].GetComponent(typeof(UnityEngine.UI.Button));
         var lockColors = lockButton.colors;
-        if(rS_.@lock == geht) {
+        if(rS_.@lock == true) {
             lockColors.normalColor = Color.white;
             lockColors.highlightedColor = Color.white;
             lockColors.pressedColor = Color.white;
@@ -961,7 +956,7 @@ public class roomButton : MonoBehaviour
 
         var pauseButton = (UnityEngine.UI.Button) gui_objects[22].GetComponent(typeof(UnityEngine.UI.Button));
         var pauseColors = pauseButton.colors;
-        if(rS_.pause == geht) {
+        if(rS_.pause == true) {
             pauseColors.normalColor = Color.white;
             pauseColors.highlightedColor = Color.white;
             pauseColors.pressedColor = Color.white;

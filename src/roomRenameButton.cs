@@ -45,7 +45,6 @@ public class roomRenameButton : MonoBehaviour
 
 	public virtual void Action()
 	{
-		bool flag = true;
 		mS_.SoundKlick();
 		// This dereferences roomButton_ before roomButton_ itself is checked below, so a missing
 		// parent roomButton throws here rather than returning.
@@ -69,14 +68,14 @@ public class roomRenameButton : MonoBehaviour
 		{
 			return;
 		}
-		if (rename == flag)
+		if (rename == true)
 		{
 			mS_.menuState = 318;
 			mS_.sS_.selectedRenameRoom_ = roomButton_.rS_;
 			((InputField)mS_.sS_.GUI_RoomName_Objects[0].GetComponent(typeof(InputField))).text = roomButton_.rS_.roomName;
 			return;
 		}
-		if (resize == flag)
+		if (resize == true)
 		{
 			// Room ID 1 is never resized; the click still plays the sound and then does nothing.
 			if (roomButton_.rS_.ID != 1)
@@ -86,23 +85,23 @@ public class roomRenameButton : MonoBehaviour
 			}
 			return;
 		}
-		if (personal == flag)
+		if (personal == true)
 		{
 			DoAction("Personal");
 			return;
 		}
-		if (abreissen == flag)
+		if (abreissen == true)
 		{
 			DoAction("RemoveRoom");
 			return;
 		}
-		if (@lock == flag)
+		if (@lock == true)
 		{
 			// Lock and pause toggle on each click, so a double click restores the previous state.
 			roomButton_.rS_.@lock = !roomButton_.rS_.@lock;
 			return;
 		}
-		if (pause == flag)
+		if (pause == true)
 		{
 			roomButton_.rS_.pause = !roomButton_.rS_.pause;
 		}

@@ -202,7 +202,6 @@ public partial class roomScript : MonoBehaviour
 	/// </summary>
 	public void Update()
 	{
-		bool yes = true;
 		
 		calcAmountWorkerTimer += Time.deltaTime;
 		if (calcAmountWorkerTimer > 0.2f)
@@ -219,7 +218,7 @@ public partial class roomScript : MonoBehaviour
 		// A click that hits no UI element closes the menus of all rooms. The tutorial is then
 		// stepped back from 14 to 13 so it waits for the room button again.
 		if (
-			showOptions == yes &&
+			showOptions == true &&
 			Input.GetMouseButtonDown(0) &&
 			!mS_.EventSystem.IsPointerOverGameObject()
 		   )
@@ -1058,7 +1057,6 @@ public partial class roomScript : MonoBehaviour
 	/// </summary>
 	public void CalcLagerplatz()
 	{
-		bool yes = true;
 				
 		int lagerplatzbuffer = 0;
 		
@@ -1066,7 +1064,7 @@ public partial class roomScript : MonoBehaviour
 		
 		foreach (objectScript s in objectScripts)
 		{
-			if (s && s.isLagerplatz == yes)
+			if (s && s.isLagerplatz == true)
 			{
 				typ = s.typ;
 				
@@ -1091,7 +1089,6 @@ public partial class roomScript : MonoBehaviour
 	/// </summary>
 	public void CalcServerkapazitaet()
 	{
-		bool yes = true;
 				
 		int serverkapazitaetbuffer = 0;
 		
@@ -1099,7 +1096,7 @@ public partial class roomScript : MonoBehaviour
 
 		foreach (objectScript s in objectScripts)
 		{
-			if (s && s.isServer == yes)
+			if (s && s.isServer == true)
 			{
 				typ = s.typ;
 				
@@ -1191,13 +1188,12 @@ public partial class roomScript : MonoBehaviour
 	/// </summary>
 	public void RenderGUI() 
 	{
-		bool yes = true;
 		
 		switch (typ)
 		{
 			case 0:
 				// With invisInfos set, the info panels appear only while this room's menu is open.
-				if (!mS_.invisInfos || showOptions == yes)
+				if (!mS_.invisInfos || showOptions == true)
 				{
 					if (suppDev == -1)
 					{
@@ -1212,41 +1208,41 @@ public partial class roomScript : MonoBehaviour
 				}
 				break;
 			case 1:
-				if (!mS_.invisInfos || showOptions == yes)
+				if (!mS_.invisInfos || showOptions == true)
 					GUI_WorkKoordinieren();
 				break;
 			case 2:
-				if (!mS_.invisInfos || showOptions == yes)
+				if (!mS_.invisInfos || showOptions == true)
 					GUI_WorkForschung();
 				break;
 			case 3:
-				if (!mS_.invisInfos || showOptions == yes)
+				if (!mS_.invisInfos || showOptions == true)
 				{
 					GUI_WorkProduktion();
 					GUI_WorkProduktionsAuftrag();
 				}
 				break;
 			case 4:
-				if (!mS_.invisInfos || showOptions == yes)
+				if (!mS_.invisInfos || showOptions == true)
 					GUI_WorkMarketing();
 				break;
 			case 5:
-				if (!mS_.invisInfos || showOptions == yes)
+				if (!mS_.invisInfos || showOptions == true)
 					GUI_WorkFanAktion();
 				break;
 			case 6:
 			case 7:
 				break;
 			case 8:
-				if (!mS_.invisInfos || showOptions == yes)
+				if (!mS_.invisInfos || showOptions == true)
 					GUI_WorkMotionCapture();
 				break;
 			case 9:
-				if (!mS_.invisInfos || showOptions == yes)
+				if (!mS_.invisInfos || showOptions == true)
 					GUI_WorkServerraum();
 				break;
 			case 10:
-				if (!mS_.invisInfos || showOptions == yes)
+				if (!mS_.invisInfos || showOptions == true)
 				{
 					GUI_WorkAlphaTest();
 					GUI_WorkGameplayVerbessern();
@@ -1254,58 +1250,58 @@ public partial class roomScript : MonoBehaviour
 				}
 				break;
 			case 11:
-				if (!mS_.invisInfos || showOptions == yes)
+				if (!mS_.invisInfos || showOptions == true)
 					GUI_WorkLagerraum();
 				break;
 			case 12:
-				if (!mS_.invisInfos || showOptions == yes)
+				if (!mS_.invisInfos || showOptions == true)
 					GUI_WorkTraining();
 				break;
 			case 13:
-				if (!mS_.invisInfos || showOptions == yes)
+				if (!mS_.invisInfos || showOptions == true)
 					GUI_WorkSoundstudio();
 				break;
 			case 14:
-				if (!mS_.invisInfos || showOptions == yes)
+				if (!mS_.invisInfos || showOptions == true)
 					GUI_WorkGrafikstudio();
 				break;
 			case 15:
-				if (!mS_.invisInfos || showOptions == yes)
+				if (!mS_.invisInfos || showOptions == true)
 					GUI_WorkKonsolenentwicklung();
 				break;
 		}
 		
 		if (rB_.workGame[0] &&
 			!show_guiGame &&
-			rB_.workGame[0].activeSelf == yes) rB_.workGame[0].SetActive(false);
+			rB_.workGame[0].activeSelf == true) rB_.workGame[0].SetActive(false);
 		
 		if (rB_.workStandard[0] &&
 			!show_guiStandard &&
-			rB_.workStandard[0].activeSelf == yes) rB_.workStandard[0].SetActive(false);
+			rB_.workStandard[0].activeSelf == true) rB_.workStandard[0].SetActive(false);
 		
 		if (rB_.workLager[0] &&
 			!show_guiLager &&
-			rB_.workLager[0].activeSelf == yes) rB_.workLager[0].SetActive(false);
+			rB_.workLager[0].activeSelf == true) rB_.workLager[0].SetActive(false);
 		
 		if (rB_.workContract[0] &&
 			!show_guiContract &&
-			rB_.workContract[0].activeSelf == yes) rB_.workContract[0].SetActive(false);
+			rB_.workContract[0].activeSelf == true) rB_.workContract[0].SetActive(false);
 
 		if (rB_.workProduction[0] &&
 			!show_guiProduction &&
-			rB_.workProduction[0].activeSelf == yes) rB_.workProduction[0].SetActive(false);
+			rB_.workProduction[0].activeSelf == true) rB_.workProduction[0].SetActive(false);
 		
 		if (rB_.workServer[0] &&
 			!show_guiServer &&
-			rB_.workServer[0].activeSelf == yes) rB_.workServer[0].SetActive(false);
+			rB_.workServer[0].activeSelf == true) rB_.workServer[0].SetActive(false);
 		
 		if (rB_.workMMOAddon[0] &&
 			!show_guiMMOAddon &&
-			rB_.workMMOAddon[0].activeSelf == yes) rB_.workMMOAddon[0].SetActive(false);
+			rB_.workMMOAddon[0].activeSelf == true) rB_.workMMOAddon[0].SetActive(false);
 					
 		if (rB_.workKonsole[0] &&
 			!show_guiKonsole &&
-			rB_.workKonsole[0].activeSelf == yes) rB_.workKonsole[0].SetActive(false);
+			rB_.workKonsole[0].activeSelf == true) rB_.workKonsole[0].SetActive(false);
 
 		show_guiGame = false;
 		show_guiStandard = false;
@@ -1366,7 +1362,6 @@ public partial class roomScript : MonoBehaviour
 	
 	public void GUI_WorkGame()
 	{
-		bool yes = true;
 		
 		if (
 			workID > -1 &&
@@ -1384,12 +1379,12 @@ public partial class roomScript : MonoBehaviour
 						
 				// Contract games show the remaining weeks instead of the marketing bar. A negative
 				// value means overdue: it is shown in red as an absolute number.
-				if (gS_.auftrag == yes)
+				if (gS_.auftrag == true)
 				{
 					if (!rB_.workGame[14].activeSelf) rB_.workGame[14].SetActive(true);
-					if (rB_.workGame[12].activeSelf == yes) rB_.workGame[12].SetActive(false);
-					if (rB_.workGame[13].activeSelf == yes) rB_.workGame[13].SetActive(false);
-					if (rB_.workGame[15].activeSelf == yes) rB_.workGame[15].SetActive(false);
+					if (rB_.workGame[12].activeSelf == true) rB_.workGame[12].SetActive(false);
+					if (rB_.workGame[13].activeSelf == true) rB_.workGame[13].SetActive(false);
+					if (rB_.workGame[15].activeSelf == true) rB_.workGame[15].SetActive(false);
 					
 					if (!rB_.workGame[16].activeSelf) rB_.workGame[16].SetActive(true);
 					if (!rB_.workGame[17].activeSelf) rB_.workGame[17].SetActive(true);
@@ -1402,13 +1397,13 @@ public partial class roomScript : MonoBehaviour
 				}
 				else
 				{
-					if (rB_.workGame[14].activeSelf == yes) rB_.workGame[14].SetActive(false);
+					if (rB_.workGame[14].activeSelf == true) rB_.workGame[14].SetActive(false);
 					if (!rB_.workGame[12].activeSelf) rB_.workGame[12].SetActive(true);
 					if (!rB_.workGame[13].activeSelf) rB_.workGame[13].SetActive(true);
 					if (!rB_.workGame[15].activeSelf) rB_.workGame[15].SetActive(true);
 					
-					if (rB_.workGame[16].activeSelf == yes) rB_.workGame[16].SetActive(false);
-					if (rB_.workGame[17].activeSelf == yes) rB_.workGame[17].SetActive(false);
+					if (rB_.workGame[16].activeSelf == true) rB_.workGame[16].SetActive(false);
+					if (rB_.workGame[17].activeSelf == true) rB_.workGame[17].SetActive(false);
 				}
 				
 				// The displayed points move 10 % toward the real value each frame, so a jump shows
@@ -1740,7 +1735,6 @@ public partial class roomScript : MonoBehaviour
 	
 	public void GUI_WorkForschung()
 	{
-		bool yes = true;
 		
 		if (
 			forschenID > -1 &&
@@ -1770,7 +1764,7 @@ public partial class roomScript : MonoBehaviour
 					break;
 			}
 			
-			if (afS_.automatic == yes)
+			if (afS_.automatic == true)
 				name = tS_.text[724] + " " + name;
 			
 			Sprite sprite = null;
@@ -1832,7 +1826,6 @@ public partial class roomScript : MonoBehaviour
 	
 	public void GUI_WorkFanAktion()
 	{
-		bool yes = true;
 		
 		if (
 			fanaktionID > -1 &&
@@ -1845,7 +1838,7 @@ public partial class roomScript : MonoBehaviour
 			rB_.workStandard[0].SetActive(true);
 			((Text)rB_.workStandard[1].GetComponent(typeof(Text))).text = tS_.fanAktion[faS_.typ];
 			
-			if (faS_.autoRepeat == yes)
+			if (faS_.autoRepeat == true)
 				((Text)rB_.workStandard[1].GetComponent(typeof(Text))).text = tS_.text[724] + " " + tS_.fanAktion[faS_.typ];
 			
 			((Image)rB_.workStandard[4].GetComponent(typeof(Image))).sprite = mS_.supS_.spriteFanaktion[faS_.typ];
@@ -1878,7 +1871,6 @@ public partial class roomScript : MonoBehaviour
 	/// </summary>
 	public void GetKoordinierenBonus_Speed()
 	{
-		bool yes = true;
 				
 		if (typ != 1) return; //Nur Räume vom Typ Koordinieren berechnen.
 		
@@ -1894,7 +1886,7 @@ public partial class roomScript : MonoBehaviour
 			if (
 				cS_ &&
 				cS_.roomID == ID &&
-				cS_.isOnWork == yes
+				cS_.isOnWork == true
 			   )
 			{
 				// Example: an office value of 40 gives a bonus of 20.
@@ -1905,7 +1897,6 @@ public partial class roomScript : MonoBehaviour
 			
 	public void GUI_WorkMarketing()
 	{
-		bool yes = true;
 		
 		if (
 			marketingID > -1 &&
@@ -1921,7 +1912,7 @@ public partial class roomScript : MonoBehaviour
 				rB_.workStandard[0].SetActive(true);
 				((Text)rB_.workStandard[1].GetComponent(typeof(Text))).text = gS_.gameName;
 				
-				if (amS_.autoRepeat == yes)
+				if (amS_.autoRepeat == true)
 					((Text)rB_.workStandard[1].GetComponent(typeof(Text))).text = tS_.text[724] + " " + gS_.gameName;
 				
 				((Image)rB_.workStandard[4].GetComponent(typeof(Image))).sprite = mS_.markS_.spriteMarketing[amS_.typ];
@@ -1946,7 +1937,6 @@ public partial class roomScript : MonoBehaviour
 	
 	public void GUI_WorkTraining()
 	{
-		bool yes = true;
 		
 		if (
 			trainingID > -1 &&
@@ -1959,7 +1949,7 @@ public partial class roomScript : MonoBehaviour
 			rB_.workStandard[0].SetActive(true);
 			((Text)rB_.workStandard[1].GetComponent(typeof(Text))).text = tS_.training[atS_.slot];
 			
-			if (atS_.automatic == yes)
+			if (atS_.automatic == true)
 				((Text)rB_.workStandard[1].GetComponent(typeof(Text))).text = tS_.text[724] + " " + tS_.training[atS_.slot];
 			
 			((Image)rB_.workStandard[4].GetComponent(typeof(Image))).sprite = mS_.brS_.spriteRooms[12];
@@ -1988,7 +1978,6 @@ public partial class roomScript : MonoBehaviour
 	
 	public void GUI_WorkAuftrag()
 	{
-		bool yes = true;
 		
 		if (
 			auftragID > -1 &&
@@ -2001,7 +1990,7 @@ public partial class roomScript : MonoBehaviour
 			rB_.workContract[0].SetActive(true);
 			((Text)rB_.workContract[1].GetComponent(typeof(Text))).text = tS_.auftragsarbeit[aS_.typ];
 			
-			if (aS_.automatic == yes)
+			if (aS_.automatic == true)
 				((Text)rB_.workContract[1].GetComponent(typeof(Text))).text = tS_.text[724] + " " + tS_.auftragsarbeit[aS_.typ];
 			
 			((Image)rB_.workContract[4].GetComponent(typeof(Image))).sprite = mS_.bmpSprites[80];
@@ -2014,7 +2003,6 @@ public partial class roomScript : MonoBehaviour
 	
 	public void GUI_WorkProduktionsAuftrag()
 	{
-		bool yes = true;
 		
 		if (
 			produktionsauftragID > -1 &&
@@ -2027,7 +2015,7 @@ public partial class roomScript : MonoBehaviour
 			rB_.workContract[0].SetActive(true);
 			((Text)rB_.workContract[1].GetComponent(typeof(Text))).text = paS_.auftraggeber;
 			
-			if (paS_.automatic == yes)
+			if (paS_.automatic == true)
 				((Text)rB_.workContract[1].GetComponent(typeof(Text))).text = tS_.text[724] + " " + paS_.auftraggeber;
 			
 			((Image)rB_.workContract[4].GetComponent(typeof(Image))).sprite = mS_.bmpSprites[153];
@@ -2094,7 +2082,6 @@ public partial class roomScript : MonoBehaviour
 		
 	public void GUI_WorkSpielbericht()
 	{
-		bool yes = true;
 		
 		if (
 			spielberichtID > -1 &&
@@ -2110,7 +2097,7 @@ public partial class roomScript : MonoBehaviour
 			{
 				((Text)rB_.workStandard[1].GetComponent(typeof(Text))).text = asS_.gameS_.gameName;
 				
-				if (asS_.automatic == yes)
+				if (asS_.automatic == true)
 					((Text)rB_.workStandard[1].GetComponent(typeof(Text))).text = tS_.text[724] + " " + asS_.gameS_.gameName;
 			}
 			
@@ -2165,7 +2152,6 @@ public partial class roomScript : MonoBehaviour
 	
 	public void GUI_Development_Options(string button)
 	{
-		bool yes = true;
 		
 		switch(button)
 		{
@@ -2183,7 +2169,7 @@ public partial class roomScript : MonoBehaviour
 			#endregion
 			#region Engine
 			case "Engine":
-				if (mS_.freischaltungEngine == yes)
+				if (mS_.freischaltungEngine == true)
 				{
 			    	mS_.neS_.selectedRoomID = ID;
 					
@@ -2205,7 +2191,7 @@ public partial class roomScript : MonoBehaviour
 			#endregion
 			#region Nachfolger
 			case "Nachfolger":
-				if (mS_.freischaltungNachfolger == yes)
+				if (mS_.freischaltungNachfolger == true)
 				{
 			    	mS_.menuState = 333;
 					mS_.selectedRoomID = ID;
@@ -2247,7 +2233,7 @@ public partial class roomScript : MonoBehaviour
 				
 				// Cancelling a contract game opens its own dialog (297) instead of the plain
 				// cancel dialog.
-				if (gS_ && gS_.auftrag == yes)
+				if (gS_ && gS_.auftrag == true)
 					mS_.menuState = 297;
 				break;
 			#endregion
@@ -2372,7 +2358,6 @@ public partial class roomScript : MonoBehaviour
 	
 	public void GUI_Buero_Options(string button)
 	{
-		bool yes = true;
 		
 		switch (button)
 		{
@@ -2385,13 +2370,13 @@ public partial class roomScript : MonoBehaviour
 			#endregion
 			#region Lizenz
 			case "Lizenz":
-				if (mS_.freischaltungLizenz == yes)
+				if (mS_.freischaltungLizenz == true)
 					mS_.menuState = 153;
 				break;
 			#endregion
 			#region DevKits
 			case "DevKit":
-				if (mS_.freischaltungDevKits == yes)
+				if (mS_.freischaltungDevKits == true)
 				{
 					mS_.bueroS_.GUI_DevKit_erwerben_Init();
 					mS_.menuState = 19;
@@ -2400,7 +2385,7 @@ public partial class roomScript : MonoBehaviour
 			#endregion
 			#region Kopierschutz
 			case "Kopierschutz":
-				if (mS_.freischaltungKopierschutz == yes)
+				if (mS_.freischaltungKopierschutz == true)
 				{
 					mS_.bueroS_.GUI_Kopierschutz_erwerben_Init();
 					mS_.menuState = 21;
@@ -2415,7 +2400,7 @@ public partial class roomScript : MonoBehaviour
 			#endregion
 			#region Publishing
 			case "Publishing":
-				if (mS_.freischaltungRoomProduktion == yes)
+				if (mS_.freischaltungRoomProduktion == true)
 				{
 					mS_.bueroS_.GUI_PublishingAngebote_Liste_Init();
 	    			mS_.menuState = 190;
@@ -3197,7 +3182,6 @@ public partial class roomScript : MonoBehaviour
 	
 	public void CreateRoom(bool newPath)
 	{
-		bool yes = true;
 		// A room with zero width has no area, so there is nothing to build and the map is left
 		// untouched.
 		if (sizeX == 0) return;
@@ -3367,7 +3351,7 @@ public partial class roomScript : MonoBehaviour
 		
 		// A pathfinding rescan is costly, so callers that place many rooms in a row pass false and
 		// scan once at the end.
-		if (newPath == yes) AstarPath.active.Scan();
+		if (newPath == true) AstarPath.active.Scan();
 		
 		// placed is set only after the walls and the map are complete.
 		placed = true;
@@ -3379,7 +3363,6 @@ public partial class roomScript : MonoBehaviour
 	/// </summary>
 	public void CreateGrundausstattung() //Wird aufgerufen wenn Raum fertig gebaut wird
 	{
-		bool yes = true;
 		
 		int i = 0;
 		int x = 0;
@@ -3698,7 +3681,7 @@ public partial class roomScript : MonoBehaviour
 						break;
 			}
 			
-			if (isSmall_Schreibtisch == yes)
+			if (isSmall_Schreibtisch == true)
 			{
 				zmin_min = 1; xmin_min = 0; add_step = 3; add_stepX = 2; zmax_max = 0; xmax_max = 0;
 				if (typ == 14)
@@ -4103,7 +4086,6 @@ public partial class roomScript : MonoBehaviour
 	/// </summary>
 	public bool CreateRoomVorschau(bool force)
 	{
-		bool yes = true;
 		
 		if (!mS_) mS_ = (mainScript)GameObject.Find("Main").GetComponent(typeof(mainScript));
 		
@@ -4297,7 +4279,7 @@ public partial class roomScript : MonoBehaviour
 		if ((Mathf.Abs(sizeX) + 1) * (Mathf.Abs(sizeZ) + 1) >= mS_.anzGrounds)
 			isNotWalkable = true;
 		
-		if (!isNotWalkable || force == yes)
+		if (!isNotWalkable || force == true)
 			SetWalls(collision, prefabGround_Vorschau, prefabWallNormal_Vorschau, prefabWallEcke_Vorschau, prefabDoor_End, true);
 		else
 			SetWalls(collision, prefabGround_Fail, prefabWallNormal_Fail, prefabWallEcke_Fail, prefabDoor_End, true);
@@ -4409,7 +4391,6 @@ public partial class roomScript : MonoBehaviour
 	
 	public void SetWalls(int[,] arr, GameObject ground, GameObject normal, GameObject edge, GameObject door, bool vorschau)
 	{
-		bool yes = true;
 		
 		int x = 0;
 		int z = 0;
@@ -4417,11 +4398,11 @@ public partial class roomScript : MonoBehaviour
 		Transform t_RoomTiles_ = transform.FindChild("RoomTiles");
 		// In preview mode every piece hangs directly on the room, so the WallShow cleanup can find
 		// it and the combined meshes of the placed room stay untouched.
-		if (vorschau == yes)
+		if (vorschau == true)
 			t_RoomTiles_ = transform;
 		
 		Transform t_RoomWalls_ = transform.FindChild("RoomWalls");
-		if (vorschau == yes)
+		if (vorschau == true)
 			t_RoomWalls_ = transform;
 		
 		// The scan runs from 1 to 98 so that x-1, x+1, z-1 and z+1 stay inside the array. A room
@@ -4896,7 +4877,6 @@ public partial class roomScript : MonoBehaviour
 	
 	public void ConnectionLines()
 	{
-		bool yes = true;
 		
 		// The line is destroyed and redrawn every frame, so it follows the camera and the mouse.
 		if (myLine != null) VectorLine.Destroy(ref myLine);
@@ -4923,7 +4903,7 @@ public partial class roomScript : MonoBehaviour
 			DrawConnection(Input.mousePosition, screenPos, mS_.colors[16], 26); //Koordinieren-Verschieben
 		}
 		
-		if (mS_.invisConnections == yes) return;
+		if (mS_.invisConnections == true) return;
 
 		if (mS_.menuState == 0)
 		{
@@ -5041,8 +5021,7 @@ public partial class roomScript : MonoBehaviour
 	
 	public void DrawConnection(Vector2 p1, Vector2 p2, Color color, float breite)
 	{
-		bool yes = true;
-		if (mS_.invisConnections == yes) return;
+		if (mS_.invisConnections == true) return;
 		
 		Vector2[] points = new Vector2[2] { p1, p2 };
    		myLine = new VectorLine("MyLine", points, mS_.lineMaterial, breite);
@@ -5597,13 +5576,12 @@ public partial class roomScript : MonoBehaviour
 	/// </summary>
 	public bool IsGameWaiting()
 	{
-		bool yes = true;
 		
 		if (typ == 0)
 		{
 			if (workID > -1 && gS_)
 			{
-				if (gS_.fertig == yes && !gS_.veroeffentlicht) return true;
+				if (gS_.fertig == true && !gS_.veroeffentlicht) return true;
 			}
 		}
 		

@@ -9,7 +9,6 @@ public partial class saveScript : MonoBehaviour {
 	/// found is spawned as a new platform object tagged "Platform_InWork".
 	/// </summary>
 	public virtual void LoadPlatformsInWork( ES2Reader  reader ,   string  filename  ){
-		bool __b_true = true;
 		int __platIW_ID_int;
 		float __platIW_marketshare_float;
 		int __platIW_jahr_int;
@@ -140,7 +139,7 @@ public partial class saveScript : MonoBehaviour {
 			p.devKitPreis = __platIW_devKitPreis_int;
 			p.marketing = __platIW_marketing_float;
 			// The stored maxSize is assigned before SetSprite, and only for player consoles.
-			if ( __platIW_player_bool == __b_true ){
+			if ( __platIW_player_bool == true ){
 				p.maxSize = __platIW_maxSize_int;
 			}
 			// SetSprite runs before platformName is assigned, so the loaded name is set
@@ -149,7 +148,7 @@ public partial class saveScript : MonoBehaviour {
 			p.platformName = __platIW_platformName_string;
 			// For player consoles the stored maxSize is replaced by GetMaxSize, which runs after
 			// the platform's fields and name are set.
-			if ( __platIW_player_bool == __b_true ){
+			if ( __platIW_player_bool == true ){
 				p.maxSize = p.GetMaxSize( );
 			}
 		}
@@ -283,7 +282,6 @@ public partial class saveScript : MonoBehaviour {
 	/// string array, and the slot positions must match SaveCharactersArray.
 	/// </summary>
 	public virtual void LoadCharactersArray( ES2Reader  reader ,   string  filename  ){
-		bool __b_true = true;
 		GameObject spawn = GameObject.Find( "SPAWNPOINT" );
 		bool playerLoad = false;
 		if ( filename ==  "savegame99.txt" ){
@@ -315,7 +313,7 @@ public partial class saveScript : MonoBehaviour {
 			float c_x_float = charArray_dataF_float[16];
 			float c_z_float = charArray_dataF_float[17];
 			if ( c_ID_int !=  1){
-			if ( playerLoad ==  __b_true ){
+			if ( playerLoad ==  true ){
 				temp_ = (GameObject)UnityEngine.Object.Instantiate( mS_.npS_.prefabs[c_slot_int], spawn.transform.position, Quaternion.identity );
 			}
 			else{
@@ -323,7 +321,7 @@ public partial class saveScript : MonoBehaviour {
 			}
 			}
 			else{
-			if ( playerLoad ==  __b_true ){
+			if ( playerLoad ==  true ){
 				temp_ = (GameObject)UnityEngine.Object.Instantiate( mS_.prefabsPlayer[mS_.playerCharacter], spawn.transform.position, Quaternion.identity );
 			}
 			else{
@@ -388,7 +386,6 @@ public partial class saveScript : MonoBehaviour {
 	/// first so the loader knows how many indices to read.
 	/// </summary>
 	public virtual void SaveCharactersArray(ES2Writer writer){
-		bool __b_true = true;
 		//lokale variablen
 		int idx = 0;
 		idx = 0;
@@ -417,7 +414,7 @@ public partial class saveScript : MonoBehaviour {
 			_charakterI_int[7] = cS.roomIDmanuell;
 			_charakterI_int[8] = cS.group;
 			_charakterI_int[9] = cS.krank;
-			if ( cS.kiDisable ==  __b_true ){
+			if ( cS.kiDisable ==  true ){
 				_charakterI_int[10] = 1;
 			}
 			else{

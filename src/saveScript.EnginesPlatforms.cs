@@ -91,7 +91,6 @@ public partial class saveScript : MonoBehaviour
     /// </summary>
     public virtual void LoadPlatformsArray(ES2Reader reader, string filename)
     {
-        bool wahr = true;
 
         int count = 0;
         UnityEngine.GameObject go = null;
@@ -147,7 +146,7 @@ public partial class saveScript : MonoBehaviour
                 platformS.player = dataB[2];
                 // Player-built consoles always load with devKosten 0, overriding the saved index
                 // 24.
-                if (dataB[2] == wahr)
+                if (dataB[2] == true)
                     platformS.devKosten = 0;
                 platformS.complete = dataB[6];
                 platformS.chip = dataI[10];
@@ -191,14 +190,14 @@ public partial class saveScript : MonoBehaviour
                 // the market by year.
                 if (ltS_.modPlatform_EndYear[platIndex] <= 0)
                     platformS.unendlich = true;
-                if (dataB[2] == wahr)
+                if (dataB[2] == true)
                 {
                     // The name is assigned again after SetSprite, so the saved player name is the
                     // value that stays.
                     platformS.SetSprite();
                     platformS.platformName = dataS[0];
                 }
-                if (dataB[2] == wahr)
+                if (dataB[2] == true)
                     platformS.maxSize = platformS.GetMaxSize();
             }
         }
@@ -363,7 +362,6 @@ public partial class saveScript : MonoBehaviour
     /// </summary>
     public virtual void LoadPlatforms(ES2Reader reader, string filename)
     {
-        bool wahr = true;
 
         int count = 0;
         int chip_ = 0;
@@ -411,7 +409,7 @@ public partial class saveScript : MonoBehaviour
             // Only player-built consoles stored the design fields and the complete flag. Every
             // other console is treated as complete.
             bool complete_ = false;
-            if ((player_ == wahr))
+            if ((player_ == true))
             {
                 chip_ = reader.Read<int>("plat_chip_" + count);
                 controller_ = reader.Read<int>("plat_controller_" + count);
@@ -494,7 +492,7 @@ public partial class saveScript : MonoBehaviour
             platformS.imBesitz = imBesitz_;
             platformS.verkaufteEinheitenOriginal = verkaufteEinheitenOriginal_;
             platformS.player = player_;
-            if ((player_ == wahr))
+            if ((player_ == true))
                 platformS.devKosten = 0;
             platformS.complete = complete_;
             platformS.chip = chip_;
@@ -522,18 +520,18 @@ public partial class saveScript : MonoBehaviour
             platformS.marketing = marketing_;
             // The saved max size only counts for player consoles, and GetMaxSize below replaces it
             // anyway.
-            if ((player_ == wahr))
+            if ((player_ == true))
                 platformS.maxSize = maxSize_;
             // The order is fixed: the picture is set first, then the sprite, then the name, then
             // the size. This matches LoadPlatformsArray, so both layouts produce the same final
             // state.
             platformS.SetNewPic();
-            if ((player_ == wahr))
+            if ((player_ == true))
             {
                 platformS.SetSprite();
                 platformS.platformName = platformName_;
             }
-            if ((player_ == wahr))
+            if ((player_ == true))
                 platformS.maxSize = platformS.GetMaxSize();
         }
     }

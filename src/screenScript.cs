@@ -39,14 +39,13 @@ public class screenScript : MonoBehaviour
 
     public virtual void Update()
     {
-        bool visible = true;
 
         // Skips scrolling and the worker check while the screen is off camera, so an unseen screen
         // keeps its last material until it is seen again.
-        if (myRenderer.isVisible == visible)
+        if (myRenderer.isVisible == true)
         {
             // Scrolls only in the on state, so an idle screen shows a still texture.
-            if (scrolling == visible && state == visible)
+            if (scrolling == true && state == true)
             {
                 Vector2 newOff = mr.material.mainTextureOffset;
                 newOff.x = mr.material.mainTextureOffset.x + Time.deltaTime * speedX;
@@ -80,7 +79,7 @@ public class screenScript : MonoBehaviour
                             {
                                 if (scriptChars[i].ID == oS_.workerID)
                                 {
-                                    if (scriptChars[i].isOnWork == visible)
+                                    if (scriptChars[i].isOnWork == true)
                                     {
                                         if (!state)
                                         {
@@ -90,7 +89,7 @@ public class screenScript : MonoBehaviour
                                     }
                                     else
                                     {
-                                        if (state == visible)
+                                        if (state == true)
                                         {
                                             mr.material = matOff;
                                             state = false;
@@ -106,7 +105,7 @@ public class screenScript : MonoBehaviour
                     }
                     else
                     {
-                        if (state == visible)
+                        if (state == true)
                         {
                             mr.material = matOff;
                             state = false;

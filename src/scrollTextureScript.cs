@@ -24,10 +24,9 @@ public class scrollTextureScript : MonoBehaviour
 
     public virtual void Update()
     {
-        bool visible = true;
 
         // Scrolls only while the renderer is on camera, so an off-screen texture holds its offset.
-        if (myRenderer.isVisible == visible)
+        if (myRenderer.isVisible == true)
         {
             // Fetches the material again if the cached one has been destroyed.
             if (!myMaterial)

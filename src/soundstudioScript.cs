@@ -51,7 +51,6 @@ public class soundstudioScript : MonoBehaviour
     /// </summary>
     public virtual void AutoSelect()
     {
-        bool visible = true;
 
         alles = false;
         int i;
@@ -67,7 +66,7 @@ public class soundstudioScript : MonoBehaviour
         foreach (GameObject gameObj in (gameObjectArray = GameObject.FindGameObjectsWithTag("Game")))
         {
             game = (gameScript)gameObj.GetComponent(typeof(gameScript));
-            if (game.playerGame == visible)
+            if (game.playerGame == true)
             {
                 if (!game.veroeffentlicht)
                 {
@@ -81,7 +80,6 @@ public class soundstudioScript : MonoBehaviour
     public virtual void GUI_SoundVerbessern_SelectGame_Init()
     {
         gameScript gS_;
-        bool visible = true;
 
         mS_.sS_.RemoveAllChilds(GUI_SoundVerbessern_SelectGame_Objects[0]);
         UnityScript.Lang.Array array = new UnityScript.Lang.Array();
@@ -91,7 +89,7 @@ public class soundstudioScript : MonoBehaviour
         foreach (GameObject gameObj in (gameObjectArray = GameObject.FindGameObjectsWithTag("Game")))
         {
             game = (gameScript)gameObj.GetComponent(typeof(gameScript));
-            if (game.playerGame == visible)
+            if (game.playerGame == true)
             {
                 if (!game.veroeffentlicht)
                 {
@@ -123,7 +121,7 @@ public class soundstudioScript : MonoBehaviour
                     {
                         if (RuntimeServices.EqualityOperator(gS_.gameName, gameName))
                         {
-                            if (gS_.playerGame == visible)
+                            if (gS_.playerGame == true)
                             {
                                 GameObject loadPrefab_object = (GameObject)Instantiate((GameObject)mS_.prefabsGUI[49]);
                                 item = loadPrefab_object;
@@ -187,7 +185,6 @@ public class soundstudioScript : MonoBehaviour
 
     public virtual void ButtonSound(int i)
     {
-        bool visible = true;
 
         // Returns without action when no game is selected. A game that has already been released
         // is deselected first.
@@ -200,7 +197,7 @@ public class soundstudioScript : MonoBehaviour
             {
                 sS_ = (gameScript)gameObject.GetComponent(typeof(gameScript));
 
-                if (sS_.veroeffentlicht == visible)
+                if (sS_.veroeffentlicht == true)
                 {
                     selectedGame = -1;
                     sS_ = null;
@@ -241,7 +238,7 @@ public class soundstudioScript : MonoBehaviour
 
                 // During ALLES every open slot is set to the shared alles flag instead of being
                 // toggled, so one press selects all and the next clears all.
-                if (all == visible)
+                if (all == true)
                 {
                     check[i] = alles;
                 }
@@ -251,7 +248,6 @@ public class soundstudioScript : MonoBehaviour
 
     public virtual void GUI_SelectSoundVerbessern(string button)
     {
-        bool visible = true;
         gameScript gS_ = null;
 
         if (selectedGame != -1)
@@ -262,7 +258,7 @@ public class soundstudioScript : MonoBehaviour
             {
                 gS_ = (gameScript)gameObject.GetComponent(typeof(gameScript));
 
-                if (gS_.veroeffentlicht == visible)
+                if (gS_.veroeffentlicht == true)
                 {
                     selectedGame = -1;
                     gS_ = null;
@@ -353,7 +349,7 @@ public class soundstudioScript : MonoBehaviour
                 GUI_SelectSoundVerbessern_Objects[9 + i].SetActive(false);
             }
 
-            if (check[i] == visible)
+            if (check[i] == true)
             {
                 ((Graphic)(Image)GUI_SelectSoundVerbessern_Objects[21 + i].GetComponent(typeof(Image))).color = Color.white;
             }
@@ -364,7 +360,7 @@ public class soundstudioScript : MonoBehaviour
 
             if ((bool)gS_)
             {
-                if (gS_.impSound[i] == visible || CheckIsInArbeit(gS_.ID, i) == visible)
+                if (gS_.impSound[i] == true || CheckIsInArbeit(gS_.ID, i) == true)
                 {
                     ((Selectable)(Button)GUI_SelectSoundVerbessern_Objects[15 + i].GetComponent(typeof(Button))).interactable = false;
                     GUI_SelectSoundVerbessern_Objects[27 + i].SetActive(true);
@@ -420,14 +416,13 @@ public class soundstudioScript : MonoBehaviour
     /// </summary>
     public virtual int CheckKosten()
     {
-        bool visible = true;
 
         int i = 0;
         int sum = 0;
 
         for (i = 0; i < 6; i++)
         {
-            if (check[i] == visible)
+            if (check[i] == true)
             {
                 sum += preisImpSound[i];
             }
@@ -447,7 +442,6 @@ public class soundstudioScript : MonoBehaviour
             return;
         }
 
-        bool visible = true;
 
         if (selectedGame == -1)
         {
@@ -472,7 +466,7 @@ public class soundstudioScript : MonoBehaviour
         // features on slot 3 gives 25.
         for (i = 0; i < 6; i++)
         {
-            if (aS_.check[i] == visible)
+            if (aS_.check[i] == true)
             {
                 aS_.check[i] = false;
                 aS_.typ = i;
@@ -506,7 +500,6 @@ public class soundstudioScript : MonoBehaviour
     /// </summary>
     public virtual bool CheckIsInArbeit(int spielID, int slot)
     {
-        bool visible = true;
 
         GameObject[] gameObjectArray;
         aktiveSoundScript aS_;
@@ -514,7 +507,7 @@ public class soundstudioScript : MonoBehaviour
         foreach (GameObject soundObj in (gameObjectArray = GameObject.FindGameObjectsWithTag("Sound")))
         {
             aS_ = (aktiveSoundScript)soundObj.GetComponent(typeof(aktiveSoundScript));
-            if (aS_.gameID == spielID && (aS_.check[slot] == visible || aS_.typ == slot))
+            if (aS_.gameID == spielID && (aS_.check[slot] == true || aS_.typ == slot))
             {
                 return true;
             }

@@ -1114,7 +1114,6 @@ public class startmenuScript : MonoBehaviour
 	/// </summary>
 	public virtual void SaveOptions()
 	{
-		bool flag = true;
 		mS_.menuState = 209;
 		PlayerPrefs.SetFloat("volume", mS_.volume);
 		PlayerPrefs.SetFloat("volumeMusic", mS_.volumeMusic);
@@ -1128,7 +1127,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("fullscreen", 0);
 		}
-		if (mS_.fullscreen == flag)
+		if (mS_.fullscreen == true)
 		{
 			PlayerPrefs.SetInt("fullscreen", 1);
 		}
@@ -1136,7 +1135,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("musicDisabled", 0);
 		}
-		if (mS_.musicDisabled == flag)
+		if (mS_.musicDisabled == true)
 		{
 			PlayerPrefs.SetInt("musicDisabled", 1);
 		}
@@ -1144,7 +1143,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("telefonDisabled", 0);
 		}
-		if (mS_.telefonDisabled == flag)
+		if (mS_.telefonDisabled == true)
 		{
 			PlayerPrefs.SetInt("telefonDisabled", 1);
 		}
@@ -1152,7 +1151,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("birdDisabled", 0);
 		}
-		if (mS_.birdDisabled == flag)
+		if (mS_.birdDisabled == true)
 		{
 			PlayerPrefs.SetInt("birdDisabled", 1);
 		}
@@ -1160,7 +1159,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("devPointDisabled", 0);
 		}
-		if (mS_.devPointDisabled == flag)
+		if (mS_.devPointDisabled == true)
 		{
 			PlayerPrefs.SetInt("devPointDisabled", 1);
 		}
@@ -1168,7 +1167,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("background", 0);
 		}
-		if (mS_.background == flag)
+		if (mS_.background == true)
 		{
 			PlayerPrefs.SetInt("background", 1);
 		}
@@ -1176,7 +1175,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("windowAnim", 0);
 		}
-		if (mS_.windowAnim == flag)
+		if (mS_.windowAnim == true)
 		{
 			PlayerPrefs.SetInt("windowAnim", 1);
 		}
@@ -1184,7 +1183,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("vsync", 0);
 		}
-		if (mS_.vsync == flag)
+		if (mS_.vsync == true)
 		{
 			PlayerPrefs.SetInt("vsync", 1);
 		}
@@ -1192,7 +1191,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("disableRain", 0);
 		}
-		if (mS_.disableRain == flag)
+		if (mS_.disableRain == true)
 		{
 			PlayerPrefs.SetInt("disableRain", 1);
 		}
@@ -1200,7 +1199,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("disableObjectAnimation", 0);
 		}
-		if (mS_.disableObjectAnimation == flag)
+		if (mS_.disableObjectAnimation == true)
 		{
 			PlayerPrefs.SetInt("disableObjectAnimation", 1);
 		}
@@ -1208,7 +1207,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("releaseMessages", 0);
 		}
-		if (mS_.releaseMessages == flag)
+		if (mS_.releaseMessages == true)
 		{
 			PlayerPrefs.SetInt("releaseMessages", 1);
 		}
@@ -1216,7 +1215,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("plattformMessages", 0);
 		}
-		if (mS_.plattformMessages == flag)
+		if (mS_.plattformMessages == true)
 		{
 			PlayerPrefs.SetInt("plattformMessages", 1);
 		}
@@ -1224,7 +1223,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("researchMessages", 0);
 		}
-		if (mS_.researchMessages == flag)
+		if (mS_.researchMessages == true)
 		{
 			PlayerPrefs.SetInt("researchMessages", 1);
 		}
@@ -1232,7 +1231,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("copyprotectMessages", 0);
 		}
-		if (mS_.copyprotectMessages == flag)
+		if (mS_.copyprotectMessages == true)
 		{
 			PlayerPrefs.SetInt("copyprotectMessages", 1);
 		}
@@ -1240,7 +1239,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("engineMessages", 0);
 		}
-		if (mS_.engineMessages == flag)
+		if (mS_.engineMessages == true)
 		{
 			PlayerPrefs.SetInt("engineMessages", 1);
 		}
@@ -1248,7 +1247,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("madGamesAwards", 0);
 		}
-		if (mS_.madGamesAwards == flag)
+		if (mS_.madGamesAwards == true)
 		{
 			PlayerPrefs.SetInt("madGamesAwards", 1);
 		}
@@ -1256,7 +1255,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("madGamesConvention", 0);
 		}
-		if (mS_.madGamesConvention == flag)
+		if (mS_.madGamesConvention == true)
 		{
 			PlayerPrefs.SetInt("madGamesConvention", 1);
 		}
@@ -1264,7 +1263,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("mitarbeiterSprechblasen", 0);
 		}
-		if (mS_.mitarbeiterSprechblasen == flag)
+		if (mS_.mitarbeiterSprechblasen == true)
 		{
 			PlayerPrefs.SetInt("mitarbeiterSprechblasen", 1);
 		}
@@ -1272,7 +1271,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("beraterHinweise", 0);
 		}
-		if (mS_.beraterHinweise == flag)
+		if (mS_.beraterHinweise == true)
 		{
 			PlayerPrefs.SetInt("beraterHinweise", 1);
 		}
@@ -1280,7 +1279,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("xpVerbergen", 0);
 		}
-		if (mS_.xpVerbergen == flag)
+		if (mS_.xpVerbergen == true)
 		{
 			PlayerPrefs.SetInt("xpVerbergen", 1);
 		}
@@ -1288,7 +1287,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("autoRemove", 0);
 		}
-		if (mS_.autoRemove == flag)
+		if (mS_.autoRemove == true)
 		{
 			PlayerPrefs.SetInt("autoRemove", 1);
 		}
@@ -1296,7 +1295,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("engineUmsatzbeteiligung", 0);
 		}
-		if (mS_.engineUmsatzbeteiligung == flag)
+		if (mS_.engineUmsatzbeteiligung == true)
 		{
 			PlayerPrefs.SetInt("engineUmsatzbeteiligung", 1);
 		}
@@ -1304,7 +1303,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("mitarbeiterIcons", 0);
 		}
-		if (mS_.mitarbeiterIcons == flag)
+		if (mS_.mitarbeiterIcons == true)
 		{
 			PlayerPrefs.SetInt("mitarbeiterIcons", 1);
 		}
@@ -1312,7 +1311,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("workDoneIcons", 0);
 		}
-		if (mS_.workDoneIcons == flag)
+		if (mS_.workDoneIcons == true)
 		{
 			PlayerPrefs.SetInt("workDoneIcons", 1);
 		}
@@ -1320,7 +1319,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("disableFlyingMoney", 0);
 		}
-		if (mS_.disableFlyingMoney == flag)
+		if (mS_.disableFlyingMoney == true)
 		{
 			PlayerPrefs.SetInt("disableFlyingMoney", 1);
 		}
@@ -1328,14 +1327,14 @@ public class startmenuScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("postProcess", 0);
 		}
-		if (mS_.postProcess == flag)
+		if (mS_.postProcess == true)
 		{
 			PlayerPrefs.SetInt("postProcess", 1);
 		}
 		// With background true the renderer of Background_MGT is turned off, with false on;
 		// nothing happens if that object is absent.
 		GameObject gameObject = GameObject.Find("Background_MGT");
-		if ((bool)gameObject && mS_.background == flag)
+		if ((bool)gameObject && mS_.background == true)
 		{
 			gameObject.GetComponent<Renderer>().enabled = false;
 		}
@@ -1350,7 +1349,7 @@ public class startmenuScript : MonoBehaviour
 		{
 			QualitySettings.vSyncCount = 1;
 		}
-		if (mS_.vsync == flag)
+		if (mS_.vsync == true)
 		{
 			QualitySettings.vSyncCount = 0;
 		}
@@ -1366,7 +1365,6 @@ public class startmenuScript : MonoBehaviour
 	/// </summary>
 	public virtual void SetAnimationsForObjects(bool disable)
 	{
-		bool flag = true;
 		if ((bool)mS_.lS_)
 		{
 			GameObject[] gosObjects = mS_.lS_.gosObjects;
@@ -1378,7 +1376,7 @@ public class startmenuScript : MonoBehaviour
 				int length;
 				for (length = ((System.Array)array).Length; num < length; num++)
 				{
-					if (disable == flag)
+					if (disable == true)
 					{
 						((Animation)array[num]).Stop();
 					}
@@ -1393,7 +1391,7 @@ public class startmenuScript : MonoBehaviour
 				int length2;
 				for (length2 = ((System.Array)array2).Length; num2 < length2; num2++)
 				{
-					if (disable == flag)
+					if (disable == true)
 					{
 						((rotateScript)array2[num2]).deaktiviert = true;
 					}
@@ -1408,7 +1406,7 @@ public class startmenuScript : MonoBehaviour
 				int length3;
 				for (length3 = ((System.Array)array3).Length; num3 < length3; num3++)
 				{
-					if (disable == flag)
+					if (disable == true)
 					{
 						((ParticleEmitter)array3[num3]).emit = false;
 					}
@@ -1423,7 +1421,7 @@ public class startmenuScript : MonoBehaviour
 				int length4;
 				for (length4 = ((System.Array)array4).Length; num4 < length4; num4++)
 				{
-					if (disable == flag)
+					if (disable == true)
 					{
 						((tvScript)array4[num4]).deaktiviert = true;
 					}
@@ -1441,7 +1439,6 @@ public class startmenuScript : MonoBehaviour
 	/// </summary>
 	public virtual void SetAnimationsForObject(bool disable, GameObject go)
 	{
-		bool flag = true;
 		if ((bool)mS_.lS_)
 		{
 			Component[] componentsInChildren = go.GetComponentsInChildren<Animation>();
@@ -1450,7 +1447,7 @@ public class startmenuScript : MonoBehaviour
 			int length;
 			for (length = ((System.Array)array).Length; num < length; num++)
 			{
-				if (disable == flag)
+				if (disable == true)
 				{
 					((Animation)array[num]).Stop();
 				}
@@ -1465,7 +1462,7 @@ public class startmenuScript : MonoBehaviour
 			int length2;
 			for (length2 = ((System.Array)array2).Length; num2 < length2; num2++)
 			{
-				if (disable == flag)
+				if (disable == true)
 				{
 					((rotateScript)array2[num2]).deaktiviert = true;
 				}
@@ -1480,7 +1477,7 @@ public class startmenuScript : MonoBehaviour
 			int length3;
 			for (length3 = ((System.Array)array3).Length; num3 < length3; num3++)
 			{
-				if (disable == flag)
+				if (disable == true)
 				{
 					((ParticleEmitter)array3[num3]).emit = false;
 				}
@@ -1494,7 +1491,7 @@ public class startmenuScript : MonoBehaviour
 			Component[] array4 = componentsInChildren4;
 			for (int i = ((System.Array)array4).Length; num4 < i; num4++)
 			{
-				if (disable == flag)
+				if (disable == true)
 				{
 					((tvScript)array4[num4]).deaktiviert = true;
 				}

@@ -10,7 +10,6 @@ public partial class statistikScript : MonoBehaviour {//########################
 	
 	//STATISTIK ALLTIME CHARTS
 	public virtual IEnumerator GUI_AllTimeCharts_Init () {
-		bool WAHR = true;
 		Array arr;
 		GameObject[] gos;
 		GameObject goNew;
@@ -28,7 +27,7 @@ public partial class statistikScript : MonoBehaviour {//########################
 			gS_ = (gameScript)g.GetComponent(typeof(gameScript));
 			
 			// Only released games count, and type 2 is never listed under any filter.
-			if (gS_.veroeffentlicht == WAHR && gS_.typ != 2) {
+			if (gS_.veroeffentlicht == true && gS_.typ != 2) {
 				switch(filterAlltimeCharts) {
 					// Filter 0 lists every released game except type 2.
 					case 0: arr.Push((long)gS_.verkauftInsgesamt); break;
@@ -50,22 +49,22 @@ public partial class statistikScript : MonoBehaviour {//########################
 						break;
 					
 					case 3:
-						if (gS_.bundle == WAHR)
+						if (gS_.bundle == true)
 							arr.Push((long)gS_.verkauftInsgesamt);
 						break;
 					
 					case 4:
-						if (gS_.budgetGame == WAHR)
+						if (gS_.budgetGame == true)
 							arr.Push((long)gS_.verkauftInsgesamt);
 						break;
 						
 					case 5:
-						if (gS_.remaster == WAHR)
+						if (gS_.remaster == true)
 							arr.Push((long)gS_.verkauftInsgesamt);
 						break;
 						
 					case 6:
-						if (gS_.mmoAddon == WAHR)
+						if (gS_.mmoAddon == true)
 							arr.Push((long)gS_.verkauftInsgesamt);
 						break;
 				}
@@ -88,7 +87,7 @@ public partial class statistikScript : MonoBehaviour {//########################
 					
 					// Type 2 is excluded here as in the first pass. Otherwise a type 2 game tied
 					// with a listed value would appear in the chart.
-					if (gS_.veroeffentlicht == WAHR && gS_.verkauftInsgesamt == v && gS_.typ != 2) {
+					if (gS_.veroeffentlicht == true && gS_.verkauftInsgesamt == v && gS_.typ != 2) {
 						// This filter must match the one used when collecting values. Other games
 						// can share a sales figure without passing the filter, and they must not
 						// be added here.
@@ -110,22 +109,22 @@ public partial class statistikScript : MonoBehaviour {//########################
 								break;
 							
 							case 3:
-								if (gS_.bundle == WAHR)
+								if (gS_.bundle == true)
 									arrGames.Push(gS_);
 								break;
 							
 							case 4:
-								if (gS_.budgetGame == WAHR)
+								if (gS_.budgetGame == true)
 									arrGames.Push(gS_);
 								break;
 							
 							case 5:
-								if (gS_.remaster == WAHR)
+								if (gS_.remaster == true)
 									arrGames.Push(gS_);
 								break;
 								
 							case 6:
-								if (gS_.mmoAddon == WAHR)
+								if (gS_.mmoAddon == true)
 									arrGames.Push(gS_);
 								break;
 						}
@@ -154,23 +153,23 @@ public partial class statistikScript : MonoBehaviour {//########################
 			script_.objects[2].GetComponent<Text>().text = mS_.GetMoney(gS_.verkauftInsgesamt); 
 			
 			// The player's own games are highlighted with a blue name.
-			if (gS_.playerGame == WAHR)
+			if (gS_.playerGame == true)
 				script_.objects[1].GetComponent<Text>().color = Color.blue;
 			
 			// The marker in slot 3 is shown only for player games with an npcID. Every unused
 			// marker slot is destroyed rather than hidden.
-			if (gS_.npcID != -1 && gS_.playerGame == WAHR)	script_.objects[3].SetActive(true);
+			if (gS_.npcID != -1 && gS_.playerGame == true)	script_.objects[3].SetActive(true);
 			else 											Destroy(script_.objects[3]);
 			
-			if (gS_.budgetGame == WAHR) 					script_.objects[5].SetActive(true);
+			if (gS_.budgetGame == true) 					script_.objects[5].SetActive(true);
 			else 											Destroy(script_.objects[5]);
-			if (gS_.bundle == WAHR) 						script_.objects[4].SetActive(true);
+			if (gS_.bundle == true) 						script_.objects[4].SetActive(true);
 			else 											Destroy(script_.objects[4]);
-			if (gS_.mmoAddon == WAHR) 						script_.objects[6].SetActive(true);
+			if (gS_.mmoAddon == true) 						script_.objects[6].SetActive(true);
 			else 											Destroy(script_.objects[6]);
 			if (gS_.nachfolgerID != -1) 					script_.objects[7].SetActive(true);
 			else 											Destroy(script_.objects[7]);
-			if (gS_.remaster == WAHR) 						script_.objects[8].SetActive(true);
+			if (gS_.remaster == true) 						script_.objects[8].SetActive(true);
 			else 											Destroy(script_.objects[8]);
 			
 			// Rows are built across several frames, so the screen may have been left in the
@@ -241,7 +240,6 @@ public partial class statistikScript : MonoBehaviour {//########################
 	
 	//STATISTIK KONSOLEN
 	public virtual void GUI_Konsolen_Gewinn_Init () {
-		bool WAHR = true;
 		Array arr;
 		GameObject[] gos;
 		GameObject goNew;
@@ -256,7 +254,7 @@ public partial class statistikScript : MonoBehaviour {//########################
 		foreach (GameObject g in gos) {
 			pS_ = (platformScript)g.GetComponent(typeof(platformScript));
 			
-			if (pS_.player == WAHR) {
+			if (pS_.player == true) {
 				// Profit is revenue minus production spending plus development costs. For example,
 				// 1000 - (600 + 300) = 100.
 				ava = pS_.umsatz - (pS_.ausgaben_produktion + pS_.devCosts);
@@ -276,7 +274,7 @@ public partial class statistikScript : MonoBehaviour {//########################
 					
 					// Profit is recomputed here with the same formula, so it matches the sorted
 					// values exactly.
-					if (pS_.player == WAHR && ava == v) {
+					if (pS_.player == true && ava == v) {
 						// At most 500 rows are created. The code uses continue rather than break,
 						// so the remaining platforms are still scanned but add nothing.
 						if (nr >= 500) continue;
@@ -316,7 +314,6 @@ public partial class statistikScript : MonoBehaviour {//########################
 	}
 	
 	public virtual void GUI_Konsolen_Verkauft_Init () {
-		bool WAHR = true;
 		Array arr;
 		GameObject[] gos;
 		GameObject goNew;
@@ -330,7 +327,7 @@ public partial class statistikScript : MonoBehaviour {//########################
 		foreach (GameObject g in gos) {
 			pS_ = (platformScript)g.GetComponent(typeof(platformScript));
 			
-			if (pS_.player == WAHR)
+			if (pS_.player == true)
 				arr.Push((long)pS_.verkauftInsgesamt);
 		}
 		
@@ -343,7 +340,7 @@ public partial class statistikScript : MonoBehaviour {//########################
 				foreach (GameObject g in gos) {
 					pS_ = (platformScript)g.GetComponent(typeof(platformScript));
 					
-					if (pS_.player == WAHR && pS_.verkauftInsgesamt == v) {
+					if (pS_.player == true && pS_.verkauftInsgesamt == v) {
 						if (nr >= 500) continue;
 						nr++;																					
 						
@@ -380,7 +377,6 @@ public partial class statistikScript : MonoBehaviour {//########################
 	}
 	
 	public virtual void GUI_Konsolen_Spiele_Init () {
-		bool WAHR = true;
 		Array arr;
 		GameObject[] gos;
 		GameObject goNew;
@@ -395,7 +391,7 @@ public partial class statistikScript : MonoBehaviour {//########################
 		foreach (GameObject g in gos) {
 			pS_ = (platformScript)g.GetComponent(typeof(platformScript));
 			
-			if (pS_.player == WAHR)
+			if (pS_.player == true)
 				arr.Push((long)pS_.games);
 		}
 		
@@ -408,7 +404,7 @@ public partial class statistikScript : MonoBehaviour {//########################
 				foreach (GameObject g in gos) {
 					pS_ = (platformScript)g.GetComponent(typeof(platformScript));
 					
-					if (pS_.player == WAHR && pS_.games == v) {
+					if (pS_.player == true && pS_.games == v) {
 						if (nr >= 500) continue;
 						nr++;																					
 						
@@ -444,7 +440,6 @@ public partial class statistikScript : MonoBehaviour {//########################
 	}
 	
 	public virtual void GUI_Konsolen_Bewertung_Init () {
-		bool WAHR = true;
 		Array arr;
 		GameObject[] gos;
 		GameObject goNew;
@@ -459,7 +454,7 @@ public partial class statistikScript : MonoBehaviour {//########################
 		foreach (GameObject g in gos) {
 			pS_ = (platformScript)g.GetComponent(typeof(platformScript));
 			
-			if (pS_.player == WAHR)
+			if (pS_.player == true)
 				arr.Push((long)pS_.verkauftInsgesamt);
 		}
 		
@@ -474,7 +469,7 @@ public partial class statistikScript : MonoBehaviour {//########################
 				foreach (GameObject g in gos) {
 					pS_ = (platformScript)g.GetComponent(typeof(platformScript));
 					
-					if (pS_.player == WAHR && pS_.verkauftInsgesamt == v) {
+					if (pS_.player == true && pS_.verkauftInsgesamt == v) {
 						if (nr >= 500) continue;
 						nr++;																					
 						
@@ -515,7 +510,6 @@ public partial class statistikScript : MonoBehaviour {//########################
 	}
 	
 	public virtual void GUI_Konsolen_Komponenten_Init () {
-		bool WAHR = true;
 		Array arr;
 		GameObject[] gos;
 		GameObject goNew;
@@ -529,7 +523,7 @@ public partial class statistikScript : MonoBehaviour {//########################
 		foreach (GameObject g in gos) {
 			pS_ = (platformScript)g.GetComponent(typeof(platformScript));
 			
-			if (pS_.player == WAHR)
+			if (pS_.player == true)
 				arr.Push((long)pS_.verkauftInsgesamt);
 		}
 		
@@ -543,7 +537,7 @@ public partial class statistikScript : MonoBehaviour {//########################
 				foreach (GameObject g in gos) {
 					pS_ = (platformScript)g.GetComponent(typeof(platformScript));
 					
-					if (pS_.player == WAHR && pS_.verkauftInsgesamt == v) {
+					if (pS_.player == true && pS_.verkauftInsgesamt == v) {
 						if (nr >= 500) continue;
 						nr++;																					
 						

@@ -8,7 +8,6 @@ public partial class statistikScript : MonoBehaviour
 	public virtual void GUI_Show_GameKonzepte(string button)
 	{
         bool falsch = false;
-        bool wahr = true;
 
         if (!gameKonzept)
             return;
@@ -149,7 +148,7 @@ public partial class statistikScript : MonoBehaviour
         {
             GUI_Show_GameKonzepte_Objects[14 + i].GetComponent<Image>().color = new Color(1, 1, 1, 0.2f);
 
-            if (gameKonzept.sprache[i] == wahr)
+            if (gameKonzept.sprache[i] == true)
                 GUI_Show_GameKonzepte_Objects[14 + i].GetComponent<Image>().color = Color.white;
         }
 
@@ -176,7 +175,7 @@ public partial class statistikScript : MonoBehaviour
         // items use objects 37 onward, sound 43 onward and graphics 49 onward.
         for (int i = 0; i < mS_.alphaTestS_.preisImpGameplay.Length; i++)
         {
-            if (gameKonzept.impGameplay[i] == wahr)
+            if (gameKonzept.impGameplay[i] == true)
                 GUI_Show_GameKonzepte_Objects[37 + i].GetComponent<Image>().color = Color.white;
             else
                 GUI_Show_GameKonzepte_Objects[37 + i].GetComponent<Image>().color = new Color(1, 1, 1, 0.2f);
@@ -184,7 +183,7 @@ public partial class statistikScript : MonoBehaviour
 
         for (int i = 0; i < mS_.soundstudioS_.preisImpSound.Length; i++)
         {
-            if (gameKonzept.impSound[i] == wahr)
+            if (gameKonzept.impSound[i] == true)
                 GUI_Show_GameKonzepte_Objects[43 + i].GetComponent<Image>().color = Color.white;
             else
                 GUI_Show_GameKonzepte_Objects[43 + i].GetComponent<Image>().color = new Color(1, 1, 1, 0.2f);
@@ -192,7 +191,7 @@ public partial class statistikScript : MonoBehaviour
 
         for (int i = 0; i < mS_.grafikstudioS_.preisImpGrafik.Length ; i++)
         {
-            if (gameKonzept.impGrafik[i] == wahr)
+            if (gameKonzept.impGrafik[i] == true)
                 GUI_Show_GameKonzepte_Objects[49 + i].GetComponent<Image>().color = Color.white;
             else
                 GUI_Show_GameKonzepte_Objects[49 + i].GetComponent<Image>().color = new Color(1, 1, 1, 0.2f);
@@ -200,17 +199,17 @@ public partial class statistikScript : MonoBehaviour
 
         // Motion capture levels alternate between two icons: indices 0, 2 and 4 set slot 57 and 1,
         // 3 and 5 set slot 58, and a later set flag overrides the sprite of an earlier one.
-        if (gameKonzept.impMotionCapture[0] == wahr)
+        if (gameKonzept.impMotionCapture[0] == true)
             GUI_Show_GameKonzepte_Objects[57].GetComponent<Image>().sprite = mS_.mcS_.spriteMotionCapture[0];
-        if (gameKonzept.impMotionCapture[1] == wahr)
+        if (gameKonzept.impMotionCapture[1] == true)
             GUI_Show_GameKonzepte_Objects[58].GetComponent<Image>().sprite = mS_.mcS_.spriteMotionCapture[1];
-        if (gameKonzept.impMotionCapture[2] == wahr)
+        if (gameKonzept.impMotionCapture[2] == true)
             GUI_Show_GameKonzepte_Objects[57].GetComponent<Image>().sprite = mS_.mcS_.spriteMotionCapture[2];
-        if (gameKonzept.impMotionCapture[3] == wahr)
+        if (gameKonzept.impMotionCapture[3] == true)
             GUI_Show_GameKonzepte_Objects[58].GetComponent<Image>().sprite = mS_.mcS_.spriteMotionCapture[3];
-        if (gameKonzept.impMotionCapture[4] == wahr)
+        if (gameKonzept.impMotionCapture[4] == true)
             GUI_Show_GameKonzepte_Objects[57].GetComponent<Image>().sprite = mS_.mcS_.spriteMotionCapture[4];
-        if (gameKonzept.impMotionCapture[5] == wahr)
+        if (gameKonzept.impMotionCapture[5] == true)
             GUI_Show_GameKonzepte_Objects[58].GetComponent<Image>().sprite = mS_.mcS_.spriteMotionCapture[5];
 
         // Brightness of the two icons follows only the first two flags, with alpha 0.3 when off.
@@ -227,14 +226,13 @@ public partial class statistikScript : MonoBehaviour
 
     public virtual void GUI_Show_GameFanbriefe_Init()
     {
-        bool wahr = true;
 
         // Old notes are cleared before rebuilding so reopening the screen does not duplicate them.
         RemoveAllChilds(GUI_Show_GameFanbriefe_Objects[1]);
 
         for (int i = 0; i < gameFanbrief.gameNotes.Length; i++)
         {
-            if (gameFanbrief.gameNotes[i] == wahr)
+            if (gameFanbrief.gameNotes[i] == true)
             {
                 // Each set note flag selects the hint text with the same index, with "<name>"
                 // replaced by the game's name.
@@ -277,7 +275,6 @@ public partial class statistikScript : MonoBehaviour
 
     public virtual void GUI_WochenCharts_Init()
     {
-        bool wahr = true;
         Array charts = new Array();
         // Each chart is built in two passes: collect the sort keys of the qualifying games, then
         // for each distinct key walk all games again and add a row for every game carrying that
@@ -295,7 +292,7 @@ public partial class statistikScript : MonoBehaviour
 
             // Weekly charts take released games that are still selling and are not of type 2; type
             // 2 games are ranked in the download chart instead.
-            if (game_.veroeffentlicht == wahr && game_.verkaufEnde == false && game_.typ != 2)
+            if (game_.veroeffentlicht == true && game_.verkaufEnde == false && game_.typ != 2)
                 charts.Push(game_.verkauftDieseWoche);
         }
 
@@ -321,7 +318,7 @@ public partial class statistikScript : MonoBehaviour
 
                     // This filter must match the one used when collecting keys, or a key could
                     // produce no row or a row for a game that was never counted.
-                    if (game_.veroeffentlicht == wahr && game_.verkaufEnde == false && game_.verkauftDieseWoche == gewinn && game_.typ != 2)
+                    if (game_.veroeffentlicht == true && game_.verkaufEnde == false && game_.verkauftDieseWoche == gewinn && game_.typ != 2)
                     {
                         // The rank counts rows, not distinct keys, so tied games get consecutive
                         // ranks (for example 1., 2., 3. for three equal sales) rather than a
@@ -338,28 +335,28 @@ public partial class statistikScript : MonoBehaviour
                         aT_.objects[2].GetComponent<Text>().text = mS_.GetMoney((long)game_.verkauftDieseWoche);
 
                         // Games of the player are marked by a blue name.
-                        if(game_.playerGame == wahr)
+                        if(game_.playerGame == true)
                             aT_.objects[1].GetComponent<Text>().color = Color.blue;
 
                         // The badges in objects[3] to [8] are all present on the prefab; each one
                         // that does not apply is destroyed rather than hidden, so it is removed
                         // from the row entirely.
-                        if(game_.npcID != -1 && game_.playerGame == wahr)
+                        if(game_.npcID != -1 && game_.playerGame == true)
                             aT_.objects[3].SetActive(true);
                         else
                             Destroy(aT_.objects[3]);
 
-                        if(game_.budgetGame == wahr)
+                        if(game_.budgetGame == true)
                             aT_.objects[5].SetActive(true);
                         else
                             Destroy(aT_.objects[5]);
 
-                        if(game_.bundle == wahr)
+                        if(game_.bundle == true)
                             aT_.objects[4].SetActive(true);
                         else
                             Destroy(aT_.objects[4]);
 
-                        if(game_.mmoAddon == wahr)
+                        if(game_.mmoAddon == true)
                             aT_.objects[6].SetActive(true);
                         else
                             Destroy(aT_.objects[6]);
@@ -369,7 +366,7 @@ public partial class statistikScript : MonoBehaviour
                         else
                             Destroy(aT_.objects[7]);
 
-                        if(game_.remaster == wahr)
+                        if(game_.remaster == true)
                             aT_.objects[8].SetActive(true);
                         else
                             Destroy(aT_.objects[8]);
@@ -418,7 +415,6 @@ public partial class statistikScript : MonoBehaviour
 
     public virtual void GUI_DownloadCharts_Init()
     {
-        bool wahr = true;
         Array charts = new Array();
         GameObject[] games = GameObject.FindGameObjectsWithTag("Game");
         gameScript game_ = null;
@@ -433,7 +429,7 @@ public partial class statistikScript : MonoBehaviour
 
             // Download charts list released type 2 games whatever their sale state, since
             // verkaufEnde is not checked here.
-            if (game_.veroeffentlicht == wahr && game_.typ == 2)
+            if (game_.veroeffentlicht == true && game_.typ == 2)
                 charts.Push(game_.verkauftInsgesamt);
         }
 
@@ -452,7 +448,7 @@ public partial class statistikScript : MonoBehaviour
                 {
                     game_ = (gameScript)game_object.GetComponent(typeof(gameScript));
 
-                    if (game_.veroeffentlicht == wahr && game_.verkauftInsgesamt == gewinn && game_.typ == 2)
+                    if (game_.veroeffentlicht == true && game_.verkauftInsgesamt == gewinn && game_.typ == 2)
                     {
                         count_++;
 
@@ -465,25 +461,25 @@ public partial class statistikScript : MonoBehaviour
                         aT_.objects[1].GetComponent<Text>().text = game_.gameName;
                         aT_.objects[2].GetComponent<Text>().text = mS_.GetMoney(game_.verkauftInsgesamt);
 
-                        if(game_.playerGame == wahr)
+                        if(game_.playerGame == true)
                             aT_.objects[1].GetComponent<Text>().color = Color.blue;
 
-                        if(game_.npcID != -1 && game_.playerGame == wahr)
+                        if(game_.npcID != -1 && game_.playerGame == true)
                             aT_.objects[3].SetActive(true);
                         else
                             Destroy(aT_.objects[3]);
 
-                        if(game_.budgetGame == wahr)
+                        if(game_.budgetGame == true)
                             aT_.objects[5].SetActive(true);
                         else
                             Destroy(aT_.objects[5]);
 
-                        if(game_.bundle == wahr)
+                        if(game_.bundle == true)
                             aT_.objects[4].SetActive(true);
                         else
                             Destroy(aT_.objects[4]);
 
-                        if(game_.mmoAddon == wahr)
+                        if(game_.mmoAddon == true)
                             aT_.objects[6].SetActive(true);
                         else
                             Destroy(aT_.objects[6]);
@@ -493,7 +489,7 @@ public partial class statistikScript : MonoBehaviour
                         else
                             Destroy(aT_.objects[7]);
 
-                        if(game_.remaster == wahr)
+                        if(game_.remaster == true)
                             aT_.objects[8].SetActive(true);
                         else
                             Destroy(aT_.objects[8]);
@@ -522,7 +518,6 @@ public partial class statistikScript : MonoBehaviour
 
     public virtual void GUI_MmoSpielerCharts_Init()
     {
-        bool wahr = true;
         Array charts = new Array();
         GameObject[] games = GameObject.FindGameObjectsWithTag("Game");
         gameScript game_ = null;
@@ -537,7 +532,7 @@ public partial class statistikScript : MonoBehaviour
 
             // Only released type 1 games that are still running are ranked, by their current
             // subscription count.
-            if (game_.veroeffentlicht == wahr && game_.typ == 1 && game_.verkaufEnde == false)
+            if (game_.veroeffentlicht == true && game_.typ == 1 && game_.verkaufEnde == false)
                 charts.Push(game_.abos);
         }
 
@@ -554,7 +549,7 @@ public partial class statistikScript : MonoBehaviour
                 {
                     game_ = (gameScript)game_object.GetComponent(typeof(gameScript));
 
-                    if (game_.veroeffentlicht == wahr && game_.abos == gewinn && game_.typ == 1 && game_.verkaufEnde == false)
+                    if (game_.veroeffentlicht == true && game_.abos == gewinn && game_.typ == 1 && game_.verkaufEnde == false)
                     {
                         count_++;
 
@@ -569,25 +564,25 @@ public partial class statistikScript : MonoBehaviour
                         // with the same number formatting as sales.
                         aT_.objects[2].GetComponent<Text>().text = mS_.GetMoney((long)game_.abos);
 
-                        if(game_.playerGame == wahr)
+                        if(game_.playerGame == true)
                             aT_.objects[1].GetComponent<Text>().color = Color.blue;
 
-                        if(game_.npcID != -1 && game_.playerGame == wahr)
+                        if(game_.npcID != -1 && game_.playerGame == true)
                             aT_.objects[3].SetActive(true);
                         else
                             Destroy(aT_.objects[3]);
 
-                        if(game_.budgetGame == wahr)
+                        if(game_.budgetGame == true)
                             aT_.objects[5].SetActive(true);
                         else
                             Destroy(aT_.objects[5]);
 
-                        if(game_.bundle == wahr)
+                        if(game_.bundle == true)
                             aT_.objects[4].SetActive(true);
                         else
                             Destroy(aT_.objects[4]);
 
-                        if(game_.mmoAddon == wahr)
+                        if(game_.mmoAddon == true)
                             aT_.objects[6].SetActive(true);
                         else
                             Destroy(aT_.objects[6]);
@@ -597,7 +592,7 @@ public partial class statistikScript : MonoBehaviour
                         else
                             Destroy(aT_.objects[7]);
 
-                        if(game_.remaster == wahr)
+                        if(game_.remaster == true)
                             aT_.objects[8].SetActive(true);
                         else
                             Destroy(aT_.objects[8]);

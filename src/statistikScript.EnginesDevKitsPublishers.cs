@@ -10,7 +10,6 @@ public partial class statistikScript : MonoBehaviour
 	/// </summary>
 	public virtual void GUI_Konsolen_Spiele_Show_Init()
 	{
-		const bool TRUE = true;
 		RemoveAllChilds(GUI_Konsolen_Spiele_Show_Objects[0]);
 		// alle Infos ab holen, sortieren und anzeigen
 		var arr = new UnityScript.Lang.Array();
@@ -21,7 +20,7 @@ public partial class statistikScript : MonoBehaviour
 		foreach (var go in gos)
 		{
 			gS_ = (gameScript)go.GetComponent(typeof(gameScript));
-			if (gS_.veroeffentlicht == TRUE)
+			if (gS_.veroeffentlicht == true)
 				if (gS_.platform[0] == selectedKonsole_.ID ||
 					gS_.platform[1] == selectedKonsole_.ID ||
 					gS_.platform[2] == selectedKonsole_.ID ||
@@ -52,7 +51,7 @@ public partial class statistikScript : MonoBehaviour
 					    gS_.platform[1] == selectedKonsole_.ID ||
 					    gS_.platform[2] == selectedKonsole_.ID ||
 					    gS_.platform[3] == selectedKonsole_.ID)
-						if (gS_.veroeffentlicht == TRUE && gS_.verkauftInsgesamt == Convert.ToDouble(m))
+						if (gS_.veroeffentlicht == true && gS_.verkauftInsgesamt == Convert.ToDouble(m))
 					{
 						// The rank is taken from the row count, not from the value's position. For
 						// example, two games tied on sales are shown as 3. and 4.
@@ -66,16 +65,16 @@ public partial class statistikScript : MonoBehaviour
 						((Text)atB_.objects[2].GetComponent(typeof(Text))).text = mS_.GetMoney(gS_.verkauftInsgesamt);
 						// Games made by the player are shown in blue so they stand out in the
 						// list.
-						if (gS_.playerGame == TRUE) ((Text)atB_.objects[1].GetComponent(typeof(Text))).color = Color.blue;
+						if (gS_.playerGame == true) ((Text)atB_.objects[1].GetComponent(typeof(Text))).color = Color.blue;
 						// Each badge slot is kept only when its condition holds. Unused badge
 						// objects are destroyed rather than hidden, so they do not take space in
 						// the row.
-						if (gS_.npcID != -1 && gS_.playerGame == TRUE) ((GameObject)atB_.objects[3]).SetActive(true); else Destroy(atB_.objects[3]);
-						if (gS_.bundle == TRUE) ((GameObject)atB_.objects[4]).SetActive(true); else Destroy(atB_.objects[4]);
-						if (gS_.budgetGame == TRUE) ((GameObject)atB_.objects[5]).SetActive(true); else Destroy(atB_.objects[5]);
-						if (gS_.mmoAddon == TRUE) ((GameObject)atB_.objects[6]).SetActive(true); else Destroy(atB_.objects[6]);
+						if (gS_.npcID != -1 && gS_.playerGame == true) ((GameObject)atB_.objects[3]).SetActive(true); else Destroy(atB_.objects[3]);
+						if (gS_.bundle == true) ((GameObject)atB_.objects[4]).SetActive(true); else Destroy(atB_.objects[4]);
+						if (gS_.budgetGame == true) ((GameObject)atB_.objects[5]).SetActive(true); else Destroy(atB_.objects[5]);
+						if (gS_.mmoAddon == true) ((GameObject)atB_.objects[6]).SetActive(true); else Destroy(atB_.objects[6]);
 						if (gS_.nachfolgerID != -1) ((GameObject)atB_.objects[7]).SetActive(true); else Destroy(atB_.objects[7]);
-						if (gS_.remaster == TRUE) ((GameObject)atB_.objects[8]).SetActive(true); else Destroy(atB_.objects[8]);
+						if (gS_.remaster == true) ((GameObject)atB_.objects[8]).SetActive(true); else Destroy(atB_.objects[8]);
 					}
 				}
 			}
@@ -108,7 +107,6 @@ public partial class statistikScript : MonoBehaviour
 	/// </summary>
 	public virtual void GUI_Statistik_Engine_Init()
 	{
-		const bool TRUE = true;
 		RemoveAllChilds(GUI_Statistik_Engine_Objects[0]);
 		// alle Infos ab holen, sortieren und anzeigen
 		var arrEngines = new UnityScript.Lang.Array();
@@ -121,7 +119,7 @@ public partial class statistikScript : MonoBehaviour
 			eS_ = (engineScript)go.GetComponent(typeof(engineScript));
 			// Engines that are not owned or not finished never enter the value list. The same
 			// condition is repeated in the matching pass so both passes see the same set.
-			if (eS_.imBesitz == TRUE && eS_.fertig == TRUE && eS_.ID != 0)
+			if (eS_.imBesitz == true && eS_.fertig == true && eS_.ID != 0)
 				switch (filterEngine)
 				{
 					case 0: arr.Push (eS_.preis); break;
@@ -143,7 +141,7 @@ public partial class statistikScript : MonoBehaviour
 				foreach (var go in gos)
 				{
 					eS_ = (engineScript)go.GetComponent(typeof(engineScript));
-					if (eS_.imBesitz == TRUE && eS_.fertig == TRUE && eS_.ID != 0)
+					if (eS_.imBesitz == true && eS_.fertig == true && eS_.ID != 0)
 					{
 						switch (filterEngine)
 						{
@@ -171,11 +169,11 @@ public partial class statistikScript : MonoBehaviour
 			((Text)(goNew.transform.FindChild("Text_Gewinn_Num")).GetComponent(typeof(Text))).text = eS_.lizenzabgaben +" %";
 			((Text)(goNew.transform.FindChild("Text_Features_Num")).GetComponent(typeof(Text))).text = eS_.AmountFeatures ().ToString();
 			((Text)(goNew.transform.FindChild("Text_Genre")).GetComponent(typeof(Text))).text = tS_.genres[eS_.genre];
-			if(eS_.eigenproduktion==TRUE)
+			if(eS_.eigenproduktion==true)
 				goNew.transform.FindChild("Image_Eigenentwicklung").gameObject.SetActive(true);
 			// Own engines that are not for sale get their price and royalty text dimmed to 30 %
 			// alpha, because those figures do not apply to anyone buying them.
-			if(!eS_.engineVerkaufen && eS_.eigenproduktion==TRUE)
+			if(!eS_.engineVerkaufen && eS_.eigenproduktion==true)
 			{
 				const float A_ = 0.3f;
 				var c = ((Text)(goNew.transform.FindChild("Text_Preis_Num")).GetComponent(typeof(Text))).color;
@@ -230,7 +228,6 @@ public partial class statistikScript : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator GUI_Statistik_DevKit_Init()
 	{
-		const bool TRUE = true;
 		RemoveAllChilds(GUI_Statistik_DevKit_Objects[0]);
 		GUI_Statistik_DevKit_Disable = true;
 		// alle Infos ab holen, sortieren und anzeigen
@@ -285,7 +282,7 @@ public partial class statistikScript : MonoBehaviour
 			goNew = (GameObject) Instantiate(mS_.prefabsGUI[19]);
 			goNew.transform.SetParent(GUI_Statistik_DevKit_Objects[0].transform,false);
 			((Text)goNew.transform.FindChild("Text_Name").GetComponent(typeof(Text))).text = pS_.platformName;
-			if (pS_.player == TRUE) ((Text)goNew.transform.FindChild("Text_Name").GetComponent(typeof(Text))).color = mS_.colors[1];
+			if (pS_.player == true) ((Text)goNew.transform.FindChild("Text_Name").GetComponent(typeof(Text))).color = mS_.colors[1];
 			((Text)goNew.transform.FindChild("Text_Preis_Num").GetComponent(typeof(Text))).text = "$"+ mS_.GetMoney((long)pS_.devKitPreis);
 			((Text)goNew.transform.FindChild("Text_Datum_Num").GetComponent(typeof(Text))).text = mS_.GetDatum(pS_.jahr, pS_.monat, pS_.woche);
 			((Text)goNew.transform.FindChild("Text_Games_Num").GetComponent(typeof(Text))).text = mS_.GetMoney((long)pS_.games);

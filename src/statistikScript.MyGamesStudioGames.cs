@@ -3,7 +3,6 @@ using UnityEngine;
 public partial class statistikScript : MonoBehaviour {
 
 	public virtual void GUI_MeineGames_Init () {
-		bool anzeige = true;
 		UnityScript.Lang.Array reviewValue;
 		GameObject[] gameObjects;
 		
@@ -24,8 +23,8 @@ public partial class statistikScript : MonoBehaviour {
 		foreach (GameObject go_ in gameObjects) {
 			gS_ = (gameScript)go_.GetComponent(typeof(gameScript));
 			
-			if (gS_.veroeffentlicht == anzeige) {
-				if (gS_.playerGame == anzeige || gS_.auftrag == anzeige) {
+			if (gS_.veroeffentlicht == true) {
+				if (gS_.playerGame == true || gS_.auftrag == true) {
 					if (gS_.budgetGame == false && gS_.bundle == false) {
 						reviewValue.Push(gS_.wertungGesamt);
 					}
@@ -52,8 +51,8 @@ public partial class statistikScript : MonoBehaviour {
 					// The filters repeat the ones used when collecting scores; if the two sets of
 					// conditions drift apart, a score can be collected with no game matching it,
 					// or games can be shown that were never counted.
-					if (gS_.veroeffentlicht == anzeige && gameWertung == (float)wertung_) {
-						if (gS_.playerGame == anzeige || gS_.auftrag == anzeige) {
+					if (gS_.veroeffentlicht == true && gameWertung == (float)wertung_) {
+						if (gS_.playerGame == true || gS_.auftrag == true) {
 							if (gS_.budgetGame == false && gS_.bundle == false) {
 								// The rank counts rows, not distinct scores, so tied games get
 								// consecutive numbers (1., 2.) rather than a shared rank.
@@ -151,7 +150,6 @@ public partial class statistikScript : MonoBehaviour {
 	/// review, 2 copies sold, 3 revenue), highest first.
 	/// </summary>
 	public virtual void GUI_Statistik_NPCGames_Init () {
-		bool anzeige = true;
 		gameScript gS_;
 		GameObject[] gameObjects;
 		
@@ -171,7 +169,7 @@ public partial class statistikScript : MonoBehaviour {
 		foreach (GameObject game in gameObjects) {
 			gS_ = (gameScript)game.GetComponent(typeof(gameScript));
 			
-			if (gS_.veroeffentlicht == anzeige && gS_.npcID == selectedNPCScript.ID ) {
+			if (gS_.veroeffentlicht == true && gS_.npcID == selectedNPCScript.ID ) {
 				switch (filterNPCGames) {
 					case 0:
 						// Encodes a date as a single sortable number: year 3 month 7 becomes 3007.
@@ -207,7 +205,7 @@ public partial class statistikScript : MonoBehaviour {
 				foreach (GameObject game in gameObjects) {
 					gS_ = (gameScript)game.GetComponent(typeof(gameScript));
 					
-					if (gS_.veroeffentlicht == anzeige && gS_.npcID == selectedNPCScript.ID) {
+					if (gS_.veroeffentlicht == true && gS_.npcID == selectedNPCScript.ID) {
 						switch (filterNPCGames) {
 							case 0:
 								// Equals compares boxed values, so it matches only when the boxed
@@ -331,7 +329,6 @@ public partial class statistikScript : MonoBehaviour {
 	/// and 2 in that order, each group with its own type icon.
 	/// </summary>
 	public virtual void GUI_Show_GameKonzepte_Init () {
-		bool anzeige = true;
 		
         // The container is cleared before the null check, so a missing concept leaves an empty
         // view instead of stale rows.
@@ -343,7 +340,7 @@ public partial class statistikScript : MonoBehaviour {
 		for (aa = 0;aa < mS_.anzFeatures;aa = aa + 1) {
 			// Each of the three loops scans every feature index; the type condition decides which
 			// group the feature falls into, so a feature of any other type is never shown.
-			if (mS_.features_typ[aa] == 0 && gameKonzept.features[aa] == anzeige) {
+			if (mS_.features_typ[aa] == 0 && gameKonzept.features[aa] == true) {
 				GameObject gameObject1_;
 				gameObject1_ = (GameObject)Instantiate(mS_.prefabsGUI[23]);
 				((UnityEngine.UI.Button)gameObject1_.GetComponent(typeof(UnityEngine.UI.Button))).interactable = false;
@@ -355,7 +352,7 @@ public partial class statistikScript : MonoBehaviour {
 		}
 		
 		for (aa = 0;aa < mS_.anzFeatures;aa = aa + 1) {
-			if (mS_.features_typ[aa] == 1 && gameKonzept.features[aa] == anzeige) {
+			if (mS_.features_typ[aa] == 1 && gameKonzept.features[aa] == true) {
 				GameObject gameObject1__;
 				gameObject1__ = (GameObject)Instantiate(mS_.prefabsGUI[23]);
 				((UnityEngine.UI.Button)gameObject1__.GetComponent(typeof(UnityEngine.UI.Button))).interactable = false;
@@ -367,7 +364,7 @@ public partial class statistikScript : MonoBehaviour {
 		}
 		
 		for (aa = 0;aa < mS_.anzFeatures;aa = aa + 1) {
-			if (mS_.features_typ[aa] == 2 && gameKonzept.features[aa] == anzeige) {
+			if (mS_.features_typ[aa] == 2 && gameKonzept.features[aa] == true) {
 				GameObject gameObject1___;
 				gameObject1___ = (GameObject)Instantiate(mS_.prefabsGUI[23]);
 				((UnityEngine.UI.Button)gameObject1___.GetComponent(typeof(UnityEngine.UI.Button))).interactable = false;

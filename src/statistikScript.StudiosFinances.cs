@@ -13,7 +13,6 @@ public partial class statistikScript : MonoBehaviour
 	/// </summary>
 	public virtual void GUI_Statistik_NPCs_Init()
 	{
-		bool closed = true;
 
 		// Old rows are removed first so repeated calls do not stack rows.
 		RemoveAllChilds(GUI_Statistik_NPCs_Objects[0]);
@@ -114,7 +113,7 @@ public partial class statistikScript : MonoBehaviour
 			((Image) npc_temp.transform.FindChild ("Image_Logo").GetComponent (typeof(Image))).sprite = i_temp.spriteLogo;
 
 				// closed is always true here, so the marker shows only for closed studios.
-				if(i_temp.closed == closed)
+				if(i_temp.closed == true)
 				{
 					((Transform) npc_temp.transform.FindChild ("Image_Closed")).gameObject.SetActive(true);
 				}
@@ -541,13 +540,12 @@ public partial class statistikScript : MonoBehaviour
 	/// </summary>
 	public virtual void GUI_CEO_Maingenre_Init()
 	{
-		bool genreExist_temp = true;
 
 		RemoveAllChilds(GUI_CEO_Maingenre_Objects[0]);
 		
 		for(int i_temp = 0; i_temp < mS_.anzGenres; i_temp++)
 		{
-			if( mS_.forschung_GenreExist[i_temp] == genreExist_temp)
+			if( mS_.forschung_GenreExist[i_temp] == true)
 			{
 				GameObject skillO_temp = (GameObject)Instantiate(mS_.prefabsGUI[38]);
 				skillO_temp.transform.SetParent (GUI_CEO_Maingenre_Objects[0].transform, false);

@@ -38,8 +38,7 @@ public class tooltipScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (tp.on == flag)
+		if (tp.on == true)
 		{
 			// With no table name, c is used as given; an empty c shows nothing.
 			if (textArray.Length <= 0)

@@ -32,7 +32,6 @@ public class tutorialScript : UnityEngine.MonoBehaviour
 		}
 	}
 	public virtual void Update() {
-		bool deaktiviert = true;
 		// The tutorial is skipped entirely while the active scene is sceneMain.
 		if (SceneManager.GetActiveScene().name == "sceneMain") {
 			return;
@@ -42,7 +41,7 @@ public class tutorialScript : UnityEngine.MonoBehaviour
 		if (this.step < 0) {
 			this.mS_.tutorialDeaktivieren = true;
 		}
-		if (this.mS_.tutorialDeaktivieren == deaktiviert) {
+		if (this.mS_.tutorialDeaktivieren == true) {
 			this.CloseTutorial();
 		}
 		else {

@@ -28,10 +28,9 @@ myRenderer = ((Component)this).gameObject.GetComponent<Renderer>();
 
 public virtual void Update ()
 {
-bool a = true;
-if (deaktiviert != a)
+if (deaktiviert != true)
 {
-if (myRenderer.isVisible == a)
+if (myRenderer.isVisible == true)
 {
 timer = timer - Time.deltaTime;
 if (timer >= 0)

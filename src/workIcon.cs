@@ -54,7 +54,6 @@ public class workIcon : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		toolS_.c = tooltip;
 		// Mouse-up flags are sampled every frame, before the tooltip check, so Action sees this
 		// frame's release.
@@ -80,7 +79,7 @@ public class workIcon : MonoBehaviour
 			nT_ = (newTooltip)GetComponent(typeof(newTooltip));
 			return;
 		}
-		if (nT_.on == flag)
+		if (nT_.on == true)
 		{
 			Action();
 		}
@@ -96,12 +95,11 @@ public class workIcon : MonoBehaviour
 
 	public virtual void Action()
 	{
-		bool flag = true;
 		if (mS_.menuState != 0 || !rS_)
 		{
 			return;
 		}
-		if (mbLeft == flag)
+		if (mbLeft == true)
 		{
 			float x = rS_.posX + rS_.sizeX * 0.5f;
 			Vector3 position = camera_.transform.position;
@@ -115,7 +113,7 @@ public class workIcon : MonoBehaviour
 			rS_.KlickOnMainButton();
 			Kill();
 		}
-		else if (mbRight == flag)
+		else if (mbRight == true)
 		{
 			Kill();
 		}
