@@ -245,7 +245,7 @@ public class buildObjectScript : MonoBehaviour
             {
                 ((Component)gameObject.transform.FindChild("Image_Lock_Black")).gameObject.SetActive(true);
                 ((Component)gameObject.transform.FindChild("Image_Lock")).gameObject.SetActive(true);
-                ((Selectable)(Button)gameObject.GetComponent(typeof(Button))).interactable = false;
+                ((Button)gameObject.GetComponent(typeof(Button))).interactable = false;
             }
             // Locks the button when the threshold is above GetFreischaltungen(). For example, id
             // 61 needs 12, so a count of 11 shows a lock labelled "12".
@@ -255,7 +255,7 @@ public class buildObjectScript : MonoBehaviour
                 ((Component)gameObject.transform.FindChild("Image_Lock")).gameObject.SetActive(true);
                 ((Component)gameObject.transform.FindChild("Text_Lock_Num")).gameObject.SetActive(true);
                 ((Text)((Component)gameObject.transform.FindChild("Text_Lock_Num")).GetComponent(typeof(Text))).text = num.ToString();
-                ((Selectable)(Button)gameObject.GetComponent(typeof(Button))).interactable = false;
+                ((Button)gameObject.GetComponent(typeof(Button))).interactable = false;
             }
         }
     }

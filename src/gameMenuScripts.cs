@@ -319,11 +319,11 @@ public class gameMenuScripts : MonoBehaviour
 		}
 		if (selGameS_.remaster == true)
 		{
-			((Selectable)(InputField)GUI_Entwicklungsbericht_Objects[3].GetComponent(typeof(InputField))).interactable = false;
+			((InputField)GUI_Entwicklungsbericht_Objects[3].GetComponent(typeof(InputField))).interactable = false;
 		}
 		else
 		{
-			((Selectable)(InputField)GUI_Entwicklungsbericht_Objects[3].GetComponent(typeof(InputField))).interactable = true;
+			((InputField)GUI_Entwicklungsbericht_Objects[3].GetComponent(typeof(InputField))).interactable = true;
 		}
 	}
 
@@ -944,12 +944,12 @@ public class gameMenuScripts : MonoBehaviour
 		if (!mS_.freischaltungRoomProduktion)
 		{
 			GUI_GameFertig_Objects[28].SetActive(true);
-			((Selectable)(Button)GUI_GameFertig_Objects[29].GetComponent(typeof(Button))).interactable = false;
+			((Button)GUI_GameFertig_Objects[29].GetComponent(typeof(Button))).interactable = false;
 		}
 		else
 		{
 			GUI_GameFertig_Objects[28].SetActive(false);
-			((Selectable)(Button)GUI_GameFertig_Objects[29].GetComponent(typeof(Button))).interactable = true;
+			((Button)GUI_GameFertig_Objects[29].GetComponent(typeof(Button))).interactable = true;
 		}
 		if (!selGameS_.mmoAddon)
 		{
@@ -1326,25 +1326,25 @@ public class gameMenuScripts : MonoBehaviour
 		{
 			((Text)GUI_PublisherSuchen_Objects[2].GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(tS_.genres[selGameS_.maingenre], " / "), tS_.genres[selGameS_.subgenre]);
 		}
-		((Selectable)(Button)GUI_PublisherSuchen_Objects[3].GetComponent(typeof(Button))).interactable = true;
-		((Selectable)(Button)GUI_PublisherSuchen_Objects[4].GetComponent(typeof(Button))).interactable = true;
-		((Selectable)(Button)GUI_PublisherSuchen_Objects[5].GetComponent(typeof(Button))).interactable = true;
-		((Selectable)(Button)GUI_PublisherSuchen_Objects[6].GetComponent(typeof(Button))).interactable = true;
+		((Button)GUI_PublisherSuchen_Objects[3].GetComponent(typeof(Button))).interactable = true;
+		((Button)GUI_PublisherSuchen_Objects[4].GetComponent(typeof(Button))).interactable = true;
+		((Button)GUI_PublisherSuchen_Objects[5].GetComponent(typeof(Button))).interactable = true;
+		((Button)GUI_PublisherSuchen_Objects[6].GetComponent(typeof(Button))).interactable = true;
 		if (filter == 0)
 		{
-			((Selectable)(Button)GUI_PublisherSuchen_Objects[3].GetComponent(typeof(Button))).interactable = false;
+			((Button)GUI_PublisherSuchen_Objects[3].GetComponent(typeof(Button))).interactable = false;
 		}
 		if (filter == 1)
 		{
-			((Selectable)(Button)GUI_PublisherSuchen_Objects[4].GetComponent(typeof(Button))).interactable = false;
+			((Button)GUI_PublisherSuchen_Objects[4].GetComponent(typeof(Button))).interactable = false;
 		}
 		if (filter == 2)
 		{
-			((Selectable)(Button)GUI_PublisherSuchen_Objects[5].GetComponent(typeof(Button))).interactable = false;
+			((Button)GUI_PublisherSuchen_Objects[5].GetComponent(typeof(Button))).interactable = false;
 		}
 		if (filter == 3)
 		{
-			((Selectable)(Button)GUI_PublisherSuchen_Objects[6].GetComponent(typeof(Button))).interactable = false;
+			((Button)GUI_PublisherSuchen_Objects[6].GetComponent(typeof(Button))).interactable = false;
 		}
 	}
 

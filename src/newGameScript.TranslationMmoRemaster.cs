@@ -798,7 +798,7 @@ public partial class newGameScript : MonoBehaviour
 				// While any lock weeks remain, the entry is listed but cannot be picked.
 				if (num2 > 0)
 				{
-					((Selectable)(Button)gameObject2.GetComponent(typeof(Button))).interactable = false;
+					((Button)gameObject2.GetComponent(typeof(Button))).interactable = false;
 				}
 
 				float num3;

@@ -312,21 +312,21 @@ public class soundstudioScript : MonoBehaviour
             }
         }
 
-        ((Text)(Text)GUI_SelectSoundVerbessern_Objects[0].GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(tS_.text[131], ": $"), mS_.GetMoney(CheckKosten()));
+        ((Text)GUI_SelectSoundVerbessern_Objects[0].GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(tS_.text[131], ": $"), mS_.GetMoney(CheckKosten()));
 
         if (!(bool)gS_)
         {
-            ((Text)(Text)GUI_SelectSoundVerbessern_Objects[1].GetComponent(typeof(Text))).text = tS_.text[203];
+            ((Text)GUI_SelectSoundVerbessern_Objects[1].GetComponent(typeof(Text))).text = tS_.text[203];
 
-            if (!((Animation)(Animation)GUI_SelectSoundVerbessern_Objects[2].GetComponent(typeof(Animation))).isPlaying)
+            if (!((Animation)GUI_SelectSoundVerbessern_Objects[2].GetComponent(typeof(Animation))).isPlaying)
             {
-                ((Animation)(Animation)GUI_SelectSoundVerbessern_Objects[2].GetComponent(typeof(Animation))).Play();
+                ((Animation)GUI_SelectSoundVerbessern_Objects[2].GetComponent(typeof(Animation))).Play();
             }
         }
         else
         {
-            ((Text)(Text)GUI_SelectSoundVerbessern_Objects[1].GetComponent(typeof(Text))).text = gS_.gameName;
-            ((Animation)(Animation)GUI_SelectSoundVerbessern_Objects[2].GetComponent(typeof(Animation))).Stop();
+            ((Text)GUI_SelectSoundVerbessern_Objects[1].GetComponent(typeof(Text))).text = gS_.gameName;
+            ((Animation)GUI_SelectSoundVerbessern_Objects[2].GetComponent(typeof(Animation))).Stop();
         }
 
         int i;
@@ -336,13 +336,13 @@ public class soundstudioScript : MonoBehaviour
         // example, slot 2 uses 5, 11, 17, 23 and 29.
         for (i = 0; i < 6; i++)
         {
-            ((Selectable)(Button)GUI_SelectSoundVerbessern_Objects[15 + i].GetComponent(typeof(Button))).interactable = true;
-            ((Text)(Text)GUI_SelectSoundVerbessern_Objects[3 + i].GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("$", mS_.GetMoney(preisImpSound[i]));
+            ((Button)GUI_SelectSoundVerbessern_Objects[15 + i].GetComponent(typeof(Button))).interactable = true;
+            ((Text)GUI_SelectSoundVerbessern_Objects[3 + i].GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("$", mS_.GetMoney(preisImpSound[i]));
 
             if (mS_.forschung_Sonstiges[i + 17] <= 0)
             {
                 GUI_SelectSoundVerbessern_Objects[9 + i].SetActive(true);
-                ((Selectable)(Button)GUI_SelectSoundVerbessern_Objects[15 + i].GetComponent(typeof(Button))).interactable = false;
+                ((Button)GUI_SelectSoundVerbessern_Objects[15 + i].GetComponent(typeof(Button))).interactable = false;
             }
             else
             {
@@ -362,7 +362,7 @@ public class soundstudioScript : MonoBehaviour
             {
                 if (gS_.impSound[i] == true || CheckIsInArbeit(gS_.ID, i) == true)
                 {
-                    ((Selectable)(Button)GUI_SelectSoundVerbessern_Objects[15 + i].GetComponent(typeof(Button))).interactable = false;
+                    ((Button)GUI_SelectSoundVerbessern_Objects[15 + i].GetComponent(typeof(Button))).interactable = false;
                     GUI_SelectSoundVerbessern_Objects[27 + i].SetActive(true);
                 }
                 else
@@ -377,7 +377,7 @@ public class soundstudioScript : MonoBehaviour
 
             if (!(bool)gS_)
             {
-                ((Selectable)(Button)GUI_SelectSoundVerbessern_Objects[15 + i].GetComponent(typeof(Button))).interactable = false;
+                ((Button)GUI_SelectSoundVerbessern_Objects[15 + i].GetComponent(typeof(Button))).interactable = false;
             }
         }
 
@@ -386,7 +386,7 @@ public class soundstudioScript : MonoBehaviour
             if (!gS_.features[31] && !gS_.features[33] && !gS_.features[35] && !gS_.features[37] && !gS_.features[40])
             {
                 GUI_SelectSoundVerbessern_Objects[33].SetActive(true);
-                ((Selectable)(Button)GUI_SelectSoundVerbessern_Objects[19].GetComponent(typeof(Button))).interactable = false;
+                ((Button)GUI_SelectSoundVerbessern_Objects[19].GetComponent(typeof(Button))).interactable = false;
             }
             else
             {
@@ -396,7 +396,7 @@ public class soundstudioScript : MonoBehaviour
             if (!gS_.features[36])
             {
                 GUI_SelectSoundVerbessern_Objects[34].SetActive(true);
-                ((Selectable)(Button)GUI_SelectSoundVerbessern_Objects[20].GetComponent(typeof(Button))).interactable = false;
+                ((Button)GUI_SelectSoundVerbessern_Objects[20].GetComponent(typeof(Button))).interactable = false;
             }
             else
             {
