@@ -114,8 +114,8 @@ public class addonScript : MonoBehaviour
 		}
 		int num = 0;
 		int num2 = 0;
-		GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition("GAME_", gameID.ToString()));
-		gameScript gameScript = (gameScript)gameObject.GetComponent(typeof(gameScript));
+		GameObject gameGo = GameObject.Find(RuntimeServices.op_Addition("GAME_", gameID.ToString()));
+		gameScript gameScript = (gameScript)gameGo.GetComponent(typeof(gameScript));
 		num2 = 0;
 		while (num2 < mS_.anzFeatures)
 		{
@@ -302,10 +302,10 @@ public class addonScript : MonoBehaviour
 		{
 			object obj = "ROOM_";
 			int num = roomID;
-			GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition((string)obj, num.ToString()));
-			if ((bool)gameObject)
+			GameObject roomGo = GameObject.Find(RuntimeServices.op_Addition((string)obj, num.ToString()));
+			if ((bool)roomGo)
 			{
-				roomScript roomScript = (roomScript)gameObject.GetComponent(typeof(roomScript));
+				roomScript roomScript = (roomScript)roomGo.GetComponent(typeof(roomScript));
 				roomScript.addonID = -1;
 				roomScript.addon = null;
 				roomScript.addonS_ = null;

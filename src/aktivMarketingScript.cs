@@ -307,10 +307,10 @@ public class aktivMarketingScript : MonoBehaviour
 		{
 			object obj = "ROOM_";
 			int num = roomID;
-			GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition((string)obj, num.ToString()));
-			if ((bool)gameObject)
+			GameObject roomGo = GameObject.Find(RuntimeServices.op_Addition((string)obj, num.ToString()));
+			if ((bool)roomGo)
 			{
-				roomScript roomScript = (roomScript)gameObject.GetComponent(typeof(roomScript));
+				roomScript roomScript = (roomScript)roomGo.GetComponent(typeof(roomScript));
 				roomScript.marketingID = -1;
 				roomScript.marketing = null;
 				roomScript.amS_ = null;

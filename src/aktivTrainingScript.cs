@@ -119,10 +119,10 @@ public class aktivTrainingScript : MonoBehaviour
 		{
 			object obj = "ROOM_";
 			int num = roomID;
-			GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition((string)obj, num.ToString()));
-			if ((bool)gameObject)
+			GameObject roomGo = GameObject.Find(RuntimeServices.op_Addition((string)obj, num.ToString()));
+			if ((bool)roomGo)
 			{
-				roomScript roomScript = (roomScript)gameObject.GetComponent(typeof(roomScript));
+				roomScript roomScript = (roomScript)roomGo.GetComponent(typeof(roomScript));
 				roomScript.trainingID = -1;
 				roomScript.training = null;
 				roomScript.atS_ = null;

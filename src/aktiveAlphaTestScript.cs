@@ -131,10 +131,10 @@ public class aktiveAlphaTestScript : MonoBehaviour
 	{
 		if (!gameS_)
 		{
-			GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition("GAME_", gameID.ToString()));
-			if ((bool)gameObject)
+			GameObject gameGo = GameObject.Find(RuntimeServices.op_Addition("GAME_", gameID.ToString()));
+			if ((bool)gameGo)
 			{
-				gameS_ = (gameScript)gameObject.GetComponent(typeof(gameScript));
+				gameS_ = (gameScript)gameGo.GetComponent(typeof(gameScript));
 			}
 		}
 	}

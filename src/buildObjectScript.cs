@@ -105,8 +105,8 @@ public class buildObjectScript : MonoBehaviour
         amount -= 4;
         for (int i = 0; i < amount; i++)
         {
-            GameObject gameObject = (GameObject)Instantiate(mS_.prefabsGUI[53]);
-            gameObject.transform.SetParent(GUI_BuildObjects_Items_Objects[0].transform, false);
+            GameObject newItem = (GameObject)Instantiate(mS_.prefabsGUI[53]);
+            newItem.transform.SetParent(GUI_BuildObjects_Items_Objects[0].transform, false);
         }
     }
 
@@ -128,15 +128,15 @@ public class buildObjectScript : MonoBehaviour
     public virtual void CreateButton(int i)
     {
         objectScript objectScript = (objectScript)prefabObject[i].GetComponent(typeof(objectScript));
-        GameObject gameObject = (GameObject)Instantiate(mS_.prefabsGUI[58]);
-        gameObject.transform.SetParent(GUI_BuildObjects_Items_Objects[0].transform, false);
-        itemBuild itemBuild = (itemBuild)gameObject.GetComponent(typeof(itemBuild));
+        GameObject newItem = (GameObject)Instantiate(mS_.prefabsGUI[58]);
+        newItem.transform.SetParent(GUI_BuildObjects_Items_Objects[0].transform, false);
+        itemBuild itemBuild = (itemBuild)newItem.GetComponent(typeof(itemBuild));
         itemBuild.id = i;
-        tooltipScript tooltipScript = (tooltipScript)gameObject.GetComponent(typeof(tooltipScript));
+        tooltipScript tooltipScript = (tooltipScript)newItem.GetComponent(typeof(tooltipScript));
         tooltipScript.c = tS_.objectHints[i];
-        ((Text)((Component)gameObject.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = tS_.objects[i];
-        ((Text)((Component)gameObject.transform.FindChild("Text_Preis_Num")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("$", mS_.GetMoney((long)preisObjects[i]));
-        ((Image)((Component)gameObject.transform.FindChild("Image_Object")).GetComponent(typeof(Image))).sprite = sprite_objectPics[i];
+        ((Text)((Component)newItem.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = tS_.objects[i];
+        ((Text)((Component)newItem.transform.FindChild("Text_Preis_Num")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("$", mS_.GetMoney((long)preisObjects[i]));
+        ((Image)((Component)newItem.transform.FindChild("Image_Object")).GetComponent(typeof(Image))).sprite = sprite_objectPics[i];
         int j;
         // Star images are only switched on for quality 0 to 3. Higher values are left to the "x"
         // counter set further down.
@@ -145,58 +145,58 @@ public class buildObjectScript : MonoBehaviour
             j = 0;
             while (j < objectScript.quality)
             {
-                ((Component)gameObject.transform.FindChild(RuntimeServices.op_Addition("Image_Star", (j + 1).ToString()))).gameObject.SetActive(true);
+                ((Component)newItem.transform.FindChild(RuntimeServices.op_Addition("Image_Star", (j + 1).ToString()))).gameObject.SetActive(true);
                 j++;
             }
         }
-        ((Component)gameObject.transform.FindChild("Image_Floor")).gameObject.SetActive(objectScript.onFloor);
+        ((Component)newItem.transform.FindChild("Image_Floor")).gameObject.SetActive(objectScript.onFloor);
         // Ids 70, 71, 72, 74, 103 and 116 take serverPlayer entries 0 to 5 in that order, so
         // serverPlayer needs at least six entries.
         if (i == 70)
         {
-            ((Text)((Component)gameObject.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(
-                ((Text)((Component)gameObject.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(" (", serverPlayer[0].ToString()), ")"));
-            StartCoroutine_Auto(ReplaceTooltip(gameObject, serverPlayer[0].ToString()));
+            ((Text)((Component)newItem.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(
+                ((Text)((Component)newItem.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(" (", serverPlayer[0].ToString()), ")"));
+            StartCoroutine_Auto(ReplaceTooltip(newItem, serverPlayer[0].ToString()));
         }
         if (i == 71)
         {
-            ((Text)((Component)gameObject.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(
-                ((Text)((Component)gameObject.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(" (", serverPlayer[1].ToString()), ")"));
-            StartCoroutine_Auto(ReplaceTooltip(gameObject, serverPlayer[1].ToString()));
+            ((Text)((Component)newItem.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(
+                ((Text)((Component)newItem.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(" (", serverPlayer[1].ToString()), ")"));
+            StartCoroutine_Auto(ReplaceTooltip(newItem, serverPlayer[1].ToString()));
         }
         if (i == 72)
         {
-            ((Text)((Component)gameObject.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(
-                ((Text)((Component)gameObject.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(" (", serverPlayer[2].ToString()), ")"));
-            StartCoroutine_Auto(ReplaceTooltip(gameObject, serverPlayer[2].ToString()));
+            ((Text)((Component)newItem.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(
+                ((Text)((Component)newItem.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(" (", serverPlayer[2].ToString()), ")"));
+            StartCoroutine_Auto(ReplaceTooltip(newItem, serverPlayer[2].ToString()));
         }
         if (i == 74)
         {
-            ((Text)((Component)gameObject.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(
-                ((Text)((Component)gameObject.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(" (", serverPlayer[3].ToString()), ")"));
-            StartCoroutine_Auto(ReplaceTooltip(gameObject, serverPlayer[3].ToString()));
+            ((Text)((Component)newItem.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(
+                ((Text)((Component)newItem.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(" (", serverPlayer[3].ToString()), ")"));
+            StartCoroutine_Auto(ReplaceTooltip(newItem, serverPlayer[3].ToString()));
         }
         if (i == 103)
         {
-            ((Text)((Component)gameObject.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(
-                ((Text)((Component)gameObject.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(" (", serverPlayer[4].ToString()), ")"));
-            StartCoroutine_Auto(ReplaceTooltip(gameObject, serverPlayer[4].ToString()));
+            ((Text)((Component)newItem.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(
+                ((Text)((Component)newItem.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(" (", serverPlayer[4].ToString()), ")"));
+            StartCoroutine_Auto(ReplaceTooltip(newItem, serverPlayer[4].ToString()));
         }
         if (i == 116)
         {
-            ((Text)((Component)gameObject.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(
-                ((Text)((Component)gameObject.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(" (", serverPlayer[5].ToString()), ")"));
-            StartCoroutine_Auto(ReplaceTooltip(gameObject, serverPlayer[5].ToString()));
+            ((Text)((Component)newItem.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(
+                ((Text)((Component)newItem.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(" (", serverPlayer[5].ToString()), ")"));
+            StartCoroutine_Auto(ReplaceTooltip(newItem, serverPlayer[5].ToString()));
         }
         if (bonusSpeed[i] > 0f)
         {
-            ((Component)gameObject.transform.FindChild("Image_Speed")).gameObject.SetActive(true);
-            ((Text)((Component)gameObject.transform.FindChild("Text_Speed_Num")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("+", bonusSpeed[i].ToString());
+            ((Component)newItem.transform.FindChild("Image_Speed")).gameObject.SetActive(true);
+            ((Text)((Component)newItem.transform.FindChild("Text_Speed_Num")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("+", bonusSpeed[i].ToString());
         }
         else
         {
-            ((Component)gameObject.transform.FindChild("Image_Speed")).gameObject.SetActive(false);
-            ((Component)gameObject.transform.FindChild("Text_Speed_Num")).gameObject.SetActive(false);
+            ((Component)newItem.transform.FindChild("Image_Speed")).gameObject.SetActive(false);
+            ((Component)newItem.transform.FindChild("Text_Speed_Num")).gameObject.SetActive(false);
         }
         int num = 0;
         // Ids 58 to 65 get an unlock threshold of 3, 6, 9, 12, 15, 18, 19 or 20. Every other id
@@ -232,30 +232,30 @@ public class buildObjectScript : MonoBehaviour
         // of separate star images.
         if (num > 0)
         {
-            ((Component)gameObject.transform.FindChild("Image_Star2B")).gameObject.SetActive(false);
-            ((Component)gameObject.transform.FindChild("Image_Star3B")).gameObject.SetActive(false);
-            ((Component)gameObject.transform.FindChild("Image_Star1")).gameObject.SetActive(true);
-            ((Component)gameObject.transform.FindChild("Image_Star2")).gameObject.SetActive(false);
-            ((Component)gameObject.transform.FindChild("Image_Star3")).gameObject.SetActive(false);
-            ((Component)gameObject.transform.FindChild("Text_Stars_Num")).gameObject.SetActive(true);
-            ((Text)((Component)gameObject.transform.FindChild("Text_Stars_Num")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("x", objectScript.quality.ToString());
+            ((Component)newItem.transform.FindChild("Image_Star2B")).gameObject.SetActive(false);
+            ((Component)newItem.transform.FindChild("Image_Star3B")).gameObject.SetActive(false);
+            ((Component)newItem.transform.FindChild("Image_Star1")).gameObject.SetActive(true);
+            ((Component)newItem.transform.FindChild("Image_Star2")).gameObject.SetActive(false);
+            ((Component)newItem.transform.FindChild("Image_Star3")).gameObject.SetActive(false);
+            ((Component)newItem.transform.FindChild("Text_Stars_Num")).gameObject.SetActive(true);
+            ((Text)((Component)newItem.transform.FindChild("Text_Stars_Num")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("x", objectScript.quality.ToString());
             // The comparison with flag0, which is always true, is the same as testing the returned
             // bool directly.
             if (IsTheAreChefSchreibtisch() == true)
             {
-                ((Component)gameObject.transform.FindChild("Image_Lock_Black")).gameObject.SetActive(true);
-                ((Component)gameObject.transform.FindChild("Image_Lock")).gameObject.SetActive(true);
-                ((Button)gameObject.GetComponent(typeof(Button))).interactable = false;
+                ((Component)newItem.transform.FindChild("Image_Lock_Black")).gameObject.SetActive(true);
+                ((Component)newItem.transform.FindChild("Image_Lock")).gameObject.SetActive(true);
+                ((Button)newItem.GetComponent(typeof(Button))).interactable = false;
             }
             // Locks the button when the threshold is above GetFreischaltungen(). For example, id
             // 61 needs 12, so a count of 11 shows a lock labelled "12".
             if (num > mS_.fsS_.GetFreischaltungen())
             {
-                ((Component)gameObject.transform.FindChild("Image_Lock_Black")).gameObject.SetActive(true);
-                ((Component)gameObject.transform.FindChild("Image_Lock")).gameObject.SetActive(true);
-                ((Component)gameObject.transform.FindChild("Text_Lock_Num")).gameObject.SetActive(true);
-                ((Text)((Component)gameObject.transform.FindChild("Text_Lock_Num")).GetComponent(typeof(Text))).text = num.ToString();
-                ((Button)gameObject.GetComponent(typeof(Button))).interactable = false;
+                ((Component)newItem.transform.FindChild("Image_Lock_Black")).gameObject.SetActive(true);
+                ((Component)newItem.transform.FindChild("Image_Lock")).gameObject.SetActive(true);
+                ((Component)newItem.transform.FindChild("Text_Lock_Num")).gameObject.SetActive(true);
+                ((Text)((Component)newItem.transform.FindChild("Text_Lock_Num")).GetComponent(typeof(Text))).text = num.ToString();
+                ((Button)newItem.GetComponent(typeof(Button))).interactable = false;
             }
         }
     }
@@ -264,9 +264,9 @@ public class buildObjectScript : MonoBehaviour
     {
         GameObject[] array = null;
         array = GameObject.FindGameObjectsWithTag("Object");
-        foreach (GameObject gameObject in array)
+        foreach (GameObject objectGo in array)
         {
-            objectScript objectScript = (objectScript)gameObject.GetComponent(typeof(objectScript));
+            objectScript objectScript = (objectScript)objectGo.GetComponent(typeof(objectScript));
             // Returns true as soon as any object tagged "Object" has typ 59 through 66. Every
             // tagged object needs an objectScript, or the typ read throws.
             if (objectScript.typ == 59 || objectScript.typ == 60 || objectScript.typ == 61 || objectScript.typ == 62 || objectScript.typ == 63 || objectScript.typ == 64 || objectScript.typ == 65 || objectScript.typ == 66)
@@ -1026,8 +1026,8 @@ public class buildObjectScript : MonoBehaviour
     {
         if (!mS_.disableFlyingMoney)
         {
-            GameObject gameObject = (GameObject)Instantiate(mS_.prefabs[4], pos, Quaternion.identity);
-            flyingMoneyScript flyingMoneyScript = (flyingMoneyScript)gameObject.GetComponent(typeof(flyingMoneyScript));
+            GameObject flyingMoneyObject = (GameObject)Instantiate(mS_.prefabs[4], pos, Quaternion.identity);
+            flyingMoneyScript flyingMoneyScript = (flyingMoneyScript)flyingMoneyObject.GetComponent(typeof(flyingMoneyScript));
             flyingMoneyScript.amount = preis;
         }
     }
@@ -1036,21 +1036,21 @@ public class buildObjectScript : MonoBehaviour
     {
         // FindChild returning null throws on the gameObject access, so every placeable prefab
         // needs a "GFX" child.
-        GameObject gameObject = ((Component)go.transform.FindChild("GFX")).gameObject;
-        if ((bool)gameObject)
+        GameObject gfx = ((Component)go.transform.FindChild("GFX")).gameObject;
+        if ((bool)gfx)
         {
             // Layer 23 marks the placed object and layer 22 the preview. These numbers have to
             // match the project's layer setup.
-            SetLayerRecursively(gameObject, 23);
+            SetLayerRecursively(gfx, 23);
         }
     }
 
     public virtual void SetLayer_ObjectGFX(GameObject go)
     {
-        GameObject gameObject = ((Component)go.transform.FindChild("GFX")).gameObject;
-        if ((bool)gameObject)
+        GameObject gfx = ((Component)go.transform.FindChild("GFX")).gameObject;
+        if ((bool)gfx)
         {
-            SetLayerRecursively(gameObject, 22);
+            SetLayerRecursively(gfx, 22);
         }
     }
 

@@ -36,10 +36,10 @@ public class errorScript : MonoBehaviour
 
 	public virtual void FindScripts()
 	{
-		GameObject gameObject = GameObject.Find("Main");
-		if ((bool)gameObject)
+		GameObject mainGo = GameObject.Find("Main");
+		if ((bool)mainGo)
 		{
-			mS_ = (mainScript)gameObject.GetComponent(typeof(mainScript));
+			mS_ = (mainScript)mainGo.GetComponent(typeof(mainScript));
 		}
 	}
 

@@ -47,10 +47,10 @@ public class f2pScript : MonoBehaviour
 		{
 			return;
 		}
-		GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition("GAME_", selectedF2PGame));
-		if (gameObject)
+		GameObject gameGo = GameObject.Find(RuntimeServices.op_Addition("GAME_", selectedF2PGame));
+		if (gameGo)
 		{
-			gameScript gameScript = (gameScript) gameObject.GetComponent(typeof(gameScript));
+			gameScript gameScript = (gameScript) gameGo.GetComponent(typeof(gameScript));
 			gameScript.f2pFeatures[i] = !gameScript.f2pFeatures[i];
 		}
 	}
@@ -66,11 +66,11 @@ public class f2pScript : MonoBehaviour
 		}
 		int num = 0;
 		float num2 = 0;
-		GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition("GAME_", selectedF2PGame));
+		GameObject gameGo = GameObject.Find(RuntimeServices.op_Addition("GAME_", selectedF2PGame));
 		gameScript gameScript = default(gameScript);
-		if (gameObject)
+		if (gameGo)
 		{
-			gameScript = (gameScript) gameObject.GetComponent(typeof(gameScript));
+			gameScript = (gameScript) gameGo.GetComponent(typeof(gameScript));
 		}
 		if (button == "JA")
 		{
@@ -212,9 +212,9 @@ public class f2pScript : MonoBehaviour
 		GameObject[] array2 = default(GameObject[]);
 		array2 = GameObject.FindGameObjectsWithTag("Game");
 		GameObject[] array3 = array2;
-		foreach (GameObject gameObject in array3)
+		foreach (GameObject gameGo in array3)
 		{
-			gameScript gameScript = (gameScript) gameObject.GetComponent(typeof(gameScript));
+			gameScript gameScript = (gameScript) gameGo.GetComponent(typeof(gameScript));
 			if ((gameScript.veroeffentlicht == true) == true && (gameScript.playerGame == true) == true && gameScript.typ == 2 && (gameScript.verkaufEnde != true) == true)
 			{
 				array.Push(gameScript.jahr);
@@ -237,42 +237,42 @@ public class f2pScript : MonoBehaviour
 				continue;
 			}
 			array3 = array2;
-			foreach (GameObject gameObject2 in array3)
+			foreach (GameObject otherGameGo in array3)
 			{
-				gameScript gameScript2 = (gameScript) gameObject2.GetComponent(typeof(gameScript));
+				gameScript gameScript2 = (gameScript) otherGameGo.GetComponent(typeof(gameScript));
 				if ((gameScript2.veroeffentlicht == true && RuntimeServices.EqualityOperator(gameScript2.jahr, obj) && gameScript2.playerGame == true && gameScript2.typ == 2 && (gameScript2.verkaufEnde != true) == true) != true)
 				{
 					continue;
 				}
-				GameObject gameObject3 = (GameObject) Object.Instantiate(mS_.prefabsGUI[71]);
-				gameObject3.transform.SetParent(GUI_F2P_Select_Objects[0].transform, false);
-				f2pButton f2pButton = (f2pButton) gameObject3.GetComponent(typeof(f2pButton));
+				GameObject newItem = (GameObject) Object.Instantiate(mS_.prefabsGUI[71]);
+				newItem.transform.SetParent(GUI_F2P_Select_Objects[0].transform, false);
+				f2pButton f2pButton = (f2pButton) newItem.GetComponent(typeof(f2pButton));
 				f2pButton.gS_ = gameScript2;
-				((Text) ((Text) gameObject3.transform.FindChild("Text_GameName").GetComponent(typeof(Text)))).text = gameScript2.gameName;
+				((Text) ((Text) newItem.transform.FindChild("Text_GameName").GetComponent(typeof(Text)))).text = gameScript2.gameName;
 				// Each disabled feature darkens its matching Image_n icon on the row.
 				if (gameScript2.f2pFeatures[0] == false)
 				{
-					((Image) ((Image) gameObject3.transform.FindChild("Image_1").GetComponent(typeof(Image)))).color = Color.black;
+					((Image) ((Image) newItem.transform.FindChild("Image_1").GetComponent(typeof(Image)))).color = Color.black;
 				}
 				if (gameScript2.f2pFeatures[1] == false)
 				{
-					((Image) ((Image) gameObject3.transform.FindChild("Image_2").GetComponent(typeof(Image)))).color = Color.black;
+					((Image) ((Image) newItem.transform.FindChild("Image_2").GetComponent(typeof(Image)))).color = Color.black;
 				}
 				if (gameScript2.f2pFeatures[2] == false)
 				{
-					((Image) ((Image) gameObject3.transform.FindChild("Image_3").GetComponent(typeof(Image)))).color = Color.black;
+					((Image) ((Image) newItem.transform.FindChild("Image_3").GetComponent(typeof(Image)))).color = Color.black;
 				}
 				if (gameScript2.f2pFeatures[3] == false)
 				{
-					((Image) ((Image) gameObject3.transform.FindChild("Image_4").GetComponent(typeof(Image)))).color = Color.black;
+					((Image) ((Image) newItem.transform.FindChild("Image_4").GetComponent(typeof(Image)))).color = Color.black;
 				}
 				if (gameScript2.f2pFeatures[4] == false)
 				{
-					((Image) ((Image) gameObject3.transform.FindChild("Image_5").GetComponent(typeof(Image)))).color = Color.black;
+					((Image) ((Image) newItem.transform.FindChild("Image_5").GetComponent(typeof(Image)))).color = Color.black;
 				}
 				if (gameScript2.f2pFeatures[5] == false)
 				{
-					((Image) ((Image) gameObject3.transform.FindChild("Image_6").GetComponent(typeof(Image)))).color = Color.black;
+					((Image) ((Image) newItem.transform.FindChild("Image_6").GetComponent(typeof(Image)))).color = Color.black;
 				}
 			}
 			num = RuntimeServices.UnboxInt32(obj);
@@ -301,9 +301,9 @@ public class f2pScript : MonoBehaviour
 		GameObject[] array2 = default(GameObject[]);
 		array2 = GameObject.FindGameObjectsWithTag("Game");
 		GameObject[] array3 = array2;
-		foreach (GameObject gameObject in array3)
+		foreach (GameObject gameGo in array3)
 		{
-			gameScript gameScript = (gameScript) gameObject.GetComponent(typeof(gameScript));
+			gameScript gameScript = (gameScript) gameGo.GetComponent(typeof(gameScript));
 			if ((gameScript.veroeffentlicht == true) == true && (gameScript.playerGame == true) == true && gameScript.typ == 1)
 			{
 				array.Push(gameScript.jahr);
@@ -322,23 +322,23 @@ public class f2pScript : MonoBehaviour
 				continue;
 			}
 			array3 = array2;
-			foreach (GameObject gameObject2 in array3)
+			foreach (GameObject otherGameGo in array3)
 			{
-				gameScript gameScript2 = (gameScript) gameObject2.GetComponent(typeof(gameScript));
+				gameScript gameScript2 = (gameScript) otherGameGo.GetComponent(typeof(gameScript));
 				if ((gameScript2.veroeffentlicht == true && RuntimeServices.EqualityOperator(gameScript2.jahr, obj) && gameScript2.playerGame == true && gameScript2.typ == 1) != true)
 				{
 					continue;
 				}
-				GameObject gameObject3 = (GameObject) Object.Instantiate(mS_.prefabsGUI[73]);
-				gameObject3.transform.SetParent(GUI_MMO_TO_F2P_Objects[0].transform, false);
-				MmoToF2pButton mmoToF2pButton = (MmoToF2pButton) gameObject3.GetComponent(typeof(MmoToF2pButton));
+				GameObject newItem = (GameObject) Object.Instantiate(mS_.prefabsGUI[73]);
+				newItem.transform.SetParent(GUI_MMO_TO_F2P_Objects[0].transform, false);
+				MmoToF2pButton mmoToF2pButton = (MmoToF2pButton) newItem.GetComponent(typeof(MmoToF2pButton));
 				mmoToF2pButton.gS_ = gameScript2;
-				((Text) ((Text) gameObject3.transform.FindChild("Text_GameName").GetComponent(typeof(Text)))).text = gameScript2.gameName;
-				((Text) ((Text) gameObject3.transform.FindChild("Text_Abos_Num").GetComponent(typeof(Text)))).text = mS_.GetMoney((long) gameScript2.abos);
+				((Text) ((Text) newItem.transform.FindChild("Text_GameName").GetComponent(typeof(Text)))).text = gameScript2.gameName;
+				((Text) ((Text) newItem.transform.FindChild("Text_Abos_Num").GetComponent(typeof(Text)))).text = mS_.GetMoney((long) gameScript2.abos);
 				// For games whose sales ended, the subscriber count is replaced by a text entry.
 				if (gameScript2.verkaufEnde == true)
 				{
-					((Text) ((Text) gameObject3.transform.FindChild("Text_Abos_Num").GetComponent(typeof(Text)))).text = tS_.text[708];
+					((Text) ((Text) newItem.transform.FindChild("Text_Abos_Num").GetComponent(typeof(Text)))).text = tS_.text[708];
 				}
 			}
 			num = RuntimeServices.UnboxInt32(obj);

@@ -57,14 +57,14 @@ public class fanaktionScript : MonoBehaviour
 		if ((menuState == 0 && !showGUI && fanaktionspunkte >= fanaktionspunkteMax) == true)
 		{
 			mS_.PlaySound("SoundFanfare");
-			GameObject gameObject = (GameObject) Object.Instantiate(mS_.prefabsGUI[63]);
-			gameObject.transform.SetParent(mS_.ifS_.interface_Objects[47].transform, false);
-			workIcon workIcon = (workIcon) gameObject.GetComponent(typeof(workIcon));
+			GameObject newIcon = (GameObject) Object.Instantiate(mS_.prefabsGUI[63]);
+			newIcon.transform.SetParent(mS_.ifS_.interface_Objects[47].transform, false);
+			workIcon workIcon = (workIcon) newIcon.GetComponent(typeof(workIcon));
 			workIcon.mS_ = mS_;
 			workIcon.rS_ = (roomScript) GameObject.Find(RuntimeServices.op_Addition("ROOM_", roomID)).GetComponent(typeof(roomScript));
 			string tooltip = RuntimeServices.op_Addition(RuntimeServices.op_Addition(tS_.text[173], ": "), tS_.fanAktion[typ]);
 			workIcon.tooltip = tooltip;
-			((Image) ((Image) gameObject.transform.FindChild("Image_Icon").GetComponent(typeof(Image)))).sprite = mS_.supS_.spriteFanaktion[typ];
+			((Image) ((Image) newIcon.transform.FindChild("Image_Icon").GetComponent(typeof(Image)))).sprite = mS_.supS_.spriteFanaktion[typ];
 			if ((autoRepeat == true) == true)
 			{
 				Wiederholen();
@@ -87,10 +87,10 @@ public class fanaktionScript : MonoBehaviour
 		{
 			return;
 		}
-		GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition("ROOM_", roomID));
-		if (gameObject)
+		GameObject roomGo = GameObject.Find(RuntimeServices.op_Addition("ROOM_", roomID));
+		if (roomGo)
 		{
-			roomScript roomScript = (roomScript) gameObject.GetComponent(typeof(roomScript));
+			roomScript roomScript = (roomScript) roomGo.GetComponent(typeof(roomScript));
 			roomScript.fanaktionID = -1;
 			roomScript.fanaktion = null;
 			roomScript.faS_ = null;

@@ -33,9 +33,9 @@ public class flyingMoneyScript : MonoBehaviour
 		// Starts one unit above the spawn point.
 		startPosition.y = startPosition.y + 1;
 		transform.position = startPosition;
-		GameObject gameObject = (GameObject) Object.Instantiate(mS_.prefabsGUI[54]);
-		gameObject.transform.SetParent(mS_.myCanvas_.transform, false);
-		flyingMoneyUI flyingMoneyUI = (flyingMoneyUI) gameObject.GetComponent(typeof(flyingMoneyUI));
+		GameObject newItem = (GameObject) Object.Instantiate(mS_.prefabsGUI[54]);
+		newItem.transform.SetParent(mS_.myCanvas_.transform, false);
+		flyingMoneyUI flyingMoneyUI = (flyingMoneyUI) newItem.GetComponent(typeof(flyingMoneyUI));
 		flyingMoneyUI.fmS_ = this;
 		flyingMoneyUI.mS_ = mS_;
 	}

@@ -153,11 +153,11 @@ public class gameMenuScripts : MonoBehaviour
 
 	public virtual void GUI_PublishingAngebot(string button)
 	{
-		GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition("NPC_", selGameS_.npcID.ToString()));
+		GameObject npcGo = GameObject.Find(RuntimeServices.op_Addition("NPC_", selGameS_.npcID.ToString()));
 		npcScript npcScript = default(npcScript);
-		if ((bool)gameObject)
+		if ((bool)npcGo)
 		{
-			npcScript = (npcScript)gameObject.GetComponent(typeof(npcScript));
+			npcScript = (npcScript)npcGo.GetComponent(typeof(npcScript));
 		}
 		if (!npcScript)
 		{
@@ -347,13 +347,13 @@ public class gameMenuScripts : MonoBehaviour
 			((Text)GUI_VerkaufEnde_Objects[1].GetComponent(typeof(Text))).text = tS_.text[438];
 		}
 		publisherScript publisherScript = null;
-		GameObject gameObject;
+		GameObject publisherGo;
 		if (selGameS_.publisherID != -1)
 		{
-			gameObject = GameObject.Find(RuntimeServices.op_Addition("PUBLISHER_", selGameS_.publisherID.ToString()));
-			if ((bool)gameObject)
+			publisherGo = GameObject.Find(RuntimeServices.op_Addition("PUBLISHER_", selGameS_.publisherID.ToString()));
+			if ((bool)publisherGo)
 			{
-				publisherScript = (publisherScript)gameObject.GetComponent(typeof(publisherScript));
+				publisherScript = (publisherScript)publisherGo.GetComponent(typeof(publisherScript));
 				if ((bool)publisherScript)
 				{
 					((Text)GUI_VerkaufEnde_Objects[3].GetComponent(typeof(Text))).text = publisherScript.publisherName;
@@ -449,9 +449,9 @@ public class gameMenuScripts : MonoBehaviour
 		int num = 0;
 		GameObject[] array = null;
 		array = GameObject.FindGameObjectsWithTag("Game");
-		foreach (GameObject gameObject in array)
+		foreach (GameObject gameGo in array)
 		{
-			gameScript gameScript = (gameScript)gameObject.GetComponent(typeof(gameScript));
+			gameScript gameScript = (gameScript)gameGo.GetComponent(typeof(gameScript));
 			// Counts only NPC games by this developer that list the console in any of the four
 			// platform slots. The method returns true as soon as two are found.
 			if (!gameScript.playerGame && gameScript.npcID == npc_)
@@ -474,9 +474,9 @@ public class gameMenuScripts : MonoBehaviour
 		int num = 0;
 		GameObject[] array = null;
 		array = GameObject.FindGameObjectsWithTag("Game");
-		foreach (GameObject gameObject in array)
+		foreach (GameObject gameGo in array)
 		{
-			gameScript gameScript = (gameScript)gameObject.GetComponent(typeof(gameScript));
+			gameScript gameScript = (gameScript)gameGo.GetComponent(typeof(gameScript));
 			// Returns true once this NPC has two or more non-player games on the engine. The
 			// caller uses that to drop the one-off engine price from the total.
 			if (!gameScript.playerGame && gameScript.engine == engine_ && gameScript.npcID == npc_)
@@ -500,18 +500,18 @@ public class gameMenuScripts : MonoBehaviour
 			button = "JA";
 		}
 		bool flag2 = HasPublisherMyEngine(selGameS_.engine, selGameS_.npcID);
-		GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition("PUBLISHER_", selGameS_.publisherID.ToString()));
+		GameObject publisherGo = GameObject.Find(RuntimeServices.op_Addition("PUBLISHER_", selGameS_.publisherID.ToString()));
 		publisherScript publisherScript = default(publisherScript);
-		if ((bool)gameObject)
+		if ((bool)publisherGo)
 		{
-			publisherScript = (publisherScript)gameObject.GetComponent(typeof(publisherScript));
+			publisherScript = (publisherScript)publisherGo.GetComponent(typeof(publisherScript));
 		}
-		GameObject gameObject2 = GameObject.Find(RuntimeServices.op_Addition("ENGINE_", selGameS_.engine.ToString()));
+		GameObject engineGo = GameObject.Find(RuntimeServices.op_Addition("ENGINE_", selGameS_.engine.ToString()));
 		engineScript engineScript = default(engineScript);
 		int num = default(int);
-		if ((bool)gameObject2)
+		if ((bool)engineGo)
 		{
-			engineScript = (engineScript)gameObject2.GetComponent(typeof(engineScript));
+			engineScript = (engineScript)engineGo.GetComponent(typeof(engineScript));
 			if ((bool)engineScript)
 			{
 				// The licence share is the game's income times its licence percentage. For
@@ -588,11 +588,11 @@ public class gameMenuScripts : MonoBehaviour
 		{
 			button = "TOCHTER";
 		}
-		GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition("NPC_", selGameS_.npcID.ToString()));
+		GameObject npcGo = GameObject.Find(RuntimeServices.op_Addition("NPC_", selGameS_.npcID.ToString()));
 		npcScript npcScript = default(npcScript);
-		if ((bool)gameObject)
+		if ((bool)npcGo)
 		{
-			npcScript = (npcScript)gameObject.GetComponent(typeof(npcScript));
+			npcScript = (npcScript)npcGo.GetComponent(typeof(npcScript));
 		}
 		if (!npcScript)
 		{
@@ -845,10 +845,10 @@ public class gameMenuScripts : MonoBehaviour
 		selGameS_.RemoveFromRoom();
 		selGameS_.CheckXP();
 		mS_.menuState = 239;
-		GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition("PUBLISHER_", selGameS_.publisherID.ToString()));
-		if ((bool)gameObject)
+		GameObject publisherGo = GameObject.Find(RuntimeServices.op_Addition("PUBLISHER_", selGameS_.publisherID.ToString()));
+		if ((bool)publisherGo)
 		{
-			publisherScript publisherScript = (publisherScript)gameObject.GetComponent(typeof(publisherScript));
+			publisherScript publisherScript = (publisherScript)publisherGo.GetComponent(typeof(publisherScript));
 			mS_.ifS_.SetHinweisNewNpcGame(12, selGameS_.gameName, publisherScript.publisherName);
 			string text = tS_.gameHinweis[12];
 			text = text.Replace("<name>", selGameS_.gameName);
@@ -1150,9 +1150,9 @@ public class gameMenuScripts : MonoBehaviour
 		array = GameObject.FindGameObjectsWithTag("Publisher");
 		UnityScript.Lang.Array array2 = new UnityScript.Lang.Array();
 		UnityScript.Lang.Array array3 = new UnityScript.Lang.Array();
-		foreach (GameObject gameObject in array)
+		foreach (GameObject publisherGo in array)
 		{
-			publisherScript publisherScript = (publisherScript)gameObject.GetComponent(typeof(publisherScript));
+			publisherScript publisherScript = (publisherScript)publisherGo.GetComponent(typeof(publisherScript));
 			switch (filter)
 			{
 			case 0:
@@ -1184,9 +1184,9 @@ public class gameMenuScripts : MonoBehaviour
 				if (!RuntimeServices.EqualityOperator(num, current))
 				{
 					GameObject[] array4 = array;
-					foreach (GameObject gameObject2 in array4)
+					foreach (GameObject otherPublisherGo in array4)
 					{
-						publisherScript publisherScript2 = (publisherScript)gameObject2.GetComponent(typeof(publisherScript));
+						publisherScript publisherScript2 = (publisherScript)otherPublisherGo.GetComponent(typeof(publisherScript));
 						switch (filter)
 						{
 						case 0:
@@ -1245,32 +1245,32 @@ public class gameMenuScripts : MonoBehaviour
 				// beziehung 3 gives 55, so a game rated 60 is shown.
 				if (!((float)(item.mindestSpielspass - item.beziehung * 5) > selGameS_.wertungGesamt))
 				{
-					GameObject gameObject3 = UnityEngine.Object.Instantiate(mS_.prefabsGUI[55]);
-					gameObject3.transform.SetParent(GUI_PublisherSuchen_Objects[0].transform, false);
-					itemPublisherSuche itemPublisherSuche = (itemPublisherSuche)gameObject3.GetComponent(typeof(itemPublisherSuche));
+					GameObject newItem = UnityEngine.Object.Instantiate(mS_.prefabsGUI[55]);
+					newItem.transform.SetParent(GUI_PublisherSuchen_Objects[0].transform, false);
+					itemPublisherSuche itemPublisherSuche = (itemPublisherSuche)newItem.GetComponent(typeof(itemPublisherSuche));
 					itemPublisherSuche.gS_ = selGameS_;
 					itemPublisherSuche.pS_ = item;
 					UnityRuntimeServices.Update(enumerator2, item);
-					((Text)gameObject3.transform.FindChild("Text_Name").GetComponent(typeof(Text))).text = item.publisherName;
+					((Text)newItem.transform.FindChild("Text_Name").GetComponent(typeof(Text))).text = item.publisherName;
 					UnityRuntimeServices.Update(enumerator2, item);
-					((Text)gameObject3.transform.FindChild("Text_Gerne").GetComponent(typeof(Text))).text = tS_.genres[item.genre];
+					((Text)newItem.transform.FindChild("Text_Gerne").GetComponent(typeof(Text))).text = tS_.genres[item.genre];
 					UnityRuntimeServices.Update(enumerator2, item);
-					((Text)gameObject3.transform.FindChild("Text_Gewinn_Num").GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("$", mS_.GetMoney((long)item.anteil));
+					((Text)newItem.transform.FindChild("Text_Gewinn_Num").GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("$", mS_.GetMoney((long)item.anteil));
 					UnityRuntimeServices.Update(enumerator2, item);
-					((Image)gameObject3.transform.FindChild("Image_Genre").GetComponent(typeof(Image))).sprite = mS_.spriteGenres[item.genre];
+					((Image)newItem.transform.FindChild("Image_Genre").GetComponent(typeof(Image))).sprite = mS_.spriteGenres[item.genre];
 					UnityRuntimeServices.Update(enumerator2, item);
-					((Image)gameObject3.transform.FindChild("Image_Logo").GetComponent(typeof(Image))).sprite = item.spriteLogo;
+					((Image)newItem.transform.FindChild("Image_Logo").GetComponent(typeof(Image))).sprite = item.spriteLogo;
 					UnityRuntimeServices.Update(enumerator2, item);
 					// One star per market-dominance point and one heart per relationship point.
 					// The prefab must contain children named Image_Star1.. and Image_Herz1.. up to
 					// the highest value.
 					for (int j = 0; j < item.marktDominanz; j++)
 					{
-						gameObject3.transform.FindChild(RuntimeServices.op_Addition("Image_Star", (j + 1).ToString())).gameObject.SetActive(true);
+						newItem.transform.FindChild(RuntimeServices.op_Addition("Image_Star", (j + 1).ToString())).gameObject.SetActive(true);
 					}
 					for (int k = 0; k < item.beziehung; k++)
 					{
-						gameObject3.transform.FindChild(RuntimeServices.op_Addition("Image_Herz", (k + 1).ToString())).gameObject.SetActive(true);
+						newItem.transform.FindChild(RuntimeServices.op_Addition("Image_Herz", (k + 1).ToString())).gameObject.SetActive(true);
 					}
 				}
 			}
@@ -1472,15 +1472,15 @@ public class gameMenuScripts : MonoBehaviour
 			((Text)GUI_XP_Objects[25].GetComponent(typeof(Text))).text = tS_.genres[selGameS_.subgenre];
 			((Image)GUI_XP_Objects[26].GetComponent(typeof(Image))).sprite = mS_.spriteStars[mS_.stars_Genre[selGameS_.subgenre]];
 		}
-		GameObject gameObject = null;
+		GameObject platformGo = null;
 		for (int i = 0; i < 4; i++)
 		{
 			if (selGameS_.xp_platform[i] > 0)
 			{
-				gameObject = GameObject.Find(RuntimeServices.op_Addition("PLATFORM_", selGameS_.platform[i].ToString()));
-				if ((bool)gameObject)
+				platformGo = GameObject.Find(RuntimeServices.op_Addition("PLATFORM_", selGameS_.platform[i].ToString()));
+				if ((bool)platformGo)
 				{
-					platformScript platformScript = (platformScript)gameObject.GetComponent(typeof(platformScript));
+					platformScript platformScript = (platformScript)platformGo.GetComponent(typeof(platformScript));
 					if ((bool)platformScript)
 					{
 						((Image)GUI_XP_Objects[7 + i * 3].GetComponent(typeof(Image))).sprite = platformScript.pic_sprite;
@@ -1535,17 +1535,17 @@ public class gameMenuScripts : MonoBehaviour
 		((Text)GUI_Review_Objects[8].GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(tS_.text[169], " "), mS_.GetDatum(selGameS_.jahr, selGameS_.monat, selGameS_.woche));
 		if (!selGameS_.playerGame)
 		{
-			GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition("PUBLISHER_", selGameS_.publisherID.ToString()));
-			GameObject gameObject2 = GameObject.Find(RuntimeServices.op_Addition("NPC_", selGameS_.npcID.ToString()));
-			if ((bool)gameObject && (bool)gameObject2)
+			GameObject publisherGo = GameObject.Find(RuntimeServices.op_Addition("PUBLISHER_", selGameS_.publisherID.ToString()));
+			GameObject npcGo = GameObject.Find(RuntimeServices.op_Addition("NPC_", selGameS_.npcID.ToString()));
+			if ((bool)publisherGo && (bool)npcGo)
 			{
-				publisherScript publisherScript = (publisherScript)gameObject.GetComponent(typeof(publisherScript));
-				npcScript npcScript = (npcScript)gameObject2.GetComponent(typeof(npcScript));
+				publisherScript publisherScript = (publisherScript)publisherGo.GetComponent(typeof(publisherScript));
+				npcScript npcScript = (npcScript)npcGo.GetComponent(typeof(npcScript));
 				((Text)GUI_Review_Objects[9].GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(npcScript.npcName, " ["), publisherScript.publisherName), "]");
 			}
-			else if ((bool)gameObject)
+			else if ((bool)publisherGo)
 			{
-				publisherScript publisherScript2 = (publisherScript)gameObject.GetComponent(typeof(publisherScript));
+				publisherScript publisherScript2 = (publisherScript)publisherGo.GetComponent(typeof(publisherScript));
 				((Text)GUI_Review_Objects[9].GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(mS_.companyName, " ["), publisherScript2.publisherName), "]");
 			}
 		}
@@ -1555,10 +1555,10 @@ public class gameMenuScripts : MonoBehaviour
 		}
 		else
 		{
-			GameObject gameObject3 = GameObject.Find(RuntimeServices.op_Addition("PUBLISHER_", selGameS_.publisherID.ToString()));
-			if ((bool)gameObject3)
+			GameObject publisherGo2 = GameObject.Find(RuntimeServices.op_Addition("PUBLISHER_", selGameS_.publisherID.ToString()));
+			if ((bool)publisherGo2)
 			{
-				publisherScript publisherScript3 = (publisherScript)gameObject3.GetComponent(typeof(publisherScript));
+				publisherScript publisherScript3 = (publisherScript)publisherGo2.GetComponent(typeof(publisherScript));
 				((Text)GUI_Review_Objects[9].GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(mS_.companyName, " ["), publisherScript3.publisherName), "]");
 			}
 		}
@@ -1602,11 +1602,11 @@ public class gameMenuScripts : MonoBehaviour
 			// is not found, the slot keeps its previous state.
 			if (selGameS_.platform[num] != -1)
 			{
-				GameObject gameObject4 = GameObject.Find(RuntimeServices.op_Addition("PLATFORM_", selGameS_.platform[num].ToString()));
-				if ((bool)gameObject4)
+				GameObject platformGo = GameObject.Find(RuntimeServices.op_Addition("PLATFORM_", selGameS_.platform[num].ToString()));
+				if ((bool)platformGo)
 				{
 					GUI_Review_Objects[19 + num].SetActive(true);
-					platformScript platformScript = (platformScript)gameObject4.GetComponent(typeof(platformScript));
+					platformScript platformScript = (platformScript)platformGo.GetComponent(typeof(platformScript));
 					((Image)GUI_Review_Objects[19 + num].GetComponent(typeof(Image))).sprite = platformScript.pic_sprite;
 					((tooltipScript)GUI_Review_Objects[19 + num].GetComponent(typeof(tooltipScript))).c = platformScript.platformName;
 				}
@@ -1779,14 +1779,14 @@ public class gameMenuScripts : MonoBehaviour
 
 	public virtual void GUI_Packung(string button)
 	{
-		GameObject gameObject = null;
+		GameObject engineGo = null;
 		engineScript engineScript = null;
 		if (selGameS_.engine != -1)
 		{
-			gameObject = GameObject.Find(RuntimeServices.op_Addition("ENGINE_", selGameS_.engine.ToString()));
-			if ((bool)gameObject)
+			engineGo = GameObject.Find(RuntimeServices.op_Addition("ENGINE_", selGameS_.engine.ToString()));
+			if ((bool)engineGo)
 			{
-				engineScript = (engineScript)gameObject.GetComponent(typeof(engineScript));
+				engineScript = (engineScript)engineGo.GetComponent(typeof(engineScript));
 			}
 		}
 		int num = 0;
@@ -2181,13 +2181,13 @@ public class gameMenuScripts : MonoBehaviour
 			GUI_ShowUmsatz_Objects[15].SetActive(false);
 		}
 		publisherScript publisherScript = null;
-		GameObject gameObject;
+		GameObject publisherGo;
 		if (selGameS_.publisherID != -1)
 		{
-			gameObject = GameObject.Find(RuntimeServices.op_Addition("PUBLISHER_", selGameS_.publisherID.ToString()));
-			if ((bool)gameObject)
+			publisherGo = GameObject.Find(RuntimeServices.op_Addition("PUBLISHER_", selGameS_.publisherID.ToString()));
+			if ((bool)publisherGo)
 			{
-				publisherScript = (publisherScript)gameObject.GetComponent(typeof(publisherScript));
+				publisherScript = (publisherScript)publisherGo.GetComponent(typeof(publisherScript));
 				if ((bool)publisherScript)
 				{
 					((Text)GUI_ShowUmsatz_Objects[10].GetComponent(typeof(Text))).text = publisherScript.publisherName;

@@ -50,9 +50,9 @@ public class grafikstudioScript : MonoBehaviour
         gameObjects = GameObject.FindGameObjectsWithTag(("Game"));
 
         gameScript gS_;
-        foreach (GameObject gameObject in gameObjects)
+        foreach (GameObject gameGo in gameObjects)
         {
-            gS_ = (gameScript)gameObject.GetComponent(typeof(gameScript));
+            gS_ = (gameScript)gameGo.GetComponent(typeof(gameScript));
             if (gS_.playerGame == true && !gS_.veroeffentlicht)
             {
                 selectedGame = gS_.ID;
@@ -73,9 +73,9 @@ public class grafikstudioScript : MonoBehaviour
         gameObjects = GameObject.FindGameObjectsWithTag(("Game"));
 
         gameScript gS_;
-        foreach (GameObject gameObject in gameObjects)
+        foreach (GameObject gameGo in gameObjects)
         {
-            gS_ = (gameScript)gameObject.GetComponent(typeof(gameScript));
+            gS_ = (gameScript)gameGo.GetComponent(typeof(gameScript));
             if(!gS_.veroeffentlicht && gS_.playerGame == true)
                 nameArray.Push(gS_.gameName);
         }
@@ -460,9 +460,9 @@ public class grafikstudioScript : MonoBehaviour
         gameObjects = GameObject.FindGameObjectsWithTag(("Grafik"));
 
         aktiveGrafikScript agS_;
-        foreach (GameObject gameObject in gameObjects)
+        foreach (GameObject grafikGo in gameObjects)
         {
-            agS_ = (aktiveGrafikScript)gameObject.GetComponent(typeof(aktiveGrafikScript));
+            agS_ = (aktiveGrafikScript)grafikGo.GetComponent(typeof(aktiveGrafikScript));
             if (agS_.gameID == spielID)
                 if (agS_.check[slot] == true || agS_.typ == slot)
                     return true;

@@ -1223,9 +1223,9 @@ public class logicScript : MonoBehaviour
 			return;
 		}
 		int i = 0;
-		GameObject gameObject = null;
-		gameObject = (GameObject)Instantiate(mS_.prefabs[0], new Vector3(0, 0, 0), Quaternion.identity);
-		gameScript gS_ = (gameScript)gameObject.GetComponent(typeof(gameScript));
+		GameObject gameGo = null;
+		gameGo = (GameObject)Instantiate(mS_.prefabs[0], new Vector3(0, 0, 0), Quaternion.identity);
+		gameScript gS_ = (gameScript)gameGo.GetComponent(typeof(gameScript));
 		gS_.InitNewGame();
 		gS_.fertig = true;
 		gS_.veroeffentlicht = true;
@@ -1703,11 +1703,11 @@ public class logicScript : MonoBehaviour
 	}
 	
 	public virtual  void  RemoveOneGameFromPC (){
-		GameObject gameObject = null;
-		gameObject = GameObject.Find("PLATFORM_17");
-		if (gameObject)
+		GameObject platformGo = null;
+		platformGo = GameObject.Find("PLATFORM_17");
+		if (platformGo)
 		{
-			platformScript pS_ = (platformScript)gameObject.GetComponent(typeof(platformScript));
+			platformScript pS_ = (platformScript)platformGo.GetComponent(typeof(platformScript));
 			pS_.games--;
 		}
 	}

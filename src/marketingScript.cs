@@ -460,10 +460,10 @@ public class marketingScript : MonoBehaviour
 
 		// The campaign object is spawned far outside the scene at 9999 on each axis, so it is
 		// never seen.
-		GameObject gameObject =
+		GameObject marketingObject =
 			(GameObject)
 			Instantiate(mS_.prefabs[9], new Vector3(9999, 9999, 9999), Quaternion.identity);
-		aktivMarketingScript aktivMarketingScript = (aktivMarketingScript) gameObject.GetComponent(typeof(aktivMarketingScript));
+		aktivMarketingScript aktivMarketingScript = (aktivMarketingScript) marketingObject.GetComponent(typeof(aktivMarketingScript));
 		aktivMarketingScript.typ = i;
 		// Sets the points the campaign must collect, taken from the needed-points table for this
 		// kind.
@@ -473,17 +473,17 @@ public class marketingScript : MonoBehaviour
 		aktivMarketingScript.maxHype = maxHype;
 		// Init runs after all fields are set, so it sees the kind, target and flags.
 		aktivMarketingScript.Init();
-		GameObject gameObject2 =
+		GameObject roomGo =
 			GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("ROOM_", selectedRoomID.ToString()));
 		// The campaign is linked to its room only if a ROOM_ object with the selected ID exists.
 		// Otherwise it stays unattached.
-		if ((bool) gameObject2)
+		if ((bool) roomGo)
 		{
-			roomScript roomScript = (roomScript) gameObject2.GetComponent(typeof(roomScript));
+			roomScript roomScript = (roomScript) roomGo.GetComponent(typeof(roomScript));
 			if ((bool) roomScript)
 			{
 				aktivMarketingScript.roomID = roomScript.ID;
-				roomScript.marketing = gameObject;
+				roomScript.marketing = marketingObject;
 				roomScript.amS_ = aktivMarketingScript;
 				roomScript.marketingID = aktivMarketingScript.ID;
 			}
@@ -516,25 +516,25 @@ public class marketingScript : MonoBehaviour
 			}
 		}
 
-		GameObject gameObject =
+		GameObject marketingObject =
 			(GameObject)
 			Instantiate(mS_.prefabs[9], new Vector3(9999, 9999, 9999), Quaternion.identity);
-		aktivMarketingScript aktivMarketingScript = (aktivMarketingScript) gameObject.GetComponent(typeof(aktivMarketingScript));
+		aktivMarketingScript aktivMarketingScript = (aktivMarketingScript) marketingObject.GetComponent(typeof(aktivMarketingScript));
 		aktivMarketingScript.typ = i;
 		aktivMarketingScript.marketingpunkteMax = marketing_needpoints[i];
 		aktivMarketingScript.konsoleID = selectedKonsole;
 		aktivMarketingScript.autoRepeat = repeat;
 		aktivMarketingScript.maxHype = maxHype;
 		aktivMarketingScript.Init();
-		GameObject gameObject2 =
+		GameObject roomGo =
 			GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("ROOM_", selectedRoomID.ToString()));
-		if ((bool) gameObject2)
+		if ((bool) roomGo)
 		{
-			roomScript roomScript = (roomScript) gameObject2.GetComponent(typeof(roomScript));
+			roomScript roomScript = (roomScript) roomGo.GetComponent(typeof(roomScript));
 			if ((bool) roomScript)
 			{
 				aktivMarketingScript.roomID = roomScript.ID;
-				roomScript.marketing = gameObject;
+				roomScript.marketing = marketingObject;
 				roomScript.amS_ = aktivMarketingScript;
 				roomScript.marketingID = aktivMarketingScript.ID;
 			}

@@ -24,14 +24,14 @@ public partial class newGameScript : MonoBehaviour
 
 		gO_.Init();
 
-		GameObject gameObject;
-		gameObject = GameObject.Find(RuntimeServices.op_Addition("ROOM_", roomID.ToString()));
+		GameObject roomGo;
+		roomGo = GameObject.Find(RuntimeServices.op_Addition("ROOM_", roomID.ToString()));
 
 		roomScript roomScript = default(roomScript);
 
-		if ((bool)gameObject)
+		if ((bool)roomGo)
 		{
-			roomScript = (roomScript)gameObject.GetComponent(typeof(roomScript));
+			roomScript = (roomScript)roomGo.GetComponent(typeof(roomScript));
 
 			if ((bool)roomScript)
 			{
@@ -46,29 +46,29 @@ public partial class newGameScript : MonoBehaviour
 
 	public virtual void GUI_Lokalisierung_Button(int i)
 	{
-		GameObject gameObject;
-		gameObject = GameObject.Find(RuntimeServices.op_Addition("LOKAL_", selectedLokalisierung.ToString()));
+		GameObject lokalGo;
+		lokalGo = GameObject.Find(RuntimeServices.op_Addition("LOKAL_", selectedLokalisierung.ToString()));
 
 		aktiveLokalisierungScript aktiveLokalisierungScript = default(aktiveLokalisierungScript);
 
-		if ((bool)gameObject)
+		if ((bool)lokalGo)
 		{
-			aktiveLokalisierungScript = (aktiveLokalisierungScript)gameObject.GetComponent(typeof(aktiveLokalisierungScript));
+			aktiveLokalisierungScript = (aktiveLokalisierungScript)lokalGo.GetComponent(typeof(aktiveLokalisierungScript));
 		}
 
-		if (!gameObject)
+		if (!lokalGo)
 		{
 			return;
 		}
 
-		GameObject gameObject2;
-		gameObject2 = GameObject.Find(RuntimeServices.op_Addition("GAME_", aktiveLokalisierungScript.gameID.ToString()));
+		GameObject gameGo;
+		gameGo = GameObject.Find(RuntimeServices.op_Addition("GAME_", aktiveLokalisierungScript.gameID.ToString()));
 
 		gameScript gameScript = default(gameScript);
 
-		if ((bool)gameObject2)
+		if ((bool)gameGo)
 		{
-			gameScript = (gameScript)gameObject2.GetComponent(typeof(gameScript));
+			gameScript = (gameScript)gameGo.GetComponent(typeof(gameScript));
 		}
 
 		// Languages the game already has cannot be toggled. Only missing ones can be added to or
@@ -88,29 +88,29 @@ public partial class newGameScript : MonoBehaviour
 		int num;
 		num = 0;
 
-		GameObject gameObject;
-		gameObject = GameObject.Find(RuntimeServices.op_Addition("LOKAL_", selectedLokalisierung.ToString()));
+		GameObject lokalGo;
+		lokalGo = GameObject.Find(RuntimeServices.op_Addition("LOKAL_", selectedLokalisierung.ToString()));
 
 		aktiveLokalisierungScript aktiveLokalisierungScript = default(aktiveLokalisierungScript);
 
-		if ((bool)gameObject)
+		if ((bool)lokalGo)
 		{
-			aktiveLokalisierungScript = (aktiveLokalisierungScript)gameObject.GetComponent(typeof(aktiveLokalisierungScript));
+			aktiveLokalisierungScript = (aktiveLokalisierungScript)lokalGo.GetComponent(typeof(aktiveLokalisierungScript));
 		}
 
-		if (!gameObject)
+		if (!lokalGo)
 		{
 			return;
 		}
 
-		GameObject gameObject2;
-		gameObject2 = GameObject.Find(RuntimeServices.op_Addition("GAME_", aktiveLokalisierungScript.gameID.ToString()));
+		GameObject gameGo;
+		gameGo = GameObject.Find(RuntimeServices.op_Addition("GAME_", aktiveLokalisierungScript.gameID.ToString()));
 
 		gameScript gameScript = default(gameScript);
 
-		if ((bool)gameObject2)
+		if ((bool)gameGo)
 		{
-			gameScript = (gameScript)gameObject2.GetComponent(typeof(gameScript));
+			gameScript = (gameScript)gameGo.GetComponent(typeof(gameScript));
 		}
 
 		int num2;
@@ -164,7 +164,7 @@ public partial class newGameScript : MonoBehaviour
 		switch (button)
 		{
 			case "CANCEL":
-				UnityEngine.Object.Destroy(gameObject);
+				UnityEngine.Object.Destroy(lokalGo);
 				mS_.menuState = 205;
 				GUI_Lokalisierung_Alle = false;
 				break;
@@ -242,26 +242,26 @@ public partial class newGameScript : MonoBehaviour
 
 			if (gameScript.playerGame == flag && gameScript.veroeffentlicht == flag && !gameScript.verkaufEnde && !gameScript.budgetGame && !gameScript.bundle && gameScript.typ == 1)
 			{
-				GameObject gameObject2;
-				gameObject2 = UnityEngine.Object.Instantiate<GameObject>(mS_.prefabsGUI[64]);
+				GameObject newItem;
+				newItem = UnityEngine.Object.Instantiate<GameObject>(mS_.prefabsGUI[64]);
 
 				itemMMOAddon itemMMOAddon;
-				itemMMOAddon = (itemMMOAddon)gameObject2.GetComponent(typeof(itemMMOAddon));
+				itemMMOAddon = (itemMMOAddon)newItem.GetComponent(typeof(itemMMOAddon));
 
 				itemMMOAddon.gS_ = gameScript;
 
-				gameObject2.transform.SetParent(GUI_Select_MMOAddon_Objects[0].transform, false);
+				newItem.transform.SetParent(GUI_Select_MMOAddon_Objects[0].transform, false);
 
-				((Text)((Component)gameObject2.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = gameScript.gameName;
-				((Text)((Component)gameObject2.transform.FindChild("Text_Abos")).GetComponent(typeof(Text))).text = mS_.GetMoney(gameScript.abos);
+				((Text)((Component)newItem.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = gameScript.gameName;
+				((Text)((Component)newItem.transform.FindChild("Text_Abos")).GetComponent(typeof(Text))).text = mS_.GetMoney(gameScript.abos);
 
 				if (gameScript.npcID != -1)
 				{
-					((Component)gameObject2.transform.FindChild("Image_NPC")).gameObject.SetActive(true);
+					((Component)newItem.transform.FindChild("Image_NPC")).gameObject.SetActive(true);
 				}
 				else
 				{
-					((Component)gameObject2.transform.FindChild("Image_NPC")).gameObject.SetActive(false);
+					((Component)newItem.transform.FindChild("Image_NPC")).gameObject.SetActive(false);
 				}
 			}
 
@@ -436,10 +436,10 @@ public partial class newGameScript : MonoBehaviour
 		{
 			if (gS_.platform[i] != -1)
 			{
-				GameObject gameObject;
-				gameObject = GameObject.Find(RuntimeServices.op_Addition("PLATFORM_", gS_.platform[i].ToString()));
+				GameObject platformGo;
+				platformGo = GameObject.Find(RuntimeServices.op_Addition("PLATFORM_", gS_.platform[i].ToString()));
 
-				if ((bool)gameObject)
+				if ((bool)platformGo)
 				{
 					if (!GUI_MMO_Seite1_Objects[6 + i].activeSelf)
 					{
@@ -447,7 +447,7 @@ public partial class newGameScript : MonoBehaviour
 					}
 
 					platformScript platformScript;
-					platformScript = (platformScript)gameObject.GetComponent(typeof(platformScript));
+					platformScript = (platformScript)platformGo.GetComponent(typeof(platformScript));
 
 					((Image)GUI_MMO_Seite1_Objects[6 + i].GetComponent(typeof(Image))).sprite = platformScript.pic_sprite;
 					((tooltipScript)GUI_MMO_Seite1_Objects[6 + i].GetComponent(typeof(tooltipScript))).c = platformScript.platformName;
@@ -624,15 +624,15 @@ public partial class newGameScript : MonoBehaviour
 					gS_.StartDevelopment();
 					mS_.menuState = 0;
 
-					GameObject gameObject;
+					GameObject roomGo;
 
-					gameObject = GameObject.Find(RuntimeServices.op_Addition("ROOM_", selectedRoomID_Addon.ToString()));
+					roomGo = GameObject.Find(RuntimeServices.op_Addition("ROOM_", selectedRoomID_Addon.ToString()));
 
 					roomScript roomScript = default(roomScript);
 
-					if ((bool)gameObject)
+					if ((bool)roomGo)
 					{
-						roomScript = (roomScript)gameObject.GetComponent(typeof(roomScript));
+						roomScript = (roomScript)roomGo.GetComponent(typeof(roomScript));
 						// The room starts working on the new expansion.
 						roomScript.workID = gS_.ID;
 					}
@@ -690,15 +690,15 @@ public partial class newGameScript : MonoBehaviour
 		switch (button)
 		{
 			case "NACHFOLGER":
-				GameObject gameObject;
+				GameObject sequelRoomGo;
 
-				gameObject = GameObject.Find(RuntimeServices.op_Addition("ROOM_", mS_.selectedRoomID.ToString()));
+				sequelRoomGo = GameObject.Find(RuntimeServices.op_Addition("ROOM_", mS_.selectedRoomID.ToString()));
 
 				roomScript roomScript;
 
-				if ((bool)gameObject)
+				if ((bool)sequelRoomGo)
 				{
-					roomScript = (roomScript)gameObject.GetComponent(typeof(roomScript));
+					roomScript = (roomScript)sequelRoomGo.GetComponent(typeof(roomScript));
 
 					roomScript.workID = CreateGame(roomScript.ID);
 
@@ -712,15 +712,15 @@ public partial class newGameScript : MonoBehaviour
 				}
 				break;
 			case "REMASTER":
-				GameObject gameObject2;
+				GameObject remasterRoomGo;
 
-				gameObject2 = GameObject.Find(RuntimeServices.op_Addition("ROOM_", mS_.selectedRoomID.ToString()));
+				remasterRoomGo = GameObject.Find(RuntimeServices.op_Addition("ROOM_", mS_.selectedRoomID.ToString()));
 
 				roomScript roomScript2;
 
-				if ((bool)gameObject2)
+				if ((bool)remasterRoomGo)
 				{
-					roomScript2 = (roomScript)gameObject2.GetComponent(typeof(roomScript));
+					roomScript2 = (roomScript)remasterRoomGo.GetComponent(typeof(roomScript));
 
 					roomScript2.workID = CreateGame(roomScript2.ID);
 
@@ -759,29 +759,29 @@ public partial class newGameScript : MonoBehaviour
 
 		while (num < array2.Length)
 		{
-			GameObject gameObject;
-			gameObject = array2[num];
+			GameObject gameGo;
+			gameGo = array2[num];
 
 			gameScript gameScript;
-			gameScript = (gameScript)gameObject.GetComponent(typeof(gameScript));
+			gameScript = (gameScript)gameGo.GetComponent(typeof(gameScript));
 
 			if (!gameScript.remaster && gameScript.typ == 0 && gameScript.playerGame == flag && gameScript.veroeffentlicht == flag && !gameScript.budgetGame && !gameScript.bundle && !gameScript.mmoAddon)
 			{
-				GameObject gameObject2;
-				gameObject2 = UnityEngine.Object.Instantiate<GameObject>(mS_.prefabsGUI[75]);
+				GameObject newItem;
+				newItem = UnityEngine.Object.Instantiate<GameObject>(mS_.prefabsGUI[75]);
 
 				itemRemaster itemRemaster;
-				itemRemaster = (itemRemaster)gameObject2.GetComponent(typeof(itemRemaster));
+				itemRemaster = (itemRemaster)newItem.GetComponent(typeof(itemRemaster));
 
 				itemRemaster.gS_ = gameScript;
 
-				gameObject2.transform.SetParent(GUI_NewGame_SelectRemaster_Objects[0].transform, false);
+				newItem.transform.SetParent(GUI_NewGame_SelectRemaster_Objects[0].transform, false);
 
-				((Text)((Component)gameObject2.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = gameScript.gameName;
-				((Text)((Component)gameObject2.transform.FindChild("Text_Spass_Num")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(Mathf.RoundToInt(gameScript.wertungGesamt), "%");
-				((Text)((Component)gameObject2.transform.FindChild("Text_Verkauf_Num")).GetComponent(typeof(Text))).text = mS_.GetMoney(gameScript.verkauftInsgesamt);
-				((Image)((Component)gameObject2.transform.FindChild("Image_Screen")).GetComponent(typeof(Image))).sprite = gameScript.GetScreenshot();
-				((Text)((Component)gameObject2.transform.FindChild("Text_Datum")).GetComponent(typeof(Text))).text = mS_.GetDatum(gameScript.jahr, gameScript.monat, gameScript.woche);
+				((Text)((Component)newItem.transform.FindChild("Text_Name")).GetComponent(typeof(Text))).text = gameScript.gameName;
+				((Text)((Component)newItem.transform.FindChild("Text_Spass_Num")).GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(Mathf.RoundToInt(gameScript.wertungGesamt), "%");
+				((Text)((Component)newItem.transform.FindChild("Text_Verkauf_Num")).GetComponent(typeof(Text))).text = mS_.GetMoney(gameScript.verkauftInsgesamt);
+				((Image)((Component)newItem.transform.FindChild("Image_Screen")).GetComponent(typeof(Image))).sprite = gameScript.GetScreenshot();
+				((Text)((Component)newItem.transform.FindChild("Text_Datum")).GetComponent(typeof(Text))).text = mS_.GetDatum(gameScript.jahr, gameScript.monat, gameScript.woche);
 
 				int num2;
 				// A game can only be remastered 100 weeks after release. This is the number of
@@ -793,12 +793,12 @@ public partial class newGameScript : MonoBehaviour
 					num2 = 0;
 				}
 
-				((Text)((Component)gameObject2.transform.FindChild("Text_Lock_Num")).GetComponent(typeof(Text))).text = num2.ToString();
+				((Text)((Component)newItem.transform.FindChild("Text_Lock_Num")).GetComponent(typeof(Text))).text = num2.ToString();
 
 				// While any lock weeks remain, the entry is listed but cannot be picked.
 				if (num2 > 0)
 				{
-					((Button)gameObject2.GetComponent(typeof(Button))).interactable = false;
+					((Button)newItem.GetComponent(typeof(Button))).interactable = false;
 				}
 
 				float num3;
@@ -846,34 +846,34 @@ public partial class newGameScript : MonoBehaviour
 					num4 = 0;
 				}
 
-				((Text)((Component)gameObject2.transform.FindChild("Text_Hype_Num")).GetComponent(typeof(Text))).text = Mathf.RoundToInt(num4).ToString();
-				((Image)((Component)gameObject2.transform.FindChild("Image_Hype")).GetComponent(typeof(Image))).fillAmount = num4 * 0.01f;
+				((Text)((Component)newItem.transform.FindChild("Text_Hype_Num")).GetComponent(typeof(Text))).text = Mathf.RoundToInt(num4).ToString();
+				((Image)((Component)newItem.transform.FindChild("Image_Hype")).GetComponent(typeof(Image))).fillAmount = num4 * 0.01f;
 
 				if (gameScript.maingenre > -1)
 				{
-					((Image)((Component)gameObject2.transform.FindChild("Image_Genre")).GetComponent(typeof(Image))).sprite = mS_.spriteGenres[gameScript.maingenre];
+					((Image)((Component)newItem.transform.FindChild("Image_Genre")).GetComponent(typeof(Image))).sprite = mS_.spriteGenres[gameScript.maingenre];
 				}
 
 				if (gameScript.subgenre > -1)
 				{
-					((Component)gameObject2.transform.FindChild("Image_Subgenre")).gameObject.SetActive(true);
-					((Image)((Component)gameObject2.transform.FindChild("Image_Subgenre")).GetComponent(typeof(Image))).sprite = mS_.spriteGenres[gameScript.subgenre];
+					((Component)newItem.transform.FindChild("Image_Subgenre")).gameObject.SetActive(true);
+					((Image)((Component)newItem.transform.FindChild("Image_Subgenre")).GetComponent(typeof(Image))).sprite = mS_.spriteGenres[gameScript.subgenre];
 				}
 				else
 				{
 					// A missing subgenre or publisher logo removes that image from the entry
 					// instead of hiding it.
-					UnityEngine.Object.Destroy(((Component)gameObject2.transform.FindChild("Image_Subgenre")).gameObject);
+					UnityEngine.Object.Destroy(((Component)newItem.transform.FindChild("Image_Subgenre")).gameObject);
 				}
 
 				if (gameScript.npcID != -1)
 				{
-					((Component)gameObject2.transform.FindChild("Image_Logo")).gameObject.SetActive(true);
-					((Image)((Component)gameObject2.transform.FindChild("Image_Logo")).GetComponent(typeof(Image))).sprite = mS_.sS_.GetNpcLogo(gameScript.npcID);
+					((Component)newItem.transform.FindChild("Image_Logo")).gameObject.SetActive(true);
+					((Image)((Component)newItem.transform.FindChild("Image_Logo")).GetComponent(typeof(Image))).sprite = mS_.sS_.GetNpcLogo(gameScript.npcID);
 				}
 				else
 				{
-					UnityEngine.Object.Destroy(((Component)gameObject2.transform.FindChild("Image_Logo")).gameObject);
+					UnityEngine.Object.Destroy(((Component)newItem.transform.FindChild("Image_Logo")).gameObject);
 				}
 			}
 

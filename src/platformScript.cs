@@ -60,12 +60,12 @@ public class platformScript : MonoBehaviour {
 	public float marketing;
 	public bool isHandheld;
 	public virtual void Awake() {
-		GameObject gameObject = GameObject.Find("Main");
-		if (gameObject) {
-			if (!mS_) mS_ = (mainScript)gameObject.GetComponent(typeof(mainScript));
-			if (!tS_) tS_ = (textScript)gameObject.GetComponent(typeof(textScript));
-			if (!lS_) lS_ = (logicScript)gameObject.GetComponent(typeof(logicScript));
-			if (!kS_) kS_ = (konsolenEntwicklungScript)gameObject.GetComponent(typeof(konsolenEntwicklungScript));
+		GameObject mainGo = GameObject.Find("Main");
+		if (mainGo) {
+			if (!mS_) mS_ = (mainScript)mainGo.GetComponent(typeof(mainScript));
+			if (!tS_) tS_ = (textScript)mainGo.GetComponent(typeof(textScript));
+			if (!lS_) lS_ = (logicScript)mainGo.GetComponent(typeof(logicScript));
+			if (!kS_) kS_ = (konsolenEntwicklungScript)mainGo.GetComponent(typeof(konsolenEntwicklungScript));
 		}
 	}
 	public virtual void Start() {
@@ -485,9 +485,9 @@ public class platformScript : MonoBehaviour {
 	public virtual void Entwicklung(float speed) {
 		punkte = (int)((float)punkte + speed);
 		if (punkte >= punkteMax) {
-			GameObject gameObject = GameObject.Find("ROOM_" + roomID);
-			if ((bool)gameObject) {
-				roomScript roomScript = (roomScript)gameObject.GetComponent(typeof(roomScript));
+			GameObject roomGo = GameObject.Find("ROOM_" + roomID);
+			if ((bool)roomGo) {
+				roomScript roomScript = (roomScript)roomGo.GetComponent(typeof(roomScript));
 				roomScript.consoleID = -1;
 				roomScript.console = null;
 				roomScript.consoleS_ = null;
@@ -537,16 +537,16 @@ public class platformScript : MonoBehaviour {
 		// which is marked removed.
 		if (!isHandheld) {
 			if (mS_.myPlatform != -1) {
-				GameObject gameObject = GameObject.Find("PLATFORM_" + mS_.myPlatform);
-				if ((bool)gameObject) {
-					platformScript platformScript = (platformScript)gameObject.GetComponent(typeof(platformScript));
+				GameObject platformGo = GameObject.Find("PLATFORM_" + mS_.myPlatform);
+				if ((bool)platformGo) {
+					platformScript platformScript = (platformScript)platformGo.GetComponent(typeof(platformScript));
 					platformScript.removed = true;
 				}
 			}
 		} else if (mS_.myHandheld != -1) {
-			GameObject gameObject2 = GameObject.Find("PLATFORM_" + mS_.myHandheld);
-			if ((bool)gameObject2) {
-				platformScript platformScript2 = (platformScript)gameObject2.GetComponent(typeof(platformScript));
+			GameObject platformGo2 = GameObject.Find("PLATFORM_" + mS_.myHandheld);
+			if ((bool)platformGo2) {
+				platformScript platformScript2 = (platformScript)platformGo2.GetComponent(typeof(platformScript));
 				platformScript2.removed = true;
 			}
 		}
@@ -571,13 +571,13 @@ public class platformScript : MonoBehaviour {
 		produktionsKosten = GetProduktionskosten();
 		preis = produktionsKosten + 50;
 		maxSize = GetMaxSize();
-		GameObject gameObject3 = (GameObject)UnityEngine.Object.Instantiate(mS_.prefabsGUI[63]);
-		gameObject3.transform.SetParent(mS_.ifS_.interface_Objects[47].transform, false);
-		workIcon workIcon = (workIcon)gameObject3.GetComponent(typeof(workIcon));
+		GameObject newIcon = (GameObject)UnityEngine.Object.Instantiate(mS_.prefabsGUI[63]);
+		newIcon.transform.SetParent(mS_.ifS_.interface_Objects[47].transform, false);
+		workIcon workIcon = (workIcon)newIcon.GetComponent(typeof(workIcon));
 		workIcon.mS_ = mS_;
 		workIcon.rS_ = (roomScript)GameObject.Find("ROOM_" + roomID).GetComponent(typeof(roomScript));
 		string tooltip2 = (workIcon.tooltip = tS_.text[578]);
-		((Image)gameObject3.transform.FindChild("Image_Icon").GetComponent(typeof(Image))).sprite = pic_sprite;
+		((Image)newIcon.transform.FindChild("Image_Icon").GetComponent(typeof(Image))).sprite = pic_sprite;
 		mS_.menuState = 271;
 	}
 	public virtual bool IsRoomRemoved() {

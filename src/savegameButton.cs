@@ -82,12 +82,12 @@ public class savegameButton : MonoBehaviour
 
 	public virtual void FindScripts()
 	{
-		GameObject gameObject = GameObject.Find("Main");
-		if ((bool)gameObject)
+		GameObject mainGo = GameObject.Find("Main");
+		if ((bool)mainGo)
 		{
-			mS_ = (mainScript)gameObject.GetComponent(typeof(mainScript));
-			tS_ = (textScript)gameObject.GetComponent(typeof(textScript));
-			sS_ = (statistikScript)gameObject.GetComponent(typeof(statistikScript));
+			mS_ = (mainScript)mainGo.GetComponent(typeof(mainScript));
+			tS_ = (textScript)mainGo.GetComponent(typeof(textScript));
+			sS_ = (statistikScript)mainGo.GetComponent(typeof(statistikScript));
 		}
 	}
 

@@ -190,12 +190,12 @@ public class soundstudioScript : MonoBehaviour
         // is deselected first.
         if (selectedGame != -1)
         {
-            GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition("GAME_", selectedGame.ToString()));
+            GameObject gameGo = GameObject.Find(RuntimeServices.op_Addition("GAME_", selectedGame.ToString()));
             gameScript sS_ = null;
 
-            if ((bool)gameObject)
+            if ((bool)gameGo)
             {
-                sS_ = (gameScript)gameObject.GetComponent(typeof(gameScript));
+                sS_ = (gameScript)gameGo.GetComponent(typeof(gameScript));
 
                 if (sS_.veroeffentlicht == true)
                 {
@@ -252,11 +252,11 @@ public class soundstudioScript : MonoBehaviour
 
         if (selectedGame != -1)
         {
-            GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition("GAME_", selectedGame.ToString()));
+            GameObject gameGo = GameObject.Find(RuntimeServices.op_Addition("GAME_", selectedGame.ToString()));
 
-            if ((bool)gameObject)
+            if ((bool)gameGo)
             {
-                gS_ = (gameScript)gameObject.GetComponent(typeof(gameScript));
+                gS_ = (gameScript)gameGo.GetComponent(typeof(gameScript));
 
                 if (gS_.veroeffentlicht == true)
                 {

@@ -25,10 +25,10 @@ public class spezialFeatureButton : MonoBehaviour
 
 	public virtual void FindScripts()
 	{
-		GameObject gameObject = GameObject.Find("Main");
-		if ((bool)gameObject)
+		GameObject mainGo = GameObject.Find("Main");
+		if ((bool)mainGo)
 		{
-			mS_ = (mainScript)gameObject.GetComponent(typeof(mainScript));
+			mS_ = (mainScript)mainGo.GetComponent(typeof(mainScript));
 		}
 	}
 

@@ -461,8 +461,8 @@ public class startmenuScript : MonoBehaviour
 	{
 		// Credits are filled once; text that is already there makes this return, so repeat calls
 		// do not duplicate it. It needs an object named "CreditsText".
-		GameObject gameObject = GameObject.Find("CreditsText");
-		Text text = (Text)gameObject.GetComponent(typeof(Text));
+		GameObject creditsTextGo = GameObject.Find("CreditsText");
+		Text text = (Text)creditsTextGo.GetComponent(typeof(Text));
 		if (text.text != string.Empty)
 		{
 			return;
@@ -660,16 +660,16 @@ public class startmenuScript : MonoBehaviour
 			{
 				continue;
 			}
-			GameObject gameObject = UnityEngine.Object.Instantiate(mS_.prefabsGUI[2]);
-			gameObject.transform.SetParent(GUI_Spezialfeature_Objects[0].transform, false);
-			((Image)gameObject.transform.FindChild("Image").GetComponent(typeof(Image))).sprite = mS_.spriteFeatures[num];
-			((Image)gameObject.transform.FindChild("Image_Typ").GetComponent(typeof(Image))).sprite = mS_.brS_.spriteRooms[14];
-			((Text)gameObject.transform.FindChild("Text").GetComponent(typeof(Text))).text = tS_.features[num];
-			spezialFeatureButton spezialFeatureButton = (spezialFeatureButton)gameObject.GetComponent(typeof(spezialFeatureButton));
+			GameObject newItem = UnityEngine.Object.Instantiate(mS_.prefabsGUI[2]);
+			newItem.transform.SetParent(GUI_Spezialfeature_Objects[0].transform, false);
+			((Image)newItem.transform.FindChild("Image").GetComponent(typeof(Image))).sprite = mS_.spriteFeatures[num];
+			((Image)newItem.transform.FindChild("Image_Typ").GetComponent(typeof(Image))).sprite = mS_.brS_.spriteRooms[14];
+			((Text)newItem.transform.FindChild("Text").GetComponent(typeof(Text))).text = tS_.features[num];
+			spezialFeatureButton spezialFeatureButton = (spezialFeatureButton)newItem.GetComponent(typeof(spezialFeatureButton));
 			// The button keeps the feature index, not its list position, since list order differs
 			// from index order.
 			spezialFeatureButton.feature = num;
-			tooltipScript tooltipScript = (tooltipScript)gameObject.AddComponent(typeof(tooltipScript));
+			tooltipScript tooltipScript = (tooltipScript)newItem.AddComponent(typeof(tooltipScript));
 			tooltipScript.c = mS_.tS_.hints_features[num];
 		}
 		num = 0;
@@ -679,14 +679,14 @@ public class startmenuScript : MonoBehaviour
 			{
 				continue;
 			}
-			GameObject gameObject2 = UnityEngine.Object.Instantiate(mS_.prefabsGUI[2]);
-			gameObject2.transform.SetParent(GUI_Spezialfeature_Objects[0].transform, false);
-			((Image)gameObject2.transform.FindChild("Image").GetComponent(typeof(Image))).sprite = mS_.spriteFeatures[num];
-			((Image)gameObject2.transform.FindChild("Image_Typ").GetComponent(typeof(Image))).sprite = mS_.bmpSprites[169];
-			((Text)gameObject2.transform.FindChild("Text").GetComponent(typeof(Text))).text = tS_.features[num];
-			spezialFeatureButton spezialFeatureButton2 = (spezialFeatureButton)gameObject2.GetComponent(typeof(spezialFeatureButton));
+			GameObject newItem2 = UnityEngine.Object.Instantiate(mS_.prefabsGUI[2]);
+			newItem2.transform.SetParent(GUI_Spezialfeature_Objects[0].transform, false);
+			((Image)newItem2.transform.FindChild("Image").GetComponent(typeof(Image))).sprite = mS_.spriteFeatures[num];
+			((Image)newItem2.transform.FindChild("Image_Typ").GetComponent(typeof(Image))).sprite = mS_.bmpSprites[169];
+			((Text)newItem2.transform.FindChild("Text").GetComponent(typeof(Text))).text = tS_.features[num];
+			spezialFeatureButton spezialFeatureButton2 = (spezialFeatureButton)newItem2.GetComponent(typeof(spezialFeatureButton));
 			spezialFeatureButton2.feature = num;
-			tooltipScript tooltipScript2 = (tooltipScript)gameObject2.AddComponent(typeof(tooltipScript));
+			tooltipScript tooltipScript2 = (tooltipScript)newItem2.AddComponent(typeof(tooltipScript));
 			tooltipScript2.c = mS_.tS_.hints_features[num];
 		}
 		num = 0;
@@ -696,14 +696,14 @@ public class startmenuScript : MonoBehaviour
 			{
 				continue;
 			}
-			GameObject gameObject3 = UnityEngine.Object.Instantiate(mS_.prefabsGUI[2]);
-			gameObject3.transform.SetParent(GUI_Spezialfeature_Objects[0].transform, false);
-			((Image)gameObject3.transform.FindChild("Image").GetComponent(typeof(Image))).sprite = mS_.spriteFeatures[num];
-			((Image)gameObject3.transform.FindChild("Image_Typ").GetComponent(typeof(Image))).sprite = mS_.bmpSprites[195];
-			((Text)gameObject3.transform.FindChild("Text").GetComponent(typeof(Text))).text = tS_.features[num];
-			spezialFeatureButton spezialFeatureButton3 = (spezialFeatureButton)gameObject3.GetComponent(typeof(spezialFeatureButton));
+			GameObject newItem3 = UnityEngine.Object.Instantiate(mS_.prefabsGUI[2]);
+			newItem3.transform.SetParent(GUI_Spezialfeature_Objects[0].transform, false);
+			((Image)newItem3.transform.FindChild("Image").GetComponent(typeof(Image))).sprite = mS_.spriteFeatures[num];
+			((Image)newItem3.transform.FindChild("Image_Typ").GetComponent(typeof(Image))).sprite = mS_.bmpSprites[195];
+			((Text)newItem3.transform.FindChild("Text").GetComponent(typeof(Text))).text = tS_.features[num];
+			spezialFeatureButton spezialFeatureButton3 = (spezialFeatureButton)newItem3.GetComponent(typeof(spezialFeatureButton));
 			spezialFeatureButton3.feature = num;
-			tooltipScript tooltipScript3 = (tooltipScript)gameObject3.AddComponent(typeof(tooltipScript));
+			tooltipScript tooltipScript3 = (tooltipScript)newItem3.AddComponent(typeof(tooltipScript));
 			tooltipScript3.c = mS_.tS_.hints_features[num];
 		}
 	}
@@ -727,13 +727,13 @@ public class startmenuScript : MonoBehaviour
 		num = 0;
 		for (; num < mS_.anzGenres; num++)
 		{
-			GameObject gameObject = UnityEngine.Object.Instantiate(mS_.prefabsGUI[3]);
-			gameObject.transform.SetParent(GUI_Spezialgenre_Objects[0].transform, false);
-			((Image)gameObject.transform.FindChild("Image").GetComponent(typeof(Image))).sprite = mS_.spriteGenres[num];
-			((Text)gameObject.transform.FindChild("Text").GetComponent(typeof(Text))).text = tS_.genres[num];
-			spezialGenreButton spezialGenreButton = (spezialGenreButton)gameObject.GetComponent(typeof(spezialGenreButton));
+			GameObject newItem = UnityEngine.Object.Instantiate(mS_.prefabsGUI[3]);
+			newItem.transform.SetParent(GUI_Spezialgenre_Objects[0].transform, false);
+			((Image)newItem.transform.FindChild("Image").GetComponent(typeof(Image))).sprite = mS_.spriteGenres[num];
+			((Text)newItem.transform.FindChild("Text").GetComponent(typeof(Text))).text = tS_.genres[num];
+			spezialGenreButton spezialGenreButton = (spezialGenreButton)newItem.GetComponent(typeof(spezialGenreButton));
 			spezialGenreButton.genre = num;
-			tooltipScript tooltipScript = (tooltipScript)gameObject.AddComponent(typeof(tooltipScript));
+			tooltipScript tooltipScript = (tooltipScript)newItem.AddComponent(typeof(tooltipScript));
 			tooltipScript.c = mS_.tS_.hints_genres[num];
 		}
 	}
@@ -988,10 +988,10 @@ public class startmenuScript : MonoBehaviour
 			{
 				continue;
 			}
-			GameObject gameObject = UnityEngine.Object.Instantiate(mS_.prefabsGUI[1]);
-			gameObject.transform.SetParent(logoContenPanel.transform, false);
-			((Image)gameObject.transform.FindChild("Image").GetComponent(typeof(Image))).sprite = mS_.spriteFirmenLogo[i];
-			logoButton logoButton = (logoButton)gameObject.GetComponent(typeof(logoButton));
+			GameObject newItem = UnityEngine.Object.Instantiate(mS_.prefabsGUI[1]);
+			newItem.transform.SetParent(logoContenPanel.transform, false);
+			((Image)newItem.transform.FindChild("Image").GetComponent(typeof(Image))).sprite = mS_.spriteFirmenLogo[i];
+			logoButton logoButton = (logoButton)newItem.GetComponent(typeof(logoButton));
 			logoButton.firmenLogo = i;
 		}
 	}
@@ -1333,14 +1333,14 @@ public class startmenuScript : MonoBehaviour
 		}
 		// With background true the renderer of Background_MGT is turned off, with false on;
 		// nothing happens if that object is absent.
-		GameObject gameObject = GameObject.Find("Background_MGT");
-		if ((bool)gameObject && mS_.background == true)
+		GameObject backgroundGo = GameObject.Find("Background_MGT");
+		if ((bool)backgroundGo && mS_.background == true)
 		{
-			gameObject.GetComponent<Renderer>().enabled = false;
+			backgroundGo.GetComponent<Renderer>().enabled = false;
 		}
-		if ((bool)gameObject && !mS_.background)
+		if ((bool)backgroundGo && !mS_.background)
 		{
-			gameObject.GetComponent<Renderer>().enabled = true;
+			backgroundGo.GetComponent<Renderer>().enabled = true;
 		}
 		mS_.SetPostProcess();
 		// vsync false gives vSyncCount 1 and true gives 0, so the stored flag acts in reverse of
@@ -1368,9 +1368,9 @@ public class startmenuScript : MonoBehaviour
 		if ((bool)mS_.lS_)
 		{
 			GameObject[] gosObjects = mS_.lS_.gosObjects;
-			foreach (GameObject gameObject in gosObjects)
+			foreach (GameObject gosObject in gosObjects)
 			{
-				Component[] componentsInChildren = gameObject.GetComponentsInChildren<Animation>();
+				Component[] componentsInChildren = gosObject.GetComponentsInChildren<Animation>();
 				int num = 0;
 				Component[] array = componentsInChildren;
 				int length;
@@ -1385,7 +1385,7 @@ public class startmenuScript : MonoBehaviour
 						((Animation)array[num]).Play();
 					}
 				}
-				Component[] componentsInChildren2 = gameObject.GetComponentsInChildren<rotateScript>();
+				Component[] componentsInChildren2 = gosObject.GetComponentsInChildren<rotateScript>();
 				int num2 = 0;
 				Component[] array2 = componentsInChildren2;
 				int length2;
@@ -1400,7 +1400,7 @@ public class startmenuScript : MonoBehaviour
 						((rotateScript)array2[num2]).deaktiviert = false;
 					}
 				}
-				Component[] componentsInChildren3 = gameObject.GetComponentsInChildren<ParticleEmitter>();
+				Component[] componentsInChildren3 = gosObject.GetComponentsInChildren<ParticleEmitter>();
 				int num3 = 0;
 				Component[] array3 = componentsInChildren3;
 				int length3;
@@ -1415,7 +1415,7 @@ public class startmenuScript : MonoBehaviour
 						((ParticleEmitter)array3[num3]).emit = true;
 					}
 				}
-				Component[] componentsInChildren4 = gameObject.GetComponentsInChildren<tvScript>();
+				Component[] componentsInChildren4 = gosObject.GetComponentsInChildren<tvScript>();
 				int num4 = 0;
 				Component[] array4 = componentsInChildren4;
 				int length4;
@@ -1828,7 +1828,7 @@ public class startmenuScript : MonoBehaviour
 	/// </summary>
 	public virtual void CreateResolutions()
 	{
-		GameObject gameObject = null;
+		GameObject newItem = null;
 		RemoveResolutionButtons();
 		if (mS_.resolutions != null)
 		{
@@ -1839,20 +1839,20 @@ public class startmenuScript : MonoBehaviour
 				{
 					continue;
 				}
-				gameObject = UnityEngine.Object.Instantiate(mS_.prefabsGUI[0]);
-				gameObject.transform.SetParent(resolutionContentPanel.transform, false);
-				((Text)gameObject.transform.FindChild("Text_Res").GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(resolution.width.ToString(), " x "), resolution.height.ToString());
+				newItem = UnityEngine.Object.Instantiate(mS_.prefabsGUI[0]);
+				newItem.transform.SetParent(resolutionContentPanel.transform, false);
+				((Text)newItem.transform.FindChild("Text_Res").GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(resolution.width.ToString(), " x "), resolution.height.ToString());
 				// The current screen size is marked red and wrapped in > < so it stands out.
 				if (Screen.height == resolution.height && Screen.width == resolution.width)
 				{
 					Color red = Color.red;
-					UnityEngine.UI.ColorBlock colors = ((Button)gameObject.GetComponent(typeof(Button))).colors;
+					UnityEngine.UI.ColorBlock colors = ((Button)newItem.GetComponent(typeof(Button))).colors;
 					colors.normalColor = red;
-					((Button)gameObject.GetComponent(typeof(Button))).colors = colors;
-					((Text)gameObject.transform.FindChild("Text_Res").GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(">", resolution.width.ToString()), " x "), resolution.height.ToString()), "<");
+					((Button)newItem.GetComponent(typeof(Button))).colors = colors;
+					((Text)newItem.transform.FindChild("Text_Res").GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(">", resolution.width.ToString()), " x "), resolution.height.ToString()), "<");
 				}
 				// The button keeps width and height for the later switch.
-				resolutionButton resolutionButton = (resolutionButton)gameObject.GetComponent(typeof(resolutionButton));
+				resolutionButton resolutionButton = (resolutionButton)newItem.GetComponent(typeof(resolutionButton));
 				resolutionButton.height = resolution.height;
 				resolutionButton.width = resolution.width;
 			}

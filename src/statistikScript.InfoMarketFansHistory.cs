@@ -94,11 +94,11 @@ public partial class statistikScript : MonoBehaviour
 			{
 				num2 = 0;
 			}
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(mS_.prefabsGUI[8]);
-			gameObject.transform.SetParent(GUI_Statistik_Marktanalyse_Objects[0].transform, false);
-			((Text)((Component)gameObject.transform.FindChild("Text_Genre")).GetComponent(typeof(Text))).text = tS_.genres[num];
-			((Text)((Component)gameObject.transform.FindChild("Text_Games")).GetComponent(typeof(Text))).text = tS_.text[168] + ": " + mS_.lS_.konkurrenz_Genres[num].ToString();
-			((Image)((Component)gameObject.transform.FindChild("Image_Icon")).GetComponent(typeof(Image))).sprite = mS_.spriteGenres[num];
+			GameObject newItem = (GameObject)UnityEngine.Object.Instantiate(mS_.prefabsGUI[8]);
+			newItem.transform.SetParent(GUI_Statistik_Marktanalyse_Objects[0].transform, false);
+			((Text)((Component)newItem.transform.FindChild("Text_Genre")).GetComponent(typeof(Text))).text = tS_.genres[num];
+			((Text)((Component)newItem.transform.FindChild("Text_Games")).GetComponent(typeof(Text))).text = tS_.text[168] + ": " + mS_.lS_.konkurrenz_Genres[num].ToString();
+			((Image)((Component)newItem.transform.FindChild("Image_Icon")).GetComponent(typeof(Image))).sprite = mS_.spriteGenres[num];
 		}
 		// Pads with spacer tiles after the genres so the theme tiles start on a fresh row. num2 +
 		// num3 spacers are added, e.g. one leftover tile gives 3 spacers.
@@ -106,8 +106,8 @@ public partial class statistikScript : MonoBehaviour
 		{
 			for (num = 0; num < num2 + num3; num++)
 			{
-				GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(mS_.prefabsGUI[9]);
-				gameObject2.transform.SetParent(GUI_Statistik_Marktanalyse_Objects[0].transform, false);
+				GameObject newItem2 = (GameObject)UnityEngine.Object.Instantiate(mS_.prefabsGUI[9]);
+				newItem2.transform.SetParent(GUI_Statistik_Marktanalyse_Objects[0].transform, false);
 			}
 		}
 		for (num = 0; num < mS_.anzThemen; num++)
@@ -116,11 +116,11 @@ public partial class statistikScript : MonoBehaviour
 			{
 				continue;
 			}
-			GameObject gameObject3 = (GameObject)UnityEngine.Object.Instantiate(mS_.prefabsGUI[8]);
-			gameObject3.transform.SetParent(GUI_Statistik_Marktanalyse_Objects[0].transform, false);
-			((Text)((Component)gameObject3.transform.FindChild("Text_Genre")).GetComponent(typeof(Text))).text = tS_.themen[num];
-			((Text)((Component)gameObject3.transform.FindChild("Text_Games")).GetComponent(typeof(Text))).text = tS_.text[168] + ": " + mS_.lS_.konkurrenz_Themen[num].ToString();
-			((Image)((Component)gameObject3.transform.FindChild("Image_Icon")).GetComponent(typeof(Image))).sprite = mS_.bmpSprites[18];
+			GameObject newItem3 = (GameObject)UnityEngine.Object.Instantiate(mS_.prefabsGUI[8]);
+			newItem3.transform.SetParent(GUI_Statistik_Marktanalyse_Objects[0].transform, false);
+			((Text)((Component)newItem3.transform.FindChild("Text_Genre")).GetComponent(typeof(Text))).text = tS_.themen[num];
+			((Text)((Component)newItem3.transform.FindChild("Text_Games")).GetComponent(typeof(Text))).text = tS_.text[168] + ": " + mS_.lS_.konkurrenz_Themen[num].ToString();
+			((Image)((Component)newItem3.transform.FindChild("Image_Icon")).GetComponent(typeof(Image))).sprite = mS_.bmpSprites[18];
 		}
 		// NoEntry runs after the children are built, so it sees the final contents of the list.
 		StartCoroutine(mS_.NoEntry(GUI_Statistik_Marktanalyse_Objects[0]));
@@ -304,9 +304,9 @@ public partial class statistikScript : MonoBehaviour
 				current = Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(string));
 			}
 			string entry = (string)current;
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(mS_.prefabsGUI[7]);
-			gameObject.transform.SetParent(GUI_Statistik_History_Objects[0].transform, false);
-			((Text)((Component)gameObject.transform.FindChild("Text")).GetComponent(typeof(Text))).text = entry;
+			GameObject newItem = (GameObject)UnityEngine.Object.Instantiate(mS_.prefabsGUI[7]);
+			newItem.transform.SetParent(GUI_Statistik_History_Objects[0].transform, false);
+			((Text)((Component)newItem.transform.FindChild("Text")).GetComponent(typeof(Text))).text = entry;
 			UnityRuntimeServices.Update(enumerator, entry);
 			// Stops as soon as the player leaves menu 125, so rows are not added to a closed list.
 			// Reopening the list clears the children first.
@@ -406,10 +406,10 @@ public partial class statistikScript : MonoBehaviour
 		{
 			if ((bool)mS_.spriteFirmenLogo[i])
 			{
-				GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(mS_.prefabsGUI[1]);
-				gameObject.transform.SetParent(GUI_NPC_Logo_Objects[0].transform, false);
-				((Image)((Component)gameObject.transform.FindChild("Image")).GetComponent(typeof(Image))).sprite = mS_.spriteFirmenLogo[i];
-				logoButton logoButton = (logoButton)gameObject.GetComponent(typeof(logoButton));
+				GameObject newItem = (GameObject)UnityEngine.Object.Instantiate(mS_.prefabsGUI[1]);
+				newItem.transform.SetParent(GUI_NPC_Logo_Objects[0].transform, false);
+				((Image)((Component)newItem.transform.FindChild("Image")).GetComponent(typeof(Image))).sprite = mS_.spriteFirmenLogo[i];
+				logoButton logoButton = (logoButton)newItem.GetComponent(typeof(logoButton));
 				logoButton.firmenLogo = i;
 				logoButton.npcScript_ = selectedNPCScript;
 			}
@@ -442,10 +442,10 @@ public partial class statistikScript : MonoBehaviour
 	{
 		// Looks up the rival by the object name "NPC_" + id. It returns null when no such object
 		// or no npcScript exists.
-		GameObject gameObject = GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("NPC_", nID.ToString()));
-		if ((bool)gameObject)
+		GameObject npcGo = GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("NPC_", nID.ToString()));
+		if ((bool)npcGo)
 		{
-			npcScript npcScript_ = (npcScript)gameObject.GetComponent(typeof(npcScript));
+			npcScript npcScript_ = (npcScript)npcGo.GetComponent(typeof(npcScript));
 			if ((bool)npcScript_)
 			{
 				return npcScript_.spriteLogo;
@@ -477,10 +477,10 @@ public partial class statistikScript : MonoBehaviour
 	{
 		// Looks up the publisher by the object name "PUBLISHER_" + id. Unlike the lookup by name,
 		// a missing publisher yields null.
-		GameObject gameObject = GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("PUBLISHER_", nID.ToString()));
-		if ((bool)gameObject)
+		GameObject publisherGo = GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("PUBLISHER_", nID.ToString()));
+		if ((bool)publisherGo)
 		{
-			publisherScript publisherScript_ = (publisherScript)gameObject.GetComponent(typeof(publisherScript));
+			publisherScript publisherScript_ = (publisherScript)publisherGo.GetComponent(typeof(publisherScript));
 			if ((bool)publisherScript_)
 			{
 				return publisherScript_.spriteLogo;
