@@ -82,8 +82,6 @@ public partial class newGameScript : MonoBehaviour
 
 	public virtual void GUI_Lokalisierung(string button)
 	{
-		bool flag;
-		flag = true;
 
 		int num;
 		num = 0;
@@ -125,7 +123,7 @@ public partial class newGameScript : MonoBehaviour
 		{
 			// This counts the languages chosen for the new translation. The order only affects
 			// price and effort, not which languages the game already has.
-			if (aktiveLokalisierungScript.sprache[num] == flag)
+			if (aktiveLokalisierungScript.sprache[num] == true)
 			{
 				num3++;
 			}
@@ -148,12 +146,12 @@ public partial class newGameScript : MonoBehaviour
 				((Graphic)(Image)GUI_Lokalisierung_Objects[num + 2].GetComponent(typeof(Image))).color = new Color(0.3f, 0.3f, 0.3f, 0.3f);
 			}
 
-			if (gameScript.sprache[num] == flag || aktiveLokalisierungScript.sprache[num] == flag)
+			if (gameScript.sprache[num] == true || aktiveLokalisierungScript.sprache[num] == true)
 			{
 				((Graphic)(Image)GUI_Lokalisierung_Objects[num + 2].GetComponent(typeof(Image))).color = new Color(1f, 1f, 1f, 1f);
 			}
 
-			if (gameScript.sprache[num] == flag)
+			if (gameScript.sprache[num] == true)
 			{
 				((Graphic)(Image)GUI_Lokalisierung_Objects[num + 2].GetComponent(typeof(Image))).color = new Color(1f, 0f, 0f, 1f);
 			}
@@ -219,8 +217,6 @@ public partial class newGameScript : MonoBehaviour
 	/// </summary>
 	public virtual void GUI_Select_MMOAddon_Init()
 	{
-		bool flag;
-		flag = true;
 
 		mS_.sS_.RemoveAllChilds(GUI_Select_MMOAddon_Objects[0]);
 
@@ -240,7 +236,7 @@ public partial class newGameScript : MonoBehaviour
 			gameScript gameScript;
 			gameScript = (gameScript)gameObject.GetComponent(typeof(gameScript));
 
-			if (gameScript.playerGame == flag && gameScript.veroeffentlicht == flag && !gameScript.verkaufEnde && !gameScript.budgetGame && !gameScript.bundle && gameScript.typ == 1)
+			if (gameScript.playerGame == true && gameScript.veroeffentlicht == true && !gameScript.verkaufEnde && !gameScript.budgetGame && !gameScript.bundle && gameScript.typ == 1)
 			{
 				GameObject newItem;
 				newItem = UnityEngine.Object.Instantiate<GameObject>(mS_.prefabsGUI[64]);
@@ -400,8 +396,6 @@ public partial class newGameScript : MonoBehaviour
 
 	public virtual void GUI_MMO_Seite1(string button)
 	{
-		bool flag;
-		flag = true;
 
 		int i;
 		i = 0;
@@ -503,7 +497,7 @@ public partial class newGameScript : MonoBehaviour
 
 				while (i < 6)
 				{
-					if (gS_.impMMOAddon[i] == flag)
+					if (gS_.impMMOAddon[i] == true)
 					{
 						mS_.menuState = 254;
 					}
@@ -534,8 +528,6 @@ public partial class newGameScript : MonoBehaviour
 
 	public virtual void GUI_MMO_Seite2(string button)
 	{
-		bool flag;
-		flag = true;
 
 		// The total is taken from the weights before this call reads the sliders, so the cap below
 		// acts on the previous frame's values.
@@ -599,7 +591,7 @@ public partial class newGameScript : MonoBehaviour
 		// Only the first ten language markers are shown on this page.
 		while (i < 10)
 		{
-			if (gS_.sprache[i] == flag)
+			if (gS_.sprache[i] == true)
 			{
 				((Graphic)(Image)GUI_MMO_Seite2_Objects[11 + i].GetComponent(typeof(Image))).color = new Color(1f, 1f, 1f, 1f);
 			}
@@ -659,7 +651,7 @@ public partial class newGameScript : MonoBehaviour
 
 					while (i < mS_.anzSprachen)
 					{
-						gS_.sprache[i] = flag;
+						gS_.sprache[i] = true;
 
 						i++;
 					}
@@ -743,8 +735,6 @@ public partial class newGameScript : MonoBehaviour
 	/// </summary>
 	public virtual void GUI_NewGame_SelectRemaster_Init()
 	{
-		bool flag;
-		flag = true;
 
 		mS_.sS_.RemoveAllChilds(GUI_NewGame_SelectRemaster_Objects[0]);
 
@@ -765,7 +755,7 @@ public partial class newGameScript : MonoBehaviour
 			gameScript gameScript;
 			gameScript = (gameScript)gameGo.GetComponent(typeof(gameScript));
 
-			if (!gameScript.remaster && gameScript.typ == 0 && gameScript.playerGame == flag && gameScript.veroeffentlicht == flag && !gameScript.budgetGame && !gameScript.bundle && !gameScript.mmoAddon)
+			if (!gameScript.remaster && gameScript.typ == 0 && gameScript.playerGame == true && gameScript.veroeffentlicht == true && !gameScript.budgetGame && !gameScript.bundle && !gameScript.mmoAddon)
 			{
 				GameObject newItem;
 				newItem = UnityEngine.Object.Instantiate<GameObject>(mS_.prefabsGUI[75]);
