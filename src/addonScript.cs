@@ -300,9 +300,7 @@ public class addonScript : MonoBehaviour
 		// result.
 		if (addonpunkte >= addonpunkteMax)
 		{
-			object obj = "ROOM_";
-			int num = roomID;
-			GameObject roomGo = GameObject.Find(RuntimeServices.op_Addition((string)obj, num.ToString()));
+			GameObject roomGo = GameObject.Find(RuntimeServices.op_Addition("ROOM_", roomID.ToString()));
 			if ((bool)roomGo)
 			{
 				roomScript roomScript = (roomScript)roomGo.GetComponent(typeof(roomScript));

@@ -305,9 +305,7 @@ public class aktivMarketingScript : MonoBehaviour
 		marketingpunkte = (int)((float)marketingpunkte + speed);
 		if (marketingpunkte >= marketingpunkteMax)
 		{
-			object obj = "ROOM_";
-			int num = roomID;
-			GameObject roomGo = GameObject.Find(RuntimeServices.op_Addition((string)obj, num.ToString()));
+			GameObject roomGo = GameObject.Find(RuntimeServices.op_Addition("ROOM_", roomID.ToString()));
 			if ((bool)roomGo)
 			{
 				roomScript roomScript = (roomScript)roomGo.GetComponent(typeof(roomScript));

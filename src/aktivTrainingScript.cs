@@ -117,9 +117,7 @@ public class aktivTrainingScript : MonoBehaviour
 		trainingpunkte = (int)((float)trainingpunkte + speed);
 		if (trainingpunkte >= trainingpunkteMax)
 		{
-			object obj = "ROOM_";
-			int num = roomID;
-			GameObject roomGo = GameObject.Find(RuntimeServices.op_Addition((string)obj, num.ToString()));
+			GameObject roomGo = GameObject.Find(RuntimeServices.op_Addition("ROOM_", roomID.ToString()));
 			if ((bool)roomGo)
 			{
 				roomScript roomScript = (roomScript)roomGo.GetComponent(typeof(roomScript));
