@@ -57,9 +57,7 @@ public class addonScript : MonoBehaviour
 		// found by name again.
 		if (ID != 0)
 		{
-			object obj = "ADDON_";
-			int id = ID;
-			name = RuntimeServices.op_Addition((string)obj, id.ToString());
+			name = RuntimeServices.op_Addition("ADDON_", ID.ToString());
 		}
 	}
 
@@ -67,9 +65,7 @@ public class addonScript : MonoBehaviour
 	{
 		// IDs are random, not checked against existing ones.
 		ID = UnityEngine.Random.Range(1, 9999999);
-		object obj = "ADDON_";
-		int id = ID;
-		name = RuntimeServices.op_Addition((string)obj, id.ToString());
+		name = RuntimeServices.op_Addition("ADDON_", ID.ToString());
 	}
 
 	/// <summary>
@@ -275,9 +271,7 @@ public class addonScript : MonoBehaviour
 
 	public virtual bool IsRoomRemoved()
 	{
-		object obj = "ROOM_";
-		int num = roomID;
-		if ((bool)GameObject.Find(RuntimeServices.op_Addition((string)obj, num.ToString())))
+		if ((bool)GameObject.Find(RuntimeServices.op_Addition("ROOM_", roomID.ToString())))
 		{
 			return false;
 		}

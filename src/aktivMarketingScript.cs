@@ -57,18 +57,14 @@ public class aktivMarketingScript : MonoBehaviour
 		tS_ = (textScript)GameObject.Find("Main").GetComponent(typeof(textScript));
 		if (ID != 0)
 		{
-			object obj = "MARKETING_";
-			int id = ID;
-			name = RuntimeServices.op_Addition((string)obj, id.ToString());
+			name = RuntimeServices.op_Addition("MARKETING_", ID.ToString());
 		}
 	}
 
 	public virtual void Init()
 	{
 		ID = UnityEngine.Random.Range(1, 9999999);
-		object obj = "MARKETING_";
-		int id = ID;
-		name = RuntimeServices.op_Addition((string)obj, id.ToString());
+		name = RuntimeServices.op_Addition("MARKETING_", ID.ToString());
 	}
 
 	public virtual void Update()
@@ -286,9 +282,7 @@ public class aktivMarketingScript : MonoBehaviour
 
 	public virtual bool IsRoomRemoved()
 	{
-		object obj = "ROOM_";
-		int num = roomID;
-		if ((bool)GameObject.Find(RuntimeServices.op_Addition((string)obj, num.ToString())))
+		if ((bool)GameObject.Find(RuntimeServices.op_Addition("ROOM_", roomID.ToString())))
 		{
 			return false;
 		}

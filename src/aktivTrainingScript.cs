@@ -48,18 +48,14 @@ public class aktivTrainingScript : MonoBehaviour
 		tS_ = (textScript)GameObject.Find("Main").GetComponent(typeof(textScript));
 		if (ID != 0)
 		{
-			object obj = "TRAINING_";
-			int id = ID;
-			name = RuntimeServices.op_Addition((string)obj, id.ToString());
+			name = RuntimeServices.op_Addition("TRAINING_", ID.ToString());
 		}
 	}
 
 	public virtual void Init()
 	{
 		ID = UnityEngine.Random.Range(1, 9999999);
-		object obj = "TRAINING_";
-		int id = ID;
-		name = RuntimeServices.op_Addition((string)obj, id.ToString());
+		name = RuntimeServices.op_Addition("TRAINING_", ID.ToString());
 	}
 
 	public virtual void Update()
@@ -98,9 +94,7 @@ public class aktivTrainingScript : MonoBehaviour
 
 	public virtual bool IsRoomRemoved()
 	{
-		object obj = "ROOM_";
-		int num = roomID;
-		if ((bool)GameObject.Find(RuntimeServices.op_Addition((string)obj, num.ToString())))
+		if ((bool)GameObject.Find(RuntimeServices.op_Addition("ROOM_", roomID.ToString())))
 		{
 			return false;
 		}

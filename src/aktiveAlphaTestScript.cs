@@ -43,9 +43,7 @@ public class aktiveAlphaTestScript : MonoBehaviour
 		tS_ = (textScript)GameObject.Find("Main").GetComponent(typeof(textScript));
 		if (ID != 0)
 		{
-			object obj = "ALPHA_";
-			int id = ID;
-			name = RuntimeServices.op_Addition((string)obj, id.ToString());
+			name = RuntimeServices.op_Addition("ALPHA_", ID.ToString());
 			FindGameScript();
 		}
 	}
@@ -53,9 +51,7 @@ public class aktiveAlphaTestScript : MonoBehaviour
 	public virtual void Init()
 	{
 		ID = UnityEngine.Random.Range(1, 9999999);
-		object obj = "ALPHA_";
-		int id = ID;
-		name = RuntimeServices.op_Addition((string)obj, id.ToString());
+		name = RuntimeServices.op_Addition("ALPHA_", ID.ToString());
 	}
 
 	public virtual void Update()
@@ -103,9 +99,7 @@ public class aktiveAlphaTestScript : MonoBehaviour
 
 	public virtual bool IsRoomRemoved()
 	{
-		object obj = "ROOM_";
-		int num = roomID;
-		if ((bool)GameObject.Find(RuntimeServices.op_Addition((string)obj, num.ToString())))
+		if ((bool)GameObject.Find(RuntimeServices.op_Addition("ROOM_", roomID.ToString())))
 		{
 			return false;
 		}
