@@ -103,11 +103,11 @@ public class aktiveMotionCapture : MonoBehaviour
                 workIcon icon2 = (workIcon)icon.GetComponent(typeof(workIcon));
                 icon2.mS_ = mS_;
                 icon2.rS_ = (roomScript)GameObject.Find("ROOM_" + roomID.ToString()).GetComponent(typeof(roomScript));
-                string Text = tS_.text[542];
-                Text = Text.Replace("<what>", tS_.text[468]);
-                Text = Text.Replace("<typ>", tS_.impMotion[typ]);
-                Text = Text.Replace("<game>", gameS_.gameName);
-                icon2.tooltip = Text;
+                string text = tS_.text[542];
+                text = text.Replace("<what>", tS_.text[468]);
+                text = text.Replace("<typ>", tS_.impMotion[typ]);
+                text = text.Replace("<game>", gameS_.gameName);
+                icon2.tooltip = text;
                 icon.transform.FindChild("Image_Icon").GetComponent<UnityEngine.UI.Image>().sprite = mS_.mcS_.spriteMotionCapture[typ];
 
                 // Must run after impMotionCapture[typ] is set so FindCheck treats this type as

@@ -98,11 +98,11 @@ public class aktiveSoundScript : MonoBehaviour
                 workIcon icon2 = (workIcon)icon.GetComponent(typeof(workIcon));
                 icon2.mS_ = mS_;
                 icon2.rS_ = (roomScript)GameObject.Find("ROOM_" + roomID.ToString()).GetComponent(typeof(roomScript));
-                string Text = tS_.text[542];
-                Text = Text.Replace("<what>", tS_.text[409]);
-                Text = Text.Replace("<typ>", tS_.impSound[typ]);
-                Text = Text.Replace("<game>", gameS_.gameName);
-                icon2.tooltip = Text;
+                string text = tS_.text[542];
+                text = text.Replace("<what>", tS_.text[409]);
+                text = text.Replace("<typ>", tS_.impSound[typ]);
+                text = text.Replace("<game>", gameS_.gameName);
+                icon2.tooltip = text;
                 icon.transform.FindChild("Image_Icon").GetComponent<UnityEngine.UI.Image>().sprite = mS_.soundstudioS_.spriteSound[typ];
 
                 FindCheck();

@@ -82,12 +82,12 @@ public class aktiveSpielberichtScript : MonoBehaviour
                 icon2.rS_ = (roomScript)GameObject.Find("ROOM_" + roomID.ToString()).GetComponent(typeof(roomScript));
                 if (automatic == true)
                     AutoSpielbericht();
-                string Text = tS_.text[543];
-                Text = Text.Replace("<what>", tS_.text[497]);
+                string text = tS_.text[543];
+                text = text.Replace("<what>", tS_.text[497]);
                 // Reports have no subtype, so the placeholder is removed.
-                Text = Text.Replace("<typ>", "");
-                Text = Text.Replace("<game>", gameS_.gameName);
-                icon2.tooltip = Text;
+                text = text.Replace("<typ>", "");
+                text = text.Replace("<game>", gameS_.gameName);
+                icon2.tooltip = text;
                 icon.transform.FindChild("Image_Icon").GetComponent<UnityEngine.UI.Image>().sprite = sprite;
 
                 Destroy(gameObject);

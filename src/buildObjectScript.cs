@@ -1069,9 +1069,9 @@ public class buildObjectScript : MonoBehaviour
         while (enumerator.MoveNext())
         {
             object current = enumerator.Current;
-            Transform transform = (Transform)(current as Transform ?? ((Transform)RuntimeServices.Coerce(current, typeof(Transform))));
-            SetLayerRecursively(((Component)transform).gameObject, newLayer);
-            UnityRuntimeServices.Update(enumerator, transform);
+            Transform child = (Transform)(current as Transform ?? ((Transform)RuntimeServices.Coerce(current, typeof(Transform))));
+            SetLayerRecursively(((Component)child).gameObject, newLayer);
+            UnityRuntimeServices.Update(enumerator, child);
         }
     }
 

@@ -1744,28 +1744,28 @@ public partial class roomScript : MonoBehaviour
 		{
 			show_guiStandard = true;
 			
-			string name = string.Empty;
+			string researchName = string.Empty;
 			switch (afS_.typ)
 			{
 				case 0:
-					name = tS_.features[(int)afS_.slot];
+					researchName = tS_.features[(int)afS_.slot];
 					break;
 				case 1:
-					name = tS_.genres[(int)afS_.slot];
+					researchName = tS_.genres[(int)afS_.slot];
 					break;
 				case 2:
-					name = tS_.themen[(int)afS_.slot];
+					researchName = tS_.themen[(int)afS_.slot];
 					break;
 				case 3:
-					name = mS_.forschungS_.fText[(int)afS_.slot];
+					researchName = mS_.forschungS_.fText[(int)afS_.slot];
 					break;
 				case 4:
-					name = tS_.resKonsole[(int)afS_.slot];
+					researchName = tS_.resKonsole[(int)afS_.slot];
 					break;
 			}
 			
 			if (afS_.automatic == true)
-				name = tS_.text[724] + " " + name;
+				researchName = tS_.text[724] + " " + researchName;
 			
 			Sprite sprite = null;
 			switch (afS_.typ)
@@ -1783,7 +1783,7 @@ public partial class roomScript : MonoBehaviour
 			}
 			
 			rB_.workStandard[0].SetActive(true);
-			((Text)rB_.workStandard[1].GetComponent(typeof(Text))).text = name;
+			((Text)rB_.workStandard[1].GetComponent(typeof(Text))).text = researchName;
 			((Image)rB_.workStandard[4].GetComponent(typeof(Image))).sprite = sprite;
 			((Image)rB_.workStandard[3].GetComponent(typeof(Image))).fillAmount = afS_.GetFortschritt() * 0.01f;
 			((Text)rB_.workStandard[2].GetComponent(typeof(Text))).text = mS_.Round(afS_.GetFortschritt(), 1).ToString() + "%";

@@ -63,8 +63,8 @@ public class supportScript : MonoBehaviour
 			if(selectedRoomID == -1) return;
 
 			// Instanziiert ein Prefab
-			GameObject transform = (GameObject) Instantiate(mS_.prefabs[6], new Vector3(9999, 9999, 9999) , Quaternion.identity);
-			fanaktionScript FAS = transform.GetComponent<fanaktionScript>();
+			GameObject fanAktionObject = (GameObject) Instantiate(mS_.prefabs[6], new Vector3(9999, 9999, 9999) , Quaternion.identity);
+			fanaktionScript FAS = fanAktionObject.GetComponent<fanaktionScript>();
 				FAS.typ = i;
 				// The campaign's maximum points are ten times the configured effect. Example: an
 				// effect of 3 gives 30.
@@ -82,7 +82,7 @@ public class supportScript : MonoBehaviour
 				if(RC)
 				{
 					FAS.roomID = RC.ID;
-					RC.fanaktion = transform;
+					RC.fanaktion = fanAktionObject;
 					RC.faS_ = FAS;
 					RC.fanaktionID = FAS.ID;
 				}
