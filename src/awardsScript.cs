@@ -56,35 +56,34 @@ public class awardsScript : MonoBehaviour
 	
 	public virtual void GUI_GameAwards (string button)
 	{
-				int _val = 0;
-				GameObject _ = null;
+				GameObject go = null;
 				gameScript gs_ = null;
 				gameScript gsg_ = null;
 				gameScript gsgame_ = null;
 				npcScript ns_ = null;
 				gameScript gsb_ = null;
 				if(bestSound!=-1){
-						  _ = GameObject.Find("GAME_"+bestSound);
-							if(_)
-									gs_ = (gameScript)_.GetComponent(typeof(gameScript));
+						  go = GameObject.Find("GAME_"+bestSound);
+							if(go)
+									gs_ = (gameScript)go.GetComponent(typeof(gameScript));
 						 }
 				if(bestGrafik!=-1){
-						_ = GameObject.Find("GAME_"+bestGrafik);
-							if(_)
-									gsg_ = (gameScript)_.GetComponent(typeof(gameScript));
+						go = GameObject.Find("GAME_"+bestGrafik);
+							if(go)
+									gsg_ = (gameScript)go.GetComponent(typeof(gameScript));
 						}
 				if(bestGame!=-1){
-						_ = GameObject.Find("GAME_"+bestGame);
-						if(_)
-								gsgame_ = (gameScript)_.GetComponent(typeof(gameScript));
+						go = GameObject.Find("GAME_"+bestGame);
+						if(go)
+								gsgame_ = (gameScript)go.GetComponent(typeof(gameScript));
 					}
-				_ = GameObject.Find("NPC_"+bestStudio);
-				if(_)
-							ns_ = (npcScript)_.GetComponent(typeof(npcScript));
+				go = GameObject.Find("NPC_"+bestStudio);
+				if(go)
+							ns_ = (npcScript)go.GetComponent(typeof(npcScript));
 				if(badGame!=-1){
-						  _ = GameObject.Find("GAME_"+badGame);
-							if(_)
-									gsb_ = (gameScript)_.GetComponent(typeof(gameScript));
+						  go = GameObject.Find("GAME_"+badGame);
+							if(go)
+									gsb_ = (gameScript)go.GetComponent(typeof(gameScript));
 						}
 				
 				
@@ -302,9 +301,9 @@ public class awardsScript : MonoBehaviour
 												bestGame = gS_.ID;
 										}
 						 
-										int _val = (int)(gS_.pointsGrafik + gS_.pointsSound + gS_.pointsTechnik + gS_.pointsGameplay);
-										if (_val > _bestStudio) {
-												_bestStudio = _val;
+										int studioPoints = (int)(gS_.pointsGrafik + gS_.pointsSound + gS_.pointsTechnik + gS_.pointsGameplay);
+										if (studioPoints > _bestStudio) {
+												_bestStudio = studioPoints;
 												bestStudio = gS_.npcID;
 												if(gS_.playerGame)
 													bestStudio = -1; 		
