@@ -50,7 +50,7 @@ public class trainingScript : UnityEngine.MonoBehaviour
 				if (hasRoom) this.mS_.AddMoney(11, ((long)(this.training_preis[i])));
 				// Uses left are reduced only after a successful purchase; refilling them happens
 				// elsewhere.
-				this.training_projahr[i] = this.training_projahr[i] - 1;
+				if (hasRoom) this.training_projahr[i] = this.training_projahr[i] - 1;
 			}
 			else {
 				this.mS_.Show_NGG();
