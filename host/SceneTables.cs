@@ -7,7 +7,7 @@ namespace Host
 	{
 		// UI arrays: "component: field maxIndex, ..." (each array gets maxIndex+1 blank UI objects; -1 = empty).
 		public const string UiArrays = @"
-alphaTestScript: GUI_GameplayVerbessern_SelectGame_Objects 0, GUI_SelectAlphaTest_Objects 0, GUI_SelectGameplayVerbessern_Objects 32, GUI_SelectSpielberichtAlt_Objects 5, GUI_SelectSpielbericht_Objects 1, GUI_ShowSpielbericht_Objects 38
+alphaTestScript: GUI_GameplayVerbessern_SelectGame_Objects 0, GUI_SelectAlphaTest_Objects 0, GUI_SelectGameplayVerbessern_Objects 32, GUI_SelectSpielberichtAlt_Objects 5, GUI_SelectSpielbericht_Objects 1, GUI_ShowSpielbericht_Objects 39
 awardsScript: GUI_GameAwards_Objects 10
 bueroScript: GUI_Auftragsspiel_Fertig_Objects 8, GUI_Bank_Objects 2, GUI_Bankkrott_Objects 0, GUI_BudgetGame_Objects 0, GUI_Bundle_Objects 10, GUI_Bundle_SelectGame_Objects 0, GUI_DevKit_erwerben_Objects 4, GUI_EngineShowSpiele_Objects 1, GUI_Engine_Features_Objects 14, GUI_Engine_kaufen_Objects 3, GUI_Kopierschutz_erwerben_Objects 1, GUI_Lizenz_erwerben_Objects 0, GUI_Lizenz_verkaufen_Objects 0, GUI_PublishingAngebote_Liste_Objects 4, GUI_Wirklich_Auftragsspiel_abbrechen_Objects 1, GUI_Wirklich_DevKit_erwerben_Objects 2, GUI_Wirklich_Engine_loeschen_Objects 0, GUI_Wirklich_Gameprojekt_abbrechen_Objects 2, GUI_Wirklich_Kopierschutz_erwerben_Objects 1, GUI_Wirklich_Lizenz_erwerben_Objects 2, GUI_Wirklich_Lizenz_verkaufen_Objects 2, GUI_Wirklich_Room_entfernen_Objects 0
 buildObjectScript: GUI_BuildObjects_Items_Objects 2, GUI_PlaceObject_Objects 2, GUI_PlaceObject_Verschieben_Objects 2, gui_menues 1

@@ -522,7 +522,7 @@ public class alphaTestScript : MonoBehaviour
 
 		GUI_ShowSpielbericht_Objects[35].GetComponent<Text>().text = mS_.GetDatum(showSpielberichtGameScript_.jahr, showSpielberichtGameScript_.monat, showSpielberichtGameScript_.woche);
 
-		GUI_ShowSpielbericht_Objects[1].GetComponent<Text>().text = tS_.themen[showSpielberichtGameScript_.thema];
+		GUI_ShowSpielbericht_Objects[39].GetComponent<Text>().text = tS_.themen[showSpielberichtGameScript_.thema];
 		if (mS_.ltS_.IsThemaPassend(showSpielberichtGameScript_.thema, showSpielberichtGameScript_.maingenre) == true)
 		{
 			GUI_ShowSpielbericht_Objects[37].GetComponent<Image>().sprite = mS_.bmpSprites[26];

@@ -204,8 +204,9 @@ click gameMenuScripts.GUI_Review CANCEL
 	}
 
 	// A game report on a released game in the QA room; once written the game is no longer
-	// offered for a report. The report shows the genre's ideal weighting, and the wizard's third
-	// page copies it ("Reports") into the fourth page's weighting of the next game.
+	// offered for a report. The report shows the genre, the topic and the genre's ideal weighting,
+	// and the wizard's third page copies it ("Reports") into the fourth page's weighting of the
+	// next game.
 	[Fact]
 	public void AGameReportOnAReleasedGameGivesTheIdealWeightingThatTheWizardCopies()
 	{
@@ -216,15 +217,15 @@ click gameMenuScripts.GUI_Review CANCEL
 				Until(() => Game("Space Cats").hasSpielbericht),
 				Options(9, 4), "press Game report\nclick alphaTestScript.GUI_SpielberichtMain CREATE\nwait 1\nshow Text_GameName\n"
 				+ "click alphaTestScript.GUI_SelectSpielbericht CANCEL\nclick alphaTestScript.GUI_SpielberichtMain SHOW\nwait 1\npress itemSpielbericht\n"
-				+ "get mainScript.menuState\nshow GUI_ShowSpielbericht_Objects[1\nclick alphaTestScript.GUI_ShowSpielbericht CANCEL\n"
+				+ "get mainScript.menuState\nshow GUI_ShowSpielbericht_Objects[1\nshow GUI_ShowSpielbericht_Objects[39]\nclick alphaTestScript.GUI_ShowSpielbericht CANCEL\n"
 				+ "click alphaTestScript.GUI_SelectSpielberichtAlt CANCEL\npress Close\n",
 				NewGame("Space Cats 2").Replace(Page3To5, "click newGameScript.GUI_NewGame_Seite3 BERICHT\nwait 1\npress itemSpielbericht\n"
 				+ "click alphaTestScript.GUI_ShowSpielbericht COPY\nget mainScript.menuState\nclick newGameScript.GUI_NewGame_Seite3 JA\n"
 				+ "click newGameScript.GUI_NewGame_Seite4 JA\nget newGameScript.gS_.gewichtung_gameplay\nget newGameScript.gS_.gewichtung_grafik\n"
 				+ "get newGameScript.gS_.gewichtung_sound\nget newGameScript.gS_.gewichtung_technik\n"));
-			Assert.Equal(new[] { "Text_GameName: Space Cats", "194", "GUI_ShowSpielbericht_Objects[10]: 40%", "GUI_ShowSpielbericht_Objects[11]: 20%",
-				"GUI_ShowSpielbericht_Objects[12]: 20%", "GUI_ShowSpielbericht_Objects[13]: 20%", "10", "8", "4", "4", "4" },
-				shown.Where(l => !l.StartsWith("GUI_ShowSpielbericht_Objects[1]")));
+			Assert.Equal(new[] { "Text_GameName: Space Cats", "194", "GUI_ShowSpielbericht_Objects[1]: Arcade", "GUI_ShowSpielbericht_Objects[10]: 40%", "GUI_ShowSpielbericht_Objects[11]: 20%",
+				"GUI_ShowSpielbericht_Objects[12]: 20%", "GUI_ShowSpielbericht_Objects[13]: 20%", "GUI_ShowSpielbericht_Objects[39]: Hospital", "10", "8", "4", "4", "4" },
+				shown);
 		});
 	}
 
