@@ -156,11 +156,10 @@ public class monatsScript : MonoBehaviour
 				((Text)GUI_Zufall_Objects[0].GetComponent(typeof(Text))).text = tS_.text[679];
 				((Text)GUI_Zufall_Objects[1].GetComponent(typeof(Text))).text = tS_.text[680];
 				((Image)GUI_Zufall_Objects[2].GetComponent(typeof(Image))).sprite = mS_.bmpSprites[15];
-				// The +100 cost is applied only inside the popup branch, yet the -100 on expiry is
-				// unconditional.
-				foreach(platformScript ps in mS_.lS_.scriptPlatforms) {
-					if(ps)	 ps.AddZufallProduktionskosten(100);
-				}
+			}
+			// The +100 cost applies whether or not the popup is shown, as the -100 on expiry does.
+			foreach(platformScript ps in mS_.lS_.scriptPlatforms) {
+				if(ps)	 ps.AddZufallProduktionskosten(100);
 			}
 		}
 	}

@@ -225,6 +225,18 @@ show interface_Objects[7]").Split('\n');
 			Assert.Equal("0", shown[6]);
 			Assert.NotEqual(shown[5], shown[7]);
 			Assert.InRange(events[title](Main()), 1, 14);
+
+			// While another event's popup is open, dearer parts show no popup of their own; the
+			// platforms' production costs still rise by 100 and fall back when the months are over.
+			mainScript m = Main();
+			m.menuState = (int)MenuStates.ZUFALL;
+			while (m.konsoleProdCosts > 0) m.monS_.UpdateZufall();
+			foreach (platformScript p in m.lS_.scriptPlatforms) p.produktionsKosten = 300;
+			int[] before = m.lS_.scriptPlatforms.Select(p => p.produktionsKosten).ToArray();
+			while (m.konsoleProdCosts == 0) m.monS_.UpdateZufall();
+			Assert.Equal(before.Select(k => k + 100), m.lS_.scriptPlatforms.Select(p => p.produktionsKosten));
+			while (m.konsoleProdCosts > 0) m.monS_.UpdateZufall();
+			Assert.Equal(before, m.lS_.scriptPlatforms.Select(p => p.produktionsKosten));
 		});
 	}
 
