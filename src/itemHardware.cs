@@ -2,6 +2,10 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 
+/// <summary>
+/// List entry for a hardware picker. Only the field for its own category is set. The others stay
+/// -1.
+/// </summary>
 [System.Serializable]
 public class itemHardware : MonoBehaviour {
 
@@ -10,6 +14,9 @@ public class itemHardware : MonoBehaviour {
 	private Button button;
 
 	/* public stuff */
+	/// <summary>
+	/// -1 means unset.
+	/// </summary>
 	public int chip = -1;
 	public int controller = -1;
 	public int medium = -1;
