@@ -232,11 +232,10 @@ show interface_Objects[7]").Split('\n');
 			m.menuState = (int)MenuStates.ZUFALL;
 			while (m.konsoleProdCosts > 0) m.monS_.UpdateZufall();
 			foreach (platformScript p in m.lS_.scriptPlatforms) p.produktionsKosten = 300;
-			int[] before = m.lS_.scriptPlatforms.Select(p => p.produktionsKosten).ToArray();
 			while (m.konsoleProdCosts == 0) m.monS_.UpdateZufall();
-			Assert.Equal(before.Select(k => k + 100), m.lS_.scriptPlatforms.Select(p => p.produktionsKosten));
+			Assert.All(m.lS_.scriptPlatforms, p => Assert.Equal(400, p.produktionsKosten));
 			while (m.konsoleProdCosts > 0) m.monS_.UpdateZufall();
-			Assert.Equal(before, m.lS_.scriptPlatforms.Select(p => p.produktionsKosten));
+			Assert.All(m.lS_.scriptPlatforms, p => Assert.Equal(300, p.produktionsKosten));
 		});
 	}
 
